@@ -1,4 +1,4 @@
-namespace WebApi.WebApi.CustomerPublishFiles.DataContracts
+namespace PeldaVia.WebApi.WebApi.CustomerPublishFiles.DataContracts
 {
     /// <summary>
     /// Members take implicit values from zero, so reordering or inserting changes stored numbers.

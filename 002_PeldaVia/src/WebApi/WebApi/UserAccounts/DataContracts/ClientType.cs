@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace WebApi.WebApi.UserAccounts.DataContracts
+namespace PeldaVia.WebApi.WebApi.UserAccounts.DataContracts
 {
     /// <summary>
     /// DataContract enums serialize by member name, so renaming a member breaks clients; only

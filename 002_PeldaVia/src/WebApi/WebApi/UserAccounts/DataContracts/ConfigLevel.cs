@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace WebApi.WebApi.UserAccounts.DataContracts
+namespace PeldaVia.WebApi.WebApi.UserAccounts.DataContracts
 {
     /// <summary>
     /// Implicit values run None 0, Basic 1, Extended 2; default is None.

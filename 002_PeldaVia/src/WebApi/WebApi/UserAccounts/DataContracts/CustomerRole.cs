@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace WebApi.WebApi.UserAccounts.DataContracts
+namespace PeldaVia.WebApi.WebApi.UserAccounts.DataContracts
 {
     /// <summary>
     /// Flags enum: further roles need distinct powers of two so combinations stay decodable.
