@@ -3,9 +3,14 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using Newtonsoft.Json;
 using PeldaVia.WebApi.WebApi.CloudMaterialProfile;
+using PeldaVia.WebApi.WebApi.CustomerData;
+using PeldaVia.WebApi.WebApi.CustomerPolling;
+using PeldaVia.WebApi.WebApi.CustomerPolling.DataContracts;
 using PeldaVia.WebApi.WebApi.CustomerPublishFiles;
 using PeldaVia.WebApi.WebApi.CustomerPublishFiles.DataContracts;
+using PeldaVia.WebApi.WebApi.Echo;
 using PeldaVia.WebApi.WebApi.Registration;
 using PeldaVia.WebApi.WebApi.Registration.DataContracts;
 using PeldaVia.WebApi.WebApi.UserAccounts;
@@ -35,7 +40,8 @@ namespace PolygonX.Tests
         public void Dispose()
         {
             server.Dispose();
-            Directory.Delete(data, true);
+            if (Directory.Exists(data))
+                Directory.Delete(data, true);
         }
 
         /// <summary>
@@ -110,6 +116,36 @@ namespace PolygonX.Tests
             AssertProtocolError(HttpStatusCode.BadRequest, () => registration.ConfirmChangePassword("err@user.test", "wrong"));
             registration.ConfirmChangePassword("err@user.test", Mailed("err@user.test", "Code"));
             accounts.Authorize("err@user.test", Mailed("err@user.test", "Password"));
+        }
+
+        [Fact]
+        public void PingAnswersWhileTheServiceRunsOnly()
+        {
+            var echo = new EchoApiClient(server.BaseAddress);
+            Assert.True(echo.IsPingDone());
+            server.Dispose();
+            Assert.False(echo.IsPingDone());
+        }
+
+        [Fact]
+        public void SignedInCustomerSendsSystemDataAndAnswersAPoll()
+        {
+            var poll = new PollingDto { Id = Guid.NewGuid(), Language = "en", SDateUtc = DateTime.UtcNow.AddDays(-1), Type = PollingType.Single, Text = "Which?", Variants = new[] { "A", "B" } };
+            Directory.CreateDirectory(Path.Combine(data, "polls"));
+            File.WriteAllText(Path.Combine(data, "polls", "poll.json"), JsonConvert.SerializeObject(poll));
+            Cookie pac = SignUp("poll@user.test");
+            var customer = new CustomerDataApiClient(server.BaseAddress);
+            var polling = new CustomerPollingApiClient(server.BaseAddress);
+            AssertProtocolError(HttpStatusCode.Unauthorized, () => customer.SetCustomerData(Guid.NewGuid(), "Linux", "2.4.0"));
+            customer.CookieContainer.Add(new Uri(server.BaseAddress), pac);
+            polling.CookieContainer.Add(new Uri(server.BaseAddress), pac);
+
+            customer.SetCustomerData(Guid.NewGuid(), "Linux", "2.4.0");
+            Assert.Empty(polling.List("de"));
+            Assert.Equal(poll.Id, Assert.Single(polling.List("en")).Id);
+            Assert.Equal(poll.Variants, polling.Info(poll.Id.ToString()).Variants);
+            polling.SetResponse(new PollingResponse { PollId = poll.Id, Response_Single = "B" });
+            Assert.Empty(polling.List("en"));
         }
 
         [Fact]
