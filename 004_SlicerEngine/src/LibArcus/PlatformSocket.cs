@@ -51,42 +51,52 @@ namespace Slicer.Engine.LibArcus
             return true;
         }
 
+        /// <summary>
+        /// Runs a socket call; a SocketException becomes false, with its code kept for
+        /// getNativeErrorCode.
+        /// </summary>
+        private bool tryCall(Action call)
+        {
+            try
+            {
+                call();
+                return true;
+            }
+            catch (SocketException e)
+            {
+                lastError = e.SocketErrorCode;
+                return false;
+            }
+        }
+
         public bool connect(string address, int port)
         {
-            Handler.Connect(address, port);
-
-            // Connection OK
-            return(true);
+            return tryCall(() => Handler.Connect(address, port));
         }
 
         public bool bind(string address, int port)
         {
-            Handler.Bind(new IPEndPoint(IPAddress.Parse(address), port));
-            // Bind OK
-
-            return(true);
+            return tryCall(() => Handler.Bind(new IPEndPoint(IPAddress.Parse(address), port)));
         }
 
         public bool listen(int backlog)
         {
-            Handler.Listen(backlog);
-
-            return(true);
+            return tryCall(() => Handler.Listen(backlog));
         }
 
         public bool accept()
         {
-            // LibArcus accepts only one socket, last call was to Listen() so we know we have to accept our connection
-            var connection = Handler.Accept();
+            return tryCall(() =>
+            {
+                // LibArcus accepts only one socket, last call was to Listen() so we know we have to accept our connection
+                var connection = Handler.Accept();
 
-            // Close the listening socket
-            Handler.Close();
+                // Close the listening socket
+                Handler.Close();
 
-            // Replace the handler
-            Handler = connection;
-
-            // Accept OK
-            return(true);
+                // Replace the handler
+                Handler = connection;
+            });
         }
 
         public bool close()
@@ -97,9 +107,7 @@ namespace Slicer.Engine.LibArcus
 
         public bool shutdown(SocketShutdown direction)
         {
-            Handler?.Shutdown(direction);
-
-            return(true);
+            return tryCall(() => Handler?.Shutdown(direction));
         }
 
         public void flush()
@@ -122,7 +130,7 @@ namespace Slicer.Engine.LibArcus
         }
 
         /// <summary>
-        /// Returns the bytes sent, or 0 on a socket error. Example: 0x2BAD0100 is written in host
+        /// Returns the bytes sent, or -1 on a socket error. Example: 0x2BAD0100 is written in host
         /// order and reversed, so on a little-endian machine it goes out as 2B AD 01 00.
         /// </summary>
         public unsafe int writeUInt32(uint data)
@@ -145,7 +153,7 @@ namespace Slicer.Engine.LibArcus
 
             if (lastError != SocketError.Success)
             {
-                return 0;
+                return -1;
             }
 
             return bytesSent;
@@ -158,7 +166,7 @@ namespace Slicer.Engine.LibArcus
             if (lastError != SocketError.Success)
             {
                 // Error, nothing has been sent
-                return 0;
+                return -1;
             }
 
             return bytesSent;
@@ -166,7 +174,7 @@ namespace Slicer.Engine.LibArcus
 
         /// <summary>
         /// Returns 4 on success, 0 on error or timeout with output left at 0, and -1 on a short
-        /// read, whose bytes are lost.
+        /// read, whose bytes are lost, or at the end of the stream (the peer is gone).
         /// </summary>
         public unsafe int readUInt32(out uint output)
         {
@@ -204,7 +212,7 @@ namespace Slicer.Engine.LibArcus
 
         /// <summary>
         /// The count received may be below size, so callers track progress themselves; 0 means an
-        /// error.
+        /// error or timeout, -1 the end of the stream.
         /// </summary>
         public int readBytes(byte[] output, int offset, int size)
         {
@@ -214,6 +222,12 @@ namespace Slicer.Engine.LibArcus
             {
                 // Error, nothing has been received
                 return 0;
+            }
+
+            if (bytesRead == 0 && size > 0)
+            {
+                // End of stream: the peer has closed the connection
+                return -1;
             }
 
             return (int)bytesRead;

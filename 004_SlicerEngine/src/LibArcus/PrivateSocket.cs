@@ -338,8 +338,14 @@ namespace Slicer.Engine.LibArcus
                 // way.
                 uint header = 0;
 
-                // Read packet header.
-                platform_socket.readUInt32(out header);
+                // Read packet header. -1 is the end of the stream (the peer is gone without a
+                // close) or a torn header, so the socket ends instead of polling a dead or
+                // desynced connection.
+                if (platform_socket.readUInt32(out header) == -1)
+                {
+                    fatalError(ErrorCode.ConnectionResetError, "Connection closed by peer");
+                    return;
+                }
                 {
                     // We didn't receive anything or not enough items for the header
                     if (header == 0)

@@ -40,7 +40,7 @@ namespace Slicer.Engine.PostProcessor
 
             // Everything from the first ';' on is dropped before splitting on spaces; a line made
             // only of a comment keeps its Line text but gets no Command.
-            var args = line.Split(new[] { ';' }, 2, StringSplitOptions.RemoveEmptyEntries)[0].Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var args = line.Split(new[] { ';' }, 2)[0].Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
             if (args.Length > 0)
             {

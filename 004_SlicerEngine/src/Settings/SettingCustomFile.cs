@@ -1,5 +1,4 @@
 using Slicer.Engine.Settings.Parser;
-using Slicer.Tools;
 
 namespace Slicer.Engine.Settings
 {

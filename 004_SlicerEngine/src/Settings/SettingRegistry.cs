@@ -112,7 +112,8 @@ namespace Slicer.Engine.Settings
 
             // General settings that can differ per extruder or mesh, or that carry
             // limit_to_extruder, are copied into each extruder that lacks them. The same
-            // CombinedConfig instance is shared, not copied.
+            // CombinedConfig instance is shared, so a later change to the general one reaches
+            // the extruders.
             foreach (var pair in generalConfigs.Where(i => (i.Value.Setting.settable_per_extruder || i.Value.Setting.settable_per_mesh || i.Value.Setting.limit_to_extruder != null )))
             {
                 foreach (var ext in extruderConfigs)
@@ -124,14 +125,19 @@ namespace Slicer.Engine.Settings
                 }
             }
 
-            // Nozzle overrides run after the general copy. An extruder's nozzle value can
-            // therefore land on a CombinedConfig that the general set and other extruders also
-            // hold.
+            // Nozzle overrides run after the general copy. Each key a nozzle sets is first given
+            // its own copy in this extruder, so the value does not land on the CombinedConfig that
+            // the general set and the other extruders hold.
             foreach (var pair in extruderConfigs)
             {
                 // nozzles is indexed by extruder number, so it needs an entry for every train
                 // number or it throws IndexOutOfRangeException.
-                Override(pair.Value, this.Nozzles[nozzles[pair.Key]].Values);
+                var nozzleValues = this.Nozzles[nozzles[pair.Key]].Values;
+                foreach (var key in nozzleValues.Keys.Where(pair.Value.ContainsKey).ToList())
+                {
+                    pair.Value[key] = pair.Value[key].Clone();
+                }
+                Override(pair.Value, nozzleValues);
             }
 
             // mesh = general (per mesh) + extruder0 (per mesh)

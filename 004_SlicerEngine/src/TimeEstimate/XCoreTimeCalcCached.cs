@@ -33,7 +33,7 @@ namespace Slicer.Engine.TimeEstimate
 
 
 		/// <param name="contextConfigList">first list level - context itemindex, sequential inner list level - tool number 0..1..2....n, speeds for xy, infill, perimeter, etc.</param>
-		public XCoreTimeCalcCached(GeneralSettings settings, List<List<Dictionary<SpeedProfile, Single>>> contextConfigList)
+		public XCoreTimeCalcCached(GeneralSettings settings, List<List<Dictionary<RenveraSpeedProfile, Single>>> contextConfigList)
 		{
 			if (settings == null) { throw new ArgumentNullException(nameof(settings)); }
 			if (contextConfigList == null) { throw new ArgumentNullException(nameof(contextConfigList)); }
@@ -42,7 +42,7 @@ namespace Slicer.Engine.TimeEstimate
 			this.GContext = new PlayerContext(settings);
 			this.ContextList = new List<EstimateTimeContext>();
 
-			foreach (List<Dictionary<SpeedProfile, float>> cfgList in contextConfigList)
+			foreach (List<Dictionary<RenveraSpeedProfile, float>> cfgList in contextConfigList)
 			{
 				EstimateTimeContext newECtx = new EstimateTimeContext();
 				newECtx.InitCFG(settings["machine_comment_0"]);

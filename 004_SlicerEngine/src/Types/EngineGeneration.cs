@@ -1,3 +1,5 @@
+using Slicer.Engine.Request;
+
 namespace Slicer.Engine.Types
 {
     /// <summary>

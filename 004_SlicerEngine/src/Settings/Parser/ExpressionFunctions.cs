@@ -132,5 +132,15 @@ namespace Slicer.Engine.Settings.Parser
         {
             return items.First();
         }
+
+        // Setting lookups. ExpressionParser.EvaluateFunction hands these calls to the
+        // IExpressionContext by name, so the bodies never run.
+        public static object resolveOrValue(string name) => throw new NotSupportedException();
+
+        public static object extruderValue(double extruder, string name) => throw new NotSupportedException();
+
+        public static object extruderValues(string name) => throw new NotSupportedException();
+
+        public static double defaultExtruderPosition() => throw new NotSupportedException();
     }
 }

@@ -186,18 +186,19 @@ namespace Slicer.Engine.Settings.Parser
 
         /// <summary>
         /// Parentheses are tried first so a grouped expression is not read as a function name or
-        /// variable; Expression_Function comes before Variable so "name(" is taken as a call rather
-        /// than a bare identifier.
+        /// variable; Expression_Function comes before the constants, so "abs(" and "sign(" are calls
+        /// while a bare abs or sign (the map argument) stays a name constant, and before Variable so
+        /// "name(" is taken as a call rather than a bare identifier. Input that is none of these
+        /// fails here with a ParseException.
         /// </summary>
         private Parser<Expression> Expression_Factor =>
-            (from lparen in Parse.Char('(')
+            ((from lparen in Parse.Char('(')
              from expr in Parse.Ref(() => Expression_Condition).Token()
              from rparen in Parse.Char(')')
              select expr).Named("Math_Factor").
-             Or((Parser<Expression>)Expression_Constant). // double, boolean, string
              Or(Expression_Function). // myfunc(4)
-             Or(Variable).
-             Or(Parse.Ref(() => Expression_Condition));
+             Or((Parser<Expression>)Expression_Constant). // double, boolean, string
+             Or(Variable)).Token();
 
 
         // Unary minus

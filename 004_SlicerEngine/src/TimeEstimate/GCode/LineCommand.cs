@@ -68,8 +68,9 @@ namespace Slicer.Engine.TimeEstimate.GCode
 
             this.Line = line;
 
-            // Drops the text after the first ';'. For example, "G1 X10 ;move" becomes "G1 X10".
-            string commandSection = line.Split(new char[] { ';' }, 2, StringSplitOptions.RemoveEmptyEntries)[0].Trim();
+            // Drops the text after the first ';'. For example, "G1 X10 ;move" becomes "G1 X10", and a
+            // comment line such as ";G1 X10" leaves nothing.
+            string commandSection = line.Split(new char[] { ';' }, 2)[0].Trim();
 
             string[] commandParts = commandSection.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 

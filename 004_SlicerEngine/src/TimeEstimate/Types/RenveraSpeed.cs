@@ -10,7 +10,15 @@ namespace Slicer.Engine.TimeEstimate.Types
         InterfaceSupport = 4,
         Infill = 5,
         Travel = 6,
-        
+
+        // The numbered names of the same profiles.
+        N1 = Perimeter,
+        N2 = Loops,
+        N3 = Support,
+        N4 = InterfaceSupport,
+        N5 = Infill,
+        N6 = Travel,
+
         /// <summary>
         /// Count sentinel that equals the number of members before it; must stay last so it keeps
         /// matching.
@@ -24,6 +32,19 @@ namespace Slicer.Engine.TimeEstimate.Types
         Standart = 1,
         Fast = 2,
         Draft = 3,
+
+        // Other names of the same modes.
+        Slow = HighQuality,
+        Speed = HighQuality,
+        renveraPrintModeTQ = HighQuality,
+        Normal = Standart,
+        Standard = Standart,
+        PRINT_MODE_BEST_ROAD = Standart,
+        renveraPrintModeNQ = Standart,
+        Quality = Fast,
+        Warp = Draft,
+        renveraPrintModeLQ = Draft,
+
         /// <summary>
         /// Count sentinel that equals the number of modes; keep it last when adding modes.
         /// </summary>
