@@ -58,12 +58,28 @@ namespace Slicer.Engine.TimeEstimate.Processor
         public List<ToolSpeedConfig> toolSpeedProfiles = new List<ToolSpeedConfig>();
 
         /// <summary>
-        /// machine_comment_0 names the printer type (a PrinterTypeFromComment name; anything else
-        /// is Undefined). The motion constants are the same for every type (see Processor).
+        /// machine_comment_0 holds the printer's task-file tag (";POLYGON_X_PRO" and so on).
+        /// </summary>
+        private static readonly Dictionary<string, PrinterTypeFromComment> printerTypes = new Dictionary<string, PrinterTypeFromComment>
+        {
+            { ";POLYGON_DESIGNER_CL", PrinterTypeFromComment.Classic },
+            { ";POLYGON_X", PrinterTypeFromComment.Des_X },
+            { ";POLYGON_XL", PrinterTypeFromComment.Des_XL },
+            { ";POLYGON_X_PRO", PrinterTypeFromComment.Des_X_Pro },
+            { ";POLYGON_XL_PRO", PrinterTypeFromComment.Des_XL_Pro },
+            { ";POLYGON_S2_X", PrinterTypeFromComment.Des_S2_X },
+            { ";POLYGON_S2_XL", PrinterTypeFromComment.Des_S2_XL },
+            { ";POLYGON_S2_X_PRO", PrinterTypeFromComment.Des_S2_X_Pro },
+            { ";POLYGON_S2_XL_PRO", PrinterTypeFromComment.Des_S2_XL_Pro },
+        };
+
+        /// <summary>
+        /// Maps the machine comment to the printer type (Undefined when unknown). The motion
+        /// constants are the same for every type (see Processor).
         /// </summary>
         public void InitCFG(string machineComment)
         {
-            Enum.TryParse(machineComment?.Trim(), out this.printerType);
+            printerTypes.TryGetValue(machineComment?.Trim() ?? string.Empty, out this.printerType);
 
             SPM_XY = Processor.SPM_XY;
             SPM_Z = Processor.SPM_Z;
