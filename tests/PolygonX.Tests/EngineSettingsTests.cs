@@ -51,7 +51,7 @@ namespace PolygonX.Tests
         {
             var context = Context("renvera_x.def.json", "renvera_xpro_aa0.4.inst.cfg");
             var (_, result, _) = context.EvaluateRequestSettings(
-                new Dictionary<string, string> { { "wall_line_count", "=1 +" } },
+                new Dictionary<string, string> { { "infill_line_distance", "=(1" } },
                 new Dictionary<int, Dictionary<string, string>>());
             var parser = new ExpressionParser(context);
 
@@ -59,7 +59,8 @@ namespace PolygonX.Tests
             {
                 Assert.Throws<ParseException>(() => parser.Evaluate(text));
             }
-            Assert.Equal("2", result.General["wall_line_count"]);
+            // the default, where the definition's formula would give 4
+            Assert.Equal("2", result.General["infill_line_distance"]);
             Assert.Equal(2.0, parser.Evaluate("abs(-2)"));
             Assert.Equal(-1.0, parser.Evaluate("sign(-3)"));
             Assert.Equal(true, parser.Evaluate("not ( layer_height > 1 ) or False"));
