@@ -53,7 +53,14 @@ namespace Slicer.Engine.LibArcus
 
         public bool connect(string address, int port)
         {
-            Handler.Connect(address, port);
+            try
+            {
+                Handler.Connect(address, port);
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
 
             // Connection OK
             return(true);
@@ -61,7 +68,14 @@ namespace Slicer.Engine.LibArcus
 
         public bool bind(string address, int port)
         {
-            Handler.Bind(new IPEndPoint(IPAddress.Parse(address), port));
+            try
+            {
+                Handler.Bind(new IPEndPoint(IPAddress.Parse(address), port));
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
             // Bind OK
 
             return(true);
@@ -77,7 +91,16 @@ namespace Slicer.Engine.LibArcus
         public bool accept()
         {
             // LibArcus accepts only one socket, last call was to Listen() so we know we have to accept our connection
-            var connection = Handler.Accept();
+            Socket connection;
+            try
+            {
+                connection = Handler.Accept();
+            }
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
+            {
+                // Also when close() ends a listen that no peer answered.
+                return false;
+            }
 
             // Close the listening socket
             Handler.Close();
@@ -97,7 +120,15 @@ namespace Slicer.Engine.LibArcus
 
         public bool shutdown(SocketShutdown direction)
         {
-            Handler?.Shutdown(direction);
+            try
+            {
+                Handler?.Shutdown(direction);
+            }
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
+            {
+                // Not connected (a listening socket, or the peer is gone): nothing to shut down.
+                return false;
+            }
 
             return(true);
         }
