@@ -51,65 +51,52 @@ namespace Slicer.Engine.LibArcus
             return true;
         }
 
-        public bool connect(string address, int port)
+        /// <summary>
+        /// Runs a socket call; a SocketException becomes false, with its code kept for
+        /// getNativeErrorCode.
+        /// </summary>
+        private bool tryCall(Action call)
         {
             try
             {
-                Handler.Connect(address, port);
+                call();
+                return true;
             }
-            catch (SocketException)
+            catch (SocketException e)
             {
+                lastError = e.SocketErrorCode;
                 return false;
             }
+        }
 
-            // Connection OK
-            return(true);
+        public bool connect(string address, int port)
+        {
+            return tryCall(() => Handler.Connect(address, port));
         }
 
         public bool bind(string address, int port)
         {
-            try
-            {
-                Handler.Bind(new IPEndPoint(IPAddress.Parse(address), port));
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
-            // Bind OK
-
-            return(true);
+            return tryCall(() => Handler.Bind(new IPEndPoint(IPAddress.Parse(address), port)));
         }
 
         public bool listen(int backlog)
         {
-            Handler.Listen(backlog);
-
-            return(true);
+            return tryCall(() => Handler.Listen(backlog));
         }
 
         public bool accept()
         {
-            // LibArcus accepts only one socket, last call was to Listen() so we know we have to accept our connection
-            Socket connection;
-            try
+            return tryCall(() =>
             {
-                connection = Handler.Accept();
-            }
-            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
-            {
-                // Also when close() ends a listen that no peer answered.
-                return false;
-            }
+                // LibArcus accepts only one socket, last call was to Listen() so we know we have to accept our connection
+                var connection = Handler.Accept();
 
-            // Close the listening socket
-            Handler.Close();
+                // Close the listening socket
+                Handler.Close();
 
-            // Replace the handler
-            Handler = connection;
-
-            // Accept OK
-            return(true);
+                // Replace the handler
+                Handler = connection;
+            });
         }
 
         public bool close()
@@ -120,17 +107,7 @@ namespace Slicer.Engine.LibArcus
 
         public bool shutdown(SocketShutdown direction)
         {
-            try
-            {
-                Handler?.Shutdown(direction);
-            }
-            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
-            {
-                // Not connected (a listening socket, or the peer is gone): nothing to shut down.
-                return false;
-            }
-
-            return(true);
+            return tryCall(() => Handler?.Shutdown(direction));
         }
 
         public void flush()
@@ -153,7 +130,7 @@ namespace Slicer.Engine.LibArcus
         }
 
         /// <summary>
-        /// Returns the bytes sent, or 0 on a socket error. Example: 0x2BAD0100 is written in host
+        /// Returns the bytes sent, or -1 on a socket error. Example: 0x2BAD0100 is written in host
         /// order and reversed, so on a little-endian machine it goes out as 2B AD 01 00.
         /// </summary>
         public unsafe int writeUInt32(uint data)
@@ -176,7 +153,7 @@ namespace Slicer.Engine.LibArcus
 
             if (lastError != SocketError.Success)
             {
-                return 0;
+                return -1;
             }
 
             return bytesSent;
@@ -189,7 +166,7 @@ namespace Slicer.Engine.LibArcus
             if (lastError != SocketError.Success)
             {
                 // Error, nothing has been sent
-                return 0;
+                return -1;
             }
 
             return bytesSent;
@@ -197,7 +174,7 @@ namespace Slicer.Engine.LibArcus
 
         /// <summary>
         /// Returns 4 on success, 0 on error or timeout with output left at 0, and -1 on a short
-        /// read, whose bytes are lost.
+        /// read, whose bytes are lost, or at the end of the stream (the peer is gone).
         /// </summary>
         public unsafe int readUInt32(out uint output)
         {
@@ -235,7 +212,7 @@ namespace Slicer.Engine.LibArcus
 
         /// <summary>
         /// The count received may be below size, so callers track progress themselves; 0 means an
-        /// error.
+        /// error or timeout, -1 the end of the stream.
         /// </summary>
         public int readBytes(byte[] output, int offset, int size)
         {
@@ -245,6 +222,12 @@ namespace Slicer.Engine.LibArcus
             {
                 // Error, nothing has been received
                 return 0;
+            }
+
+            if (bytesRead == 0 && size > 0)
+            {
+                // End of stream: the peer has closed the connection
+                return -1;
             }
 
             return (int)bytesRead;
