@@ -189,10 +189,12 @@ namespace Slicer.Engine.LibArcus
                 // Wait one tick, and check if it has actually closed.
                 d.thread.Join(100);
 
-                if (d.state == Closing)
+                // A receive can hold the thread in Connected for up to 250 ms before it takes the
+                // close order, so Connected is waited for too.
+                if (d.state == Closing || d.state == Connected)
                 {
-                    // Thread is still running and didn't close, sleep a bit longer in case it actually is just sending all messages.
-                    Thread.Sleep(5000);
+                    // Thread is still running and didn't close, wait a bit longer in case it actually is just sending all messages.
+                    d.thread.Join(5000);
                 }
             }
             else

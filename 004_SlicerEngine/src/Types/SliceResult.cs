@@ -19,6 +19,11 @@ namespace Slicer.Engine.Types
         public List<string> GCodeLayers { get; set; } = new List<string>();
 
         public Estimates Estimates { get; set; } = new Estimates();
+
+        /// <summary>
+        /// The engine's PrintTaskStats; null when the engine sent none.
+        /// </summary>
+        public SliceTaskStats SliceTaskStats { get; set; }
         private const double FilamentDiameter = 1.75;
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -128,6 +129,19 @@ namespace Slicer.Engine.Utils
                             TimeSupport = e.TimeSupport, TimeSkirt = e.TimeSkirt, TimeInfill = e.TimeInfill,
                             TimeSupportInfill = e.TimeSupportInfill, TimeTravel = e.TimeTravel, TimeRetract = e.TimeRetract,
                             TimeSupportInterface = e.TimeSupportInterface,
+                        };
+                        break;
+                    case PrintTaskStats stats:
+                        result.SliceTaskStats = new SliceTaskStats
+                        {
+                            TaskId = stats.TaskId, ExtruderUsedCount = stats.ExtruderUsedCount, ExtruderTotalCount = stats.ExtruderTotalCount,
+                            ExtruderStart = stats.ExtruderStart, ZHoppCount = stats.ZhoppCount, RetractCount = stats.RetractCount,
+                            LayerHeight = stats.LayerHeight, FirstLayerHeight = stats.FirstLayerHeight,
+                            ExtruderStats = stats.Extruders.Select(x => new SliceExtruderStats
+                            {
+                                Extruder = x.Extruder, IsUsed = x.IsUsed, NozzleSize = x.NozzleSize, FilamentVolume = x.FilamentVolume,
+                                DurationStats = x.ProfileDurations.Select(d => new SliceProfileDurationStats { Profile = d.Profile, DurationSec = d.DurationSec }).ToList(),
+                            }).ToList(),
                         };
                         break;
                     case SlicingFinished _:
