@@ -43,7 +43,6 @@ namespace Slicer.Engine.Utils
         private readonly ManualResetEvent finished = new ManualResetEvent(false);
         private Slice request;
         private Process process;
-        private int port;
         private int done;
 
         public EngineRunner(string rootAppPath)
@@ -62,7 +61,7 @@ namespace Slicer.Engine.Utils
 
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             socket.listen("127.0.0.1", port);
 
@@ -173,19 +172,11 @@ namespace Slicer.Engine.Utils
                     try { if (!process.HasExited) process.Kill(); } catch { }
                 }
                 SlicingFinished?.Invoke(this, new SlicingResult { ExitCode = exitCode, SliceResult = result });
-                CloseSocket();
-            }) { IsBackground = true, Name = "EngineRunner.Finish" }.Start();
-        }
-
-        private void CloseSocket()
-        {
-            try
-            {
+                // close() ignores a socket whose thread has not started listening yet.
+                while (socket.getState() == SocketState.Initial || socket.getState() == SocketState.Opening)
+                    Thread.Sleep(10);
                 socket.close();
-            }
-            catch (Exception)
-            {
-            }
+            }) { IsBackground = true, Name = "EngineRunner.Finish" }.Start();
         }
     }
 }
