@@ -21,7 +21,7 @@ namespace Slicer.Engine.Types
         public Estimates Estimates { get; set; } = new Estimates();
 
         /// <summary>
-        /// The engine's PrintTaskStats; null when the engine sent none.
+        /// The engine's task statistics, when it sends them; null otherwise.
         /// </summary>
         public SliceTaskStats SliceTaskStats { get; set; }
         private const double FilamentDiameter = 1.75;
