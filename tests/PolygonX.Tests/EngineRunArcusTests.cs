@@ -10,7 +10,8 @@ using Xunit;
 namespace PolygonX.Tests
 {
     /// <summary>
-    /// The Arcus transport that EngineRunner and the engine talk over, on loopback.
+    /// The Arcus exchange that EngineRunner and the engine have, on loopback: messages both ways,
+    /// then the close handshake (refused connections and dead peers: EngineSocketTests).
     /// </summary>
     public class EngineRunArcusTests
     {
@@ -67,6 +68,9 @@ namespace PolygonX.Tests
             var server = new Peer();
             var client = new Peer();
             server.Socket.listen("127.0.0.1", port);
+            server.WaitFor(SocketState.Listening);
+            // Listening is reported just before the socket listens.
+            System.Threading.Thread.Sleep(100);
             client.Socket.connect("127.0.0.1", port);
             var slice = new Slice { GlobalSettings = new SettingList() };
             slice.GlobalSettings.Settings.Add(new Setting { Name = "layer_height", Value = ByteString.CopyFromUtf8("0.2") });
@@ -78,37 +82,6 @@ namespace PolygonX.Tests
             Assert.Equal(0.5f, server.Take<Progress>().Amount);
             client.Socket.close();
             server.WaitFor(SocketState.Closed);
-        }
-
-        [Fact]
-        public void ConnectionEndsWhenThePeerDies()
-        {
-            int port = FreePort();
-            var server = new Peer();
-            server.Socket.listen("127.0.0.1", port);
-            server.WaitFor(SocketState.Listening);
-            var peer = new TcpClient();
-            // Listening is reported just before the socket listens.
-            for (int i = 0; !peer.Connected; i++)
-            {
-                try { peer.Connect("127.0.0.1", port); }
-                catch (SocketException) when (i < 20) { System.Threading.Thread.Sleep(50); }
-            }
-            server.WaitFor(SocketState.Connected);
-
-            peer.Client.Close();
-
-            server.WaitFor(SocketState.Closed, SocketState.Error);
-        }
-
-        [Fact]
-        public void ConnectWithoutListenerEndsInError()
-        {
-            var client = new Peer();
-
-            client.Socket.connect("127.0.0.1", FreePort());
-
-            client.WaitFor(SocketState.Error);
         }
     }
 }
