@@ -20,15 +20,15 @@ namespace GenericUndoRedo
         private readonly Stack<IUndoRedoMemento<T>> undoStack = new Stack<IUndoRedoMemento<T>>();
         private readonly Stack<IUndoRedoMemento<T>> redoStack = new Stack<IUndoRedoMemento<T>>();
 
+        private readonly T subject;
+
         public UndoRedoHistory(T subject)
         {
-            Subject = subject;
+            this.subject = subject;
         }
 
         /// <summary>Raised after every change of the stacks.</summary>
         public event EventHandler HistoryChanged;
-
-        public T Subject { get; }
 
         public bool CanUndo => undoStack.Count > 0;
 
@@ -45,21 +45,14 @@ namespace GenericUndoRedo
         public void Undo()
         {
             if (!CanUndo) return;
-            redoStack.Push(undoStack.Pop().Restore(Subject));
+            redoStack.Push(undoStack.Pop().Restore(subject));
             OnHistoryChanged();
         }
 
         public void Redo()
         {
             if (!CanRedo) return;
-            undoStack.Push(redoStack.Pop().Restore(Subject));
-            OnHistoryChanged();
-        }
-
-        public void Clear()
-        {
-            undoStack.Clear();
-            redoStack.Clear();
+            undoStack.Push(redoStack.Pop().Restore(subject));
             OnHistoryChanged();
         }
 
