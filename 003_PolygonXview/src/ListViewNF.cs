@@ -66,6 +66,12 @@ namespace PolygonX.view
                 // non-client area, so no room is reserved for that bar and it stays hidden.
                 case 0x0083://WM_NCCALCSIZE
                     {
+                        // Mono's user32 emulation has no GetWindowLongPtr/SetWindowLongPtr.
+                        if (Main.IsMono)
+                        {
+                            base.WndProc(ref m);
+                            break;
+                        }
                         int style = GetWindowLong(this.Handle, GWL_STYLE);
                         // The int style is widened to long; WS_HSCROLL is positive, so only that
                         // one bit is compared.

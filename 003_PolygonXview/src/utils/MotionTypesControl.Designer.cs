@@ -22,7 +22,7 @@ namespace PolygonX.view.utils
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.motionColorsMode = new PolygonX.utils.CustomComboBoxBN();
+            this.motionColorsMode = new PolygonX.view.utils.CustomComboBoxBN();
             this.firstNozzleColor = new PolygonX.utils.ColorCheckBox();
             this.secondNozzleColor = new PolygonX.utils.ColorCheckBox();
             this.extLoopsColor = new PolygonX.utils.ColorCheckBox();
@@ -34,7 +34,7 @@ namespace PolygonX.view.utils
             this.supportSISPColor = new PolygonX.utils.ColorCheckBox();
             this.adhesionColor = new PolygonX.utils.ColorCheckBox();
             this.bridgesColor = new PolygonX.utils.ColorCheckBox();
-            this.motionColorsLabel = new PolygonX.utils.TransparentLabel();
+            this.motionColorsLabel = new PolygonX.view.utils.TransparentLabel();
             this.SuspendLayout();
             // 
             // motionColorsMode

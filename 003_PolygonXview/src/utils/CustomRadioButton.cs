@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace PolygonX.view.utils
+{
+    public class CustomRadioButton : RadioButton
+    {
+    }
+}
