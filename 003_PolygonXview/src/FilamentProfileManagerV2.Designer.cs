@@ -338,13 +338,13 @@ namespace PolygonX.view
             listColumnFormatStyle1.BorderVisibility = LidorSystems.IntegralUI.Style.BorderVisibility.Top;
             listColumnFormatStyle1.DataFormatInfo = new System.Globalization.CultureInfo("ru-RU");
             this.listCloudFilaments.ColumnFormatStyle = listColumnFormatStyle1;
-            treeListViewColumn1.FooterRect = ((System.Drawing.RectangleF)(resources.GetObject("treeListViewColumn1.FooterRect")));
+            treeListViewColumn1.FooterRect = System.Drawing.RectangleF.Empty;
             treeListViewColumn1.FooterText = "Footer 1";
             listColumnFormatStyle2.DataFormatInfo = new System.Globalization.CultureInfo("ru-RU");
             listColumnFormatStyle2.FooterFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             listColumnFormatStyle2.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             treeListViewColumn1.FormatStyle = listColumnFormatStyle2;
-            treeListViewColumn1.HeaderRect = ((System.Drawing.RectangleF)(resources.GetObject("treeListViewColumn1.HeaderRect")));
+            treeListViewColumn1.HeaderRect = System.Drawing.RectangleF.Empty;
             treeListViewColumn1.HeaderText = "Column 1";
             treeListViewColumn1.Width = 263;
             this.listCloudFilaments.Columns.AddRange(new object[] {

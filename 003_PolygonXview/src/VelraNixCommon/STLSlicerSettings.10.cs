@@ -304,7 +304,7 @@ namespace PolygonX.view.VelraNixCommon
             listColumnFormatStyle1.HeaderPadding = new System.Windows.Forms.Padding(0);
             treeSTLObjects.ColumnFormatStyle = listColumnFormatStyle1;
             treeListViewColumn1.ContentSpacing = 0;
-            treeListViewColumn1.FooterRect = ((System.Drawing.RectangleF)(resources.GetObject("treeListViewColumn1.FooterRect")));
+            treeListViewColumn1.FooterRect = System.Drawing.RectangleF.Empty;
             treeListViewColumn1.FooterText = "Footer 1";
             listColumnFormatStyle2.DataFormatInfo = new System.Globalization.CultureInfo("ru-RU");
             listColumnFormatStyle2.FooterFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -312,23 +312,23 @@ namespace PolygonX.view.VelraNixCommon
             listColumnFormatStyle2.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             listColumnFormatStyle2.HeaderPadding = new System.Windows.Forms.Padding(0);
             treeListViewColumn1.FormatStyle = listColumnFormatStyle2;
-            treeListViewColumn1.HeaderRect = ((System.Drawing.RectangleF)(resources.GetObject("treeListViewColumn1.HeaderRect")));
+            treeListViewColumn1.HeaderRect = System.Drawing.RectangleF.Empty;
             treeListViewColumn1.HeaderText = "Column 1";
             treeListViewColumn1.Width = 219;
             treeListViewColumn2.ContentControlVisibility = LidorSystems.IntegralUI.Lists.ContentControlVisibility.Selected;
             treeListViewColumn2.ContentType = LidorSystems.IntegralUI.Lists.ColumnContentType.CommandButton;
-            treeListViewColumn2.FooterRect = ((System.Drawing.RectangleF)(resources.GetObject("treeListViewColumn2.FooterRect")));
+            treeListViewColumn2.FooterRect = System.Drawing.RectangleF.Empty;
             treeListViewColumn2.FooterText = "Footer 2";
             listColumnFormatStyle3.DataFormatInfo = new System.Globalization.CultureInfo("ru-RU");
             listColumnFormatStyle3.FooterFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             listColumnFormatStyle3.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             treeListViewColumn2.FormatStyle = listColumnFormatStyle3;
-            treeListViewColumn2.HeaderRect = ((System.Drawing.RectangleF)(resources.GetObject("treeListViewColumn2.HeaderRect")));
+            treeListViewColumn2.HeaderRect = System.Drawing.RectangleF.Empty;
             treeListViewColumn2.HeaderText = "Column 2";
             treeListViewColumn2.Width = 40;
             treeListViewColumn3.ContentControlVisibility = LidorSystems.IntegralUI.Lists.ContentControlVisibility.Selected;
             treeListViewColumn3.ContentType = LidorSystems.IntegralUI.Lists.ColumnContentType.CommandButton;
-            treeListViewColumn3.FooterRect = ((System.Drawing.RectangleF)(resources.GetObject("treeListViewColumn3.FooterRect")));
+            treeListViewColumn3.FooterRect = System.Drawing.RectangleF.Empty;
             treeListViewColumn3.FooterText = "Footer 3";
             listColumnFormatStyle4.DataFormatInfo = new System.Globalization.CultureInfo("ru-RU");
             listColumnFormatStyle4.FooterFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -336,7 +336,7 @@ namespace PolygonX.view.VelraNixCommon
             listColumnFormatStyle4.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             listColumnFormatStyle4.HeaderPadding = new System.Windows.Forms.Padding(0);
             treeListViewColumn3.FormatStyle = listColumnFormatStyle4;
-            treeListViewColumn3.HeaderRect = ((System.Drawing.RectangleF)(resources.GetObject("treeListViewColumn3.HeaderRect")));
+            treeListViewColumn3.HeaderRect = System.Drawing.RectangleF.Empty;
             treeListViewColumn3.HeaderText = "Column 3";
             treeListViewColumn3.Width = 4;
             treeSTLObjects.Columns.AddRange(new object[] {

@@ -272,7 +272,7 @@ namespace PolygonX.view.VelraNixPro
             this.seamAlignment.IsMixedMode = false;
             this.seamAlignment.Location = new System.Drawing.Point(124, 99);
             this.seamAlignment.Name = "seamAlignment";
-            this.seamAlignment.Position = ((System.Drawing.PointF)(resources.GetObject("seamAlignment.Position")));
+            this.seamAlignment.Position = System.Drawing.PointF.Empty;
             this.seamAlignment.Selected = false;
             this.seamAlignment.ShowToolTip = false;
             this.seamAlignment.Size = new System.Drawing.Size(50, 50);

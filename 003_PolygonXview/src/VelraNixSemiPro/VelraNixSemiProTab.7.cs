@@ -2154,7 +2154,7 @@ namespace PolygonX.view.VelraNixSemiPro
 			this.seamAlignment.IsMixedMode = false;
 			this.seamAlignment.Location = new System.Drawing.Point(124, 100);
 			this.seamAlignment.Name = "seamAlignment";
-			this.seamAlignment.Position = ((System.Drawing.PointF)(resources.GetObject("seamAlignment.Position")));
+			this.seamAlignment.Position = System.Drawing.PointF.Empty;
 			this.seamAlignment.Selected = false;
 			this.seamAlignment.ShowToolTip = false;
 			this.seamAlignment.Size = new System.Drawing.Size(50, 50);
