@@ -10,7 +10,7 @@ using Xunit;
 namespace PolygonX.Tests
 {
     /// <summary>
-    /// test.runsettings gives the test process its own home folder; this empties it once per run,
+    /// The run settings give the test process its own home folder (bin/test-home); this empties it once per run,
     /// before the first registry access, so Mono's registry (~/.mono/registry) starts empty.
     /// Tests that use the registry or the user data folder call Init first.
     /// </summary>
@@ -19,7 +19,7 @@ namespace PolygonX.Tests
         static AppHome()
         {
             string home = Environment.GetEnvironmentVariable("HOME");
-            Assert.EndsWith("polygonx-test-home", home);
+            Assert.EndsWith("test-home", home);
             if (Directory.Exists(home))
                 Directory.Delete(home, true);
             Directory.CreateDirectory(home);
