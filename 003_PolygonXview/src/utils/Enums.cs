@@ -50,4 +50,12 @@ namespace PolygonX.view.utils
     {
         cbsFlatButton
     }
+
+    /// <summary>
+    /// A printer tile's licence activation state.
+    /// </summary>
+    public enum ActivateType
+    {
+        Inactive
+    }
 }

@@ -32,7 +32,8 @@ namespace PolygonX.view.utils
 
         public override string ToString()
         {
-            return Type.ToString();
+            int index = (int)Type;
+            return index >= 0 && index < PrinterIconControl.PrinterTypeString.Length ? PrinterIconControl.PrinterTypeString[index] : Type.ToString();
         }
     }
 }
