@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 using PolygonX.view.utils;
@@ -14,6 +15,11 @@ namespace PolygonX.view
         private bool? _isPolygonTasks = null;
         public NetControlPolygonTasks ncPolygonTasks;
         public NetControlPrinterTasks ncPrinterTasks;
+
+        /// <summary>
+        /// Asks for the material profiles manager.
+        /// </summary>
+        public event EventHandler ProfilesEditButtonClick;
         #endregion
 
         public NetControl()

@@ -8,20 +8,19 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using LidorSystems.IntegralUI.Lists.TreeListView;
+using LidorSystems.IntegralUI.Lists;
 using Microsoft.Win32;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using Newtonsoft.Json;
-using TaskBuilder.model;
-using TaskBuilder.view;
-using TaskBuilder.view.AccountManagement.Common;
-using TaskBuilder.view.AccountManagement.Controls;
-using TaskBuilder.view.VelraNixCommon;
-using TaskBuilder.view.Presets;
-using TaskBuilder.view.utils;
+using PolygonX.model;
+using PolygonX.view;
+using PolygonX.view.RenveraAccountManagement.Common;
+using PolygonX.view.VelraNixCommon;
+using PolygonX.view.Presets;
+using PolygonX.view.utils;
 using ListView = System.Windows.Forms.ListView;
 
-namespace TaskBuilder
+namespace PolygonX
 {
     public partial class Main : Form
     {

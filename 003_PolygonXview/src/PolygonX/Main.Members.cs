@@ -1,0 +1,427 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using LidorSystems.IntegralUI.Lists;
+using Microsoft.Win32;
+using PolygonX.view;
+using PolygonX.view.Presets;
+using PolygonX.view.RenveraAccountManagement.Common;
+using PolygonX.view.utils;
+
+namespace PolygonX
+{
+    /// <summary>
+    /// Main's own members that Main.cs and its designer use: settings keys, language, title, the
+    /// mode switch and the handlers the designer wires.
+    /// </summary>
+    public partial class Main
+    {
+        public Trans trans;
+        public PrinterConnection conn;
+        public RegistryKey polygonRootKey;
+        public RegistryKey NetPrintersListKey;
+        public Icon CriticalErrorIcon;
+        public PrinterItem selectedPrinter;
+        public PresetsStorage PresetsStorage { get; set; }
+        public GenericUndoRedo.UndoRedoHistory<STLTreeListView> history;
+        public Dictionary<string, Printer> NetPrintersList;
+        public PNCMode PNCMode = PNCMode.pncmFull;
+        public GCodeEditor editor;
+        public NetControl netControl;
+
+        /// <summary>
+        /// Raised after the language changes; every part with texts subscribes its translate().
+        /// </summary>
+        public event Action languageChanged;
+
+        /// <summary>
+        /// The last picture of the model scene (the task's thumbnail).
+        /// </summary>
+        public Image ModelView { get; set; }
+
+        /// <summary>
+        /// The window caption: the program's name and, when given, the task's.
+        /// </summary>
+        public string Title
+        {
+            get { return Text; }
+            set { Text = String.IsNullOrEmpty(value) ? basicTitle : basicTitle + " - " + value; }
+        }
+
+        public string TaskName
+        {
+            get { return taskName; }
+            set { taskName = value; }
+        }
+
+        private void languageSelected(object sender, EventArgs e)
+        {
+            Trans.SelectLanguage((Translation)((ToolStripMenuItem)sender).Tag);
+            languageChanged?.Invoke();
+        }
+
+        /// <summary>
+        /// Gives the window's own texts in the current language.
+        /// </summary>
+        public void translate()
+        {
+            fileToolStripMenuItem.Text = Trans.T("Файл");
+            openToolStripMenuItem.Text = Trans.T("Открыть...");
+            recentFilesToolStripMenuItem.Text = Trans.T("Последние файлы");
+            saveToolStripMenuItem.Text = Trans.T("Сохранить задание");
+            exitToolStripMenuItem.Text = Trans.T("Выход");
+            editToolStripMenuItem.Text = Trans.T("Правка");
+            undoToolStripMenuItem.Text = Trans.T("Отменить");
+            redoToolStripMenuItem.Text = Trans.T("Повторить");
+            settingsToolStripMenuItem.Text = Trans.T("Настройки");
+            printersToolStripMenuItem.Text = Trans.T("Принтеры и сеть...");
+            accountToolStripMenuItem.Text = Trans.T("Учётная запись...");
+            languageToolStripMenuItem.Text = Trans.T("Язык");
+            helpToolStripMenuItem.Text = Trans.T("Справка");
+            feedbackToolStripMenuItem.Text = Trans.T("Обратная связь...");
+            updateToolStripMenuItem.Text = Trans.T("Проверить обновления...");
+            aboutToolStripMenuItem.Text = Trans.T("О программе...");
+            saveButton.Text = Trans.T("Сохранить задание");
+            saveJobDialog.Title = Trans.T("Сохранить задание");
+            openFileDialog.Title = Trans.T("Открыть...");
+            firstNozzleColor.Text = Trans.T("Сопло №1");
+            secondNozzleColor.Text = Trans.T("Сопло №2");
+            extLoopsColor.Text = Trans.T("Периметры");
+            intLoopsColor.Text = Trans.T("Внутренние периметры");
+            infillColor.Text = Trans.T("Заполнение");
+            topBottomColor.Text = Trans.T("Верхние и нижние слои");
+            supportColor.Text = Trans.T("Поддержка");
+            supportISPColor.Text = Trans.T("Интерфейсные слои");
+            supportSISPColor.Text = Trans.T("Субинтерфейсные слои");
+            adhesionColor.Text = Trans.T("Адгезия");
+            bridgesColor.Text = Trans.T("Мосты");
+            seamColorCheckBox.Text = Trans.T("Шов");
+        }
+
+        /// <summary>
+        /// The Edit menu follows what the model history can undo and redo (none before it exists).
+        /// </summary>
+        public void UpdateHistory()
+        {
+            undoToolStripMenuItem.Enabled = history != null && history.CanUndo;
+            redoToolStripMenuItem.Enabled = history != null && history.CanRedo;
+        }
+
+        private void History_HistoryChanged(object sender, EventArgs e)
+        {
+            UpdateHistory();
+        }
+
+        /// <summary>
+        /// The side panel of the mode: the model list, the task editor or the task base; the right
+        /// side shows the 3D view, or the printer tiles while monitoring.
+        /// </summary>
+        private void navigationPanel_SelectedModeChanged(object sender, NavigationMode mode)
+        {
+            Control side = mode == NavigationMode.nmModel ? stlComposer1 : mode == NavigationMode.nmTask ? (Control)editor : netControl;
+            if (side != null && !tabModel.Controls.Contains(side))
+            {
+                tabModel.Controls.Clear();
+                tabModel.Controls.Add(side);
+            }
+            netLayoutPanel.Visible = mode == NavigationMode.nmNet;
+            tabPage3DView.Visible = mode != NavigationMode.nmNet;
+            assign3DView();
+        }
+
+        /// <summary>
+        /// Points the 3D view at the scene of the mode: the job preview for a task, else the models.
+        /// </summary>
+        public void assign3DView()
+        {
+            if (threedview == null)
+                return;
+            bool task = navigationPanel.SelectedMode == NavigationMode.nmTask;
+            threedview.view = task ? jobPreview : stlComposer1.cont;
+            colorsPanel.Visible = task;
+            // Docked last, so the fill takes what the colours leave.
+            threedview.BringToFront();
+            threedview.UpdateChanges();
+        }
+
+        private void Threedview_onScreenShotReady(object sender, Bitmap e)
+        {
+            ModelView = e;
+        }
+
+        /// <summary>
+        /// Fills the task base from the saved queue order: "file|name" is a task, "PPL|file|name|guid|"
+        /// a print list and "PPLI|file|name|guid|copies" an item of the list above it. Files are
+        /// relative to the Tasks folder; tasks whose file is gone are skipped.
+        /// </summary>
+        public void CreateQueueList(IEnumerable<string> lines)
+        {
+            TreeListView tree = netControl.ncPolygonTasks.treeNetTaskQueue;
+            TreeListViewNode printList = null;
+            foreach (string line in lines)
+            {
+                string[] parts = line.Split('|');
+                if (parts[0] == "PPL")
+                {
+                    printList = CreateEmptyPrintList(tree, new Guid(parts[3]));
+                    FileQueueNodeParams list = (FileQueueNodeParams)printList.Tag;
+                    list.FileName = parts[1];
+                    list.TaskName = parts[2];
+                    printList.SubItems[0].Text = parts[2];
+                }
+                else if (parts[0] == "PPLI" && printList != null && File.Exists(Path.Combine(tasksPath, parts[1])))
+                {
+                    AddFileNameToTreeListView(printList, Path.Combine(tasksPath, parts[1]), parts[2], 2);
+                    ((FileQueueNodeParams)printList.Nodes[printList.Nodes.Count - 1].Tag).TaskCopiesCount = int.Parse(parts[4]);
+                }
+                else if (parts.Length == 2 && File.Exists(Path.Combine(tasksPath, parts[0])))
+                {
+                    AddFileNameToTreeListView(tree.RootNode, Path.Combine(tasksPath, parts[0]), parts[1], 1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds a task file's node under node: a task of the base (type 1) or an item of a print
+        /// list (type 2), named name, with its date, size, printer type and nozzle rows.
+        /// </summary>
+        public void AddFileNameToTreeListView(TreeListViewNode node, string fullName, string name, int type)
+        {
+            FileInfo fi = new FileInfo(fullName);
+            TreeListViewNode task = new TreeListViewNode();
+            task.Tag = new FileQueueNodeParams
+            {
+                NodeType = type == 1 ? FileQueueNodeType.TaskFileNode : FileQueueNodeType.PrintListItemNode,
+                FileName = fi.Name,
+                TaskName = name,
+                TaskParams = GetGCodeParams(fullName) ?? new ShortTaskParamsClass(),
+                TaskCopiesCount = 1,
+            };
+            task.SubItems.Add(new TreeListViewSubItem(name));
+            task.SubItems.Add(new TreeListViewSubItem(""));
+            task.SubItems.Add(new TreeListViewSubItem(""));
+            foreach (string value in new[] { fi.LastWriteTime.ToString("g"), (fi.Length / 1024) + " KB", "", "" })
+            {
+                TreeListViewNode row = new TreeListViewNode();
+                row.SubItems.Add(new TreeListViewSubItem(""));
+                row.SubItems.Add(new TreeListViewSubItem(value));
+                task.Nodes.Add(row);
+            }
+            node.Nodes.Add(task);
+            netControl.ncPolygonTasks.TryToTranslate(task.Nodes);
+        }
+
+        /// <summary>
+        /// Adds an empty print list with this key at the end of the task base.
+        /// </summary>
+        public static TreeListViewNode CreateEmptyPrintList(TreeListView tree, Guid key)
+        {
+            TreeListViewNode list = new TreeListViewNode();
+            list.Tag = new FileQueueNodeParams
+            {
+                NodeType = FileQueueNodeType.PrintListNode,
+                FileName = "",
+                TaskName = Trans.T("Список печати"),
+                TaskParams = new ShortTaskParamsClass { Guid = key },
+            };
+            list.SubItems.Add(new TreeListViewSubItem(Trans.T("Список печати")));
+            list.SubItems.Add(new TreeListViewSubItem(""));
+            list.SubItems.Add(new TreeListViewSubItem(""));
+            tree.Nodes.Add(list);
+            return list;
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        #region Handlers of the model, slicing and task jobs
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void recentFilesToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
+        {
+        }
+
+        public void saveButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void undoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void redoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void colorCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void Main_DragEnter(object sender, DragEventArgs e)
+        {
+        }
+
+        private void Main_DragDrop(object sender, DragEventArgs e)
+        {
+        }
+
+        public void LoadGCodeOrSTL(string file, string name)
+        {
+        }
+
+        public void LoadGCodeInThread(string file)
+        {
+        }
+
+        public void JobPreview()
+        {
+        }
+
+        public void Update3D()
+        {
+        }
+
+        private void ShowSliceConfigForm()
+        {
+        }
+
+        private void ShowTimeEstimateForm(TaskParamsClass taskParams)
+        {
+        }
+
+        private void ShowScaleForm()
+        {
+        }
+
+        private void ShowRotateForm()
+        {
+        }
+
+        private void ShowCopyForm()
+        {
+        }
+
+        private void ShowMirrorForm()
+        {
+        }
+
+        private void ShowZOffsetForm()
+        {
+        }
+
+        private void EnableDisableModeFlatRotate()
+        {
+        }
+
+        public static void SendQueueNodeChangerMessage(QueueNodeChangerMode mode, string value, int index, int toIndex, int parentIndex, int level)
+        {
+        }
+
+        public static void InsertFileNameToTreeListView(TreeListView tree, FileInfo file, string taskName)
+        {
+        }
+
+        public static void PrintListItemAdd(TreeListView tree, TreeListViewNode node, TreeListViewNode target, Guid key)
+        {
+        }
+
+        public static List<string> GetQueueListBasic()
+        {
+            return new List<string>();
+        }
+
+        public static ShortTaskParamsClass GetGCodeParams(string path)
+        {
+            return null;
+        }
+
+        #endregion
+
+        #region Handlers of the settings, printers, account and service jobs
+
+        private void printersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void accountToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void feedbackToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void updateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void printerTypeCombo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void UDPServerTimer_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void StateTimer_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void netLayoutPanel_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Main_FormClosing(object sender, FormClosingEventArgs e)
+        {
+        }
+
+        public void RestartApplication()
+        {
+        }
+
+        private void Pnc_Closing(object sender, EventArgs e)
+        {
+        }
+
+        private void Pnc_SelectedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void Pnc_ShowToolTip(object sender, string e)
+        {
+        }
+
+        private void Pnc_HideToolTip(object sender, EventArgs e)
+        {
+        }
+
+        private void AccountManager_PingPongResult(object sender, EchoResult e)
+        {
+        }
+
+        private void StlSliceClass_ReadyForAdviceOrPolling(object sender, EventArgs e)
+        {
+        }
+
+        private void NetControl_ProfilesEditButtonClick(object sender, EventArgs e)
+        {
+        }
+
+        private void Filament_list_OnListChange(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+    }
+}
