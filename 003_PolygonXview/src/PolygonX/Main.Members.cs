@@ -20,7 +20,6 @@ namespace PolygonX
     {
         public Trans trans;
         public PrinterConnection conn;
-        public RegistryKey polygonRootKey;
         public RegistryKey NetPrintersListKey;
         public Icon CriticalErrorIcon;
         public PrinterItem selectedPrinter;
@@ -140,10 +139,15 @@ namespace PolygonX
                 return;
             bool task = navigationPanel.SelectedMode == NavigationMode.nmTask;
             threedview.view = task ? jobPreview : stlComposer1.cont;
-            colorsPanel.Visible = task;
+            colorsPanel.Visible = slider.Visible = task;
             // Docked last, so the fill takes what the colours leave.
             threedview.BringToFront();
             threedview.UpdateChanges();
+        }
+
+        private void slider_Scroll(object sender, EventArgs e)
+        {
+            editor.ShowMaxLayer = slider.Value;
         }
 
         private void Threedview_onScreenShotReady(object sender, Bitmap e)

@@ -50,6 +50,7 @@ namespace PolygonX
             this.tabModel = new System.Windows.Forms.Panel();
             this.navigationPanel = new PolygonX.view.utils.NavigationPanel();
             this.tabPage3DView = new System.Windows.Forms.Panel();
+            this.slider = new PolygonX.view.utils.VerticalSlider();
             this.colorsPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.firstNozzleColor = new PolygonX.utils.ColorCheckBox();
             this.secondNozzleColor = new PolygonX.utils.ColorCheckBox();
@@ -227,9 +228,17 @@ namespace PolygonX
             // 
             // tabPage3DView
             // 
+            this.tabPage3DView.Controls.Add(this.slider);
             this.tabPage3DView.Controls.Add(this.colorsPanel);
             this.tabPage3DView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPage3DView.Name = "tabPage3DView";
+            // 
+            // slider
+            // 
+            this.slider.Dock = System.Windows.Forms.DockStyle.Right;
+            this.slider.Name = "slider";
+            this.slider.Visible = false;
+            this.slider.Scroll += new System.EventHandler(this.slider_Scroll);
             // 
             // colorsPanel
             // 
@@ -327,10 +336,10 @@ namespace PolygonX
         public System.Windows.Forms.ComboBox printerTypeCombo;
         public System.Windows.Forms.Button saveButton;
         public PolygonX.view.utils.ActivationLabel activationLabel;
-        public System.Windows.Forms.Panel left_panel;
         public System.Windows.Forms.Panel tabModel;
         public PolygonX.view.utils.NavigationPanel navigationPanel;
         public System.Windows.Forms.Panel tabPage3DView;
+        public PolygonX.view.utils.VerticalSlider slider;
         private System.Windows.Forms.FlowLayoutPanel colorsPanel;
         private PolygonX.utils.ColorCheckBox firstNozzleColor;
         private PolygonX.utils.ColorCheckBox secondNozzleColor;
