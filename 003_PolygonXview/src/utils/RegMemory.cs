@@ -12,33 +12,40 @@ namespace PolygonX.view.utils
     /// </summary>
     public static class RegMemory
     {
-        private static RegistryKey OpenKey(string subKey = null)
+        private static RegistryKey rootKey;
+
+        /// <summary>
+        /// The program's key, opened once and kept open: under Mono closing a key closes every
+        /// open handle of the same path, Main.polygonRootKey among them.
+        /// </summary>
+        private static RegistryKey RootKey
         {
-            return Registry.CurrentUser.CreateSubKey(Main.RootKeyName + (subKey ?? ""));
+            get { return rootKey ?? (rootKey = Registry.CurrentUser.CreateSubKey(Main.RootKeyName)); }
+        }
+
+        private static RegistryKey OpenKey(string subKey)
+        {
+            return Registry.CurrentUser.CreateSubKey(Main.RootKeyName + subKey);
         }
 
         public static string GetString(string name, string defaultValue)
         {
-            using (RegistryKey key = OpenKey())
-                return Convert.ToString(key.GetValue(name, defaultValue));
+            return Convert.ToString(RootKey.GetValue(name, defaultValue));
         }
 
         public static void SetString(string name, string value)
         {
-            using (RegistryKey key = OpenKey())
-                key.SetValue(name, value);
+            RootKey.SetValue(name, value);
         }
 
         public static int GetInt(string name, int defaultValue)
         {
-            using (RegistryKey key = OpenKey())
-                return Convert.ToInt32(key.GetValue(name, defaultValue));
+            return Convert.ToInt32(RootKey.GetValue(name, defaultValue));
         }
 
         public static void SetInt(string name, int value)
         {
-            using (RegistryKey key = OpenKey())
-                key.SetValue(name, value, RegistryValueKind.DWord);
+            RootKey.SetValue(name, value, RegistryValueKind.DWord);
         }
 
         /// <summary>
@@ -91,8 +98,7 @@ namespace PolygonX.view.utils
             {
                 get
                 {
-                    using (RegistryKey key = OpenKey())
-                        return ((string[])key.GetValue(name, new string[0])).ToList();
+                    return ((string[])RootKey.GetValue(name, new string[0])).ToList();
                 }
             }
 
@@ -103,8 +109,7 @@ namespace PolygonX.view.utils
                 files.Insert(0, file);
                 if (files.Count > maxCount)
                     files.RemoveRange(maxCount, files.Count - maxCount);
-                using (RegistryKey key = OpenKey())
-                    key.SetValue(name, files.ToArray(), RegistryValueKind.MultiString);
+                RootKey.SetValue(name, files.ToArray(), RegistryValueKind.MultiString);
             }
         }
     }
