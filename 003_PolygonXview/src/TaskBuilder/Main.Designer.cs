@@ -16,9 +16,9 @@ namespace PolygonX
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// The window: menu and header on top; on the left the mode buttons over the side panel of
-        /// the mode (model list, task editor or task base); on the right the 3D view with the
-        /// layer slider and the toolpath colours, or the printer tiles.
+        /// The window: menu, header and the mode buttons on top; on the left the side panel of the
+        /// mode (model list, task editor or task base); on the right the 3D view with the layer
+        /// slider and the toolpath colours, or the printer tiles.
         /// </summary>
         private void InitializeComponent()
         {
@@ -209,7 +209,6 @@ namespace PolygonX
             // left_panel
             // 
             this.left_panel.Controls.Add(this.tabModel);
-            this.left_panel.Controls.Add(this.navigationPanel);
             this.left_panel.Dock = System.Windows.Forms.DockStyle.Left;
             this.left_panel.Name = "left_panel";
             this.left_panel.Size = new System.Drawing.Size(330, 700);
@@ -290,6 +289,7 @@ namespace PolygonX
             this.Controls.Add(this.tabPage3DView);
             this.Controls.Add(this.netLayoutPanel);
             this.Controls.Add(this.left_panel);
+            this.Controls.Add(this.navigationPanel);
             this.Controls.Add(this.HeaderPanel);
             this.Controls.Add(this.menu);
             this.MainMenuStrip = this.menu;
