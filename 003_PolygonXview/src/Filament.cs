@@ -116,12 +116,12 @@ namespace PolygonX.view
 
 				// The length is checked after CR, LF and tab are removed, so a line with a
 				// different prefix length or a different profile index width is rejected.
-				if (profile.Length == ProfileLength)
+				if (profile.Length == ProfileLength + 1)
 				{
-					// The 232-character line is a 16-character prefix followed by 216 hex digits,
-					// which decode to 108 bytes. The prefix check relies on the length only, and
-					// its text is not compared.
-					profile = profile.Remove(0, 16);  // Удаляем ;renveraFilaname0
+					// The 233-character line is a 17-character prefix (";renveraFilament" and a
+					// one-digit index) followed by 216 hex digits, which decode to 108 bytes. The
+					// prefix check relies on the length only, and its text is not compared.
+					profile = profile.Remove(0, 17);  // Удаляем ;renveraFilament0
 					var by = StringToByteArray(profile);
 					uint crc = 0;
 					// The checksum is a plain byte sum over the first 100 decoded bytes (232 -
@@ -248,7 +248,7 @@ namespace PolygonX.view
 					TemperatureParams.BoxTemp = (byte)BitConverter.ToUInt16(value, 0);
 					break;
 				case 1034:
-					TemperatureParams.ExtractTemp = (byte)BitConverter.ToUInt16(value, 0);
+					TemperatureParams.ExtractTemp = BitConverter.ToUInt16(value, 0);
 					break;
 				case 1035:
 					MechanicParams.ExtractSpeed = (byte)BitConverter.ToUInt16(value, 0);
@@ -409,8 +409,8 @@ namespace PolygonX.view
 			Array.Copy(by, 0, profile, i, by.Length);
 			i += sizeof(uint);
 
-			// The prefix plus a one-digit index is 16 characters, which is the length the importer
-			// strips. An index of 10 or more makes the line 233 characters, and the importer
+			// The prefix plus a one-digit index is 17 characters, which is the length the importer
+			// strips. An index of 10 or more makes the line 234 characters, and the importer
 			// rejects it.
 			result += $";renveraFilament{index}";
 			var stringProfile = ByteArrayToString(profile, 0, profile.Length);

@@ -2,7 +2,6 @@ using LidorSystems.IntegralUI.Lists.Collections;
 using NLog;
 using PolygonX.view.RenveraAccountManagement.Common;
 using PolygonX.view.utils;
-using Slicer.Engine;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -133,11 +132,9 @@ namespace PolygonX.view
 
         #region Controls
 
-        private System.ComponentModel.IContainer components;
         private ButtonWithCustomAlignmentClass saveButton;
         private PanelWithDoubleBuffer controlsPanel;
         private Label formCaptionLabel;
-        private ToolTip toolTip1;
         private Background otherSettings;
         private Background mechanicalSettings;
         private Background coolingSettings;
@@ -181,7 +178,6 @@ namespace PolygonX.view
         private PictureBox pictureBox11;
         private Label tempCaptionLabel;
         private ListViewNF listFilaments;
-        private SaveFileDialog saveDialog;
         private Label zHopLabel;
         private MyTextBox zHop;
         private CustomCheckBox solubleCheckBox;
@@ -195,7 +191,6 @@ namespace PolygonX.view
         private Label coolStateTempLabel;
         private MyTextBox coolTemp;
         private PanelWithDoubleBuffer scrollPanel;
-        private OpenFileDialog openDialog;
         private Label tempBedLabel_FL;
         private Label tempNozzleLabel_FL;
         private MyTextBox bedT_FL;
@@ -206,11 +201,6 @@ namespace PolygonX.view
         private PictureBox pictureBox4;
         private PictureBox pictureBox5;
         private ButtonWithCustomAlignmentClass importButton;
-        private ContextMenuStrip profileContextMenu;
-        private ToolStripMenuItem createProfileMenuItem;
-        private ToolStripMenuItem renameProfileMenuItem;
-        private ToolStripMenuItem saveProfilesMenuItem;
-        private ToolStripMenuItem deleteProfilesMenuItem;
         private PictureBox pictureBox10;
         private Label profilesListLabel;
         private Background cloudProfilesManagerPanel;
@@ -218,8 +208,6 @@ namespace PolygonX.view
         private Label cloudProfilesListLabel;
         private PictureBox pictureBox14;
         private Label cloudInfoLabel;
-        private ContextMenuStrip cloudProfileContextMenu;
-        private ToolStripMenuItem addProfileToDBItem;
         private TreeListViewCustomScroll listCloudFilaments;
 
         #endregion
@@ -297,61 +285,6 @@ namespace PolygonX.view
         }
 
         /// <summary>
-        /// Shows the profile of a cloud tree node and downloads its contents first if they have not
-        /// been loaded yet. Non-profile nodes disable the fields.
-        /// </summary>
-        private async Task SelectCloudNodeProfileAsync(LidorSystems.IntegralUI.Lists.TreeListViewNode node)
-        {
-            if (node.Tag is FileItem)
-            {
-                var fileItem = node.Tag as FileItem;
-                // Empty Data means only the entry is known, not its contents, so it is fetched by
-                // id before parsing.
-                if (fileItem.Data.Length == 0)
-                {
-                    // The wait cursor lasts until the using block ends, that is, for the download
-                    // only and not for parsing.
-                    using (var hc = new HourGlass())
-                    {
-                        var fileItemCopy = fileItem;
-                        // запрашиваем данные заново
-                        SetEnabledState(false);
-
-                        var t = GlobalAccountManager.Instance.GetOnlineProfileByIdAsync(fileItemCopy);
-
-                        await t;
-                        // On any result other than Success the method returns early with fields
-                        // disabled. It shows a red notice and then reloads the whole profile tree.
-                        if (t.Result != WebApiConnectionResult.Success)
-                        {
-                            cloudInfoLabel.Text = Trans.T("L_GET_CLOUD_PROFILES_ERROR");
-                            cloudInfoLabel.ForeColor = Color.FromArgb(202, 143, 131);
-                            cloudInfoLabel.Visible = true;
-                            await GlobalAccountManager.Instance.GetOnlineProfilesTreeAsync();
-                            return;
-                        }
-                    }
-                }
-                // Reached either because the data was already cached or because the fetch
-                // succeeded and filled fileItem.Data.
-                SetEnabledState(true);
-                Filament f = new Filament();
-                if (f.ImportFilament(fileItem.Data))
-                {
-                    ShowFilamentParams(f);
-                }
-                else
-                {
-                    MessageBox.Show(Trans.T("MB_PROFILE_BROKEN"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
-            else
-            {
-                SetEnabledState(false);
-            }
-        }
-
-        /// <summary>
         /// Copies a parsed profile into the editors. Some stored values are scaled integers and are
         /// divided here to get display units.
         /// </summary>
@@ -374,7 +307,7 @@ namespace PolygonX.view
             extractSpeed.Value = (decimal)f.MechanicParams.ExtractSpeed;
             purgeLen.Value = (decimal)f.MechanicParams.PurgeLength;
             // How retraction length is stored depends on the profile version. Versions 2 and 3
-            // store tenths, for example 15 is shown as 1.5. Version 1 and any other version are
+            // store hundredths, for example 150 is shown as 1.5. Version 1 and any other version are
             // shown unchanged. A new version needs its own case here.
             switch (f.ProfileVersion)
             {
@@ -383,11 +316,11 @@ namespace PolygonX.view
                     break;
 
                 case 2:
-                    retractLen.Value = (decimal)(f.MechanicParams.RetractLength / 10f);
+                    retractLen.Value = (decimal)(f.MechanicParams.RetractLength / 100f);
                     break;
 
                 case 3:
-                    retractLen.Value = (decimal)(f.MechanicParams.RetractLength / 10f);
+                    retractLen.Value = (decimal)(f.MechanicParams.RetractLength / 100f);
                     break;
 
                 default:

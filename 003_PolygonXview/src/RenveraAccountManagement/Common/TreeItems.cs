@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PeldaVia.WebApi.Datasets;
 
 namespace PolygonX.view.RenveraAccountManagement.Common
 {

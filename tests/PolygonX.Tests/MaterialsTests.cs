@@ -1,0 +1,116 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using PolygonX;
+using PolygonX.view;
+using Xunit;
+
+namespace PolygonX.Tests
+{
+    public class MaterialsTests
+    {
+        private static string TempFile() => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        private static Filament Sample()
+        {
+            var f = new Filament { Name = "Test material", ID = Filament.USER_MASK | Filament.SOLUBLE_MASK, Guid = Guid.NewGuid() };
+            f.TemperatureParams.ExtrTemp = 245;
+            f.TemperatureParams.ExtractTemp = 300;
+            f.TemperatureParams.BedTemp = 90;
+            f.TemperatureParams.ExtrTempFL = 250;
+            f.TemperatureParams.BedTempFL = 95;
+            f.TemperatureParams.CoolTime = 12;
+            f.MechanicParams.RetractLength = 150;
+            f.MechanicParams.UnretractLength = 150;
+            f.MechanicParams.AddUnretractLength = 20;
+            f.CoolingParams.MinLayerTime = 7;
+            f.CommonParams.Flowrate = 103;
+            return f;
+        }
+
+        [Fact]
+        public void MaterialKeepsItsValuesThroughTheMaterialsFile()
+        {
+            string file = TempFile();
+            var list = new FilamentList(file) { Sample() };
+            int changes = 0;
+            list.OnListChange += (s, e) => changes++;
+            list.Save();
+
+            var loaded = new FilamentList(file);
+            loaded.FillFilamentList();
+            Assert.Equal(1, changes);
+            Assert.Equal(list[0], Assert.Single(loaded));
+        }
+
+        [Fact]
+        public void MaterialKeepsItsValuesThroughALegacyLine()
+        {
+            string file = TempFile();
+            Filament f = Sample();
+            using (var fs = new FileStream(file, FileMode.Create))
+                f.ExportFilament(fs);
+
+            var loaded = new FilamentList(file);
+            loaded.FillFilamentList();
+            Filament g = Assert.Single(loaded);
+            // A legacy line has no GUID and no heater type; a new GUID is given on import.
+            f.Guid = g.Guid;
+            Assert.Equal(f, g);
+        }
+
+        [Fact]
+        public void ManagerAddsEditsDeletesExportsAndImportsProfiles()
+        {
+            string file = TempFile();
+            var main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
+            Main.main = main;
+            main.filament_list = new FilamentList(file);
+            main.filament_list.FillFilamentList();
+            int shipped = main.filament_list.Count;
+            Assert.True(shipped > 0);
+
+            using (var form = new FilamentProfileManagerV2())
+            {
+                form.Show();
+                Call(form, "createProfileMenuItem_Click");
+                Assert.Equal(shipped + 1, Reload(file).Count);
+                Filament added = main.filament_list.Last();
+                Assert.True(added.IsUser);
+
+                Field<PolygonX.view.utils.MyTextBox>(form, "extrT").Value = 260;
+                Call(form, "saveButton_Click");
+                Assert.Equal(260, Reload(file).GetFilament(added.Name).TemperatureParams.ExtrTemp);
+
+                string ppf = TempFile() + ".ppf";
+                Call(form, "ExportProfiles", ppf);
+                Call(form, "deleteProfilesMenuItem_Click");
+                Assert.Null(Reload(file).GetFilament(added.Name));
+
+                Call(form, "ImportProfiles", ppf);
+                Filament imported = Reload(file).GetFilament(added.Name);
+                Assert.Equal(260, imported.TemperatureParams.ExtrTemp);
+                Assert.Equal(shipped + 1, main.filament_list.Count);
+                form.Close();
+            }
+        }
+
+        private static FilamentList Reload(string file)
+        {
+            var list = new FilamentList(file);
+            list.FillFilamentList();
+            return list;
+        }
+
+        private static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        private static void Call(object o, string name, string arg = null)
+        {
+            MethodInfo m = o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            m.Invoke(o, arg != null ? new object[] { arg } : new object[] { null, EventArgs.Empty });
+        }
+    }
+}
