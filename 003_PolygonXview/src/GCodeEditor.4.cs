@@ -1,5 +1,4 @@
 using PolygonX.utils;
-using PolygonX.view.forms;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

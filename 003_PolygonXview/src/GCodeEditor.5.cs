@@ -1,8 +1,6 @@
-using PolygonX.SlicingService;
 using PolygonX.view.Presets;
 using PolygonX.view.Presets.DataContracts;
 using PolygonX.view.VelraNixCommon;
-using PolygonX.view.usb;
 using PolygonX.view.utils;
 using System;
 using System.Data;
@@ -10,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.IO;
-using PolygonX.view.dbg;
 using System.Drawing;
 using System.Diagnostics.Eventing.Reader;
 

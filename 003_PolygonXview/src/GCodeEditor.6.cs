@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using PolygonX.view.utils;
 using PolygonX.model;
-using PolygonX.view.net;
 using PolygonX.view.VelraNixCommon;
 using Slicer.Engine.TimeEstimate;
 using Slicer.Engine.TimeEstimate.Types;

@@ -412,6 +412,8 @@ namespace PolygonX.view
             this.ParamsTree.ShowRootLines = false;
             this.ParamsTree.Size = new System.Drawing.Size(298, 152);
             this.ParamsTree.TabIndex = 0;
+            this.ParamsTree.DragDrop += new System.Windows.Forms.DragEventHandler(this.ParamsTree_DragDrop);
+            this.ParamsTree.DragEnter += new System.Windows.Forms.DragEventHandler(this.ParamsTree_DragEnter);
             // 
             // timeEstimatedControl
             // 

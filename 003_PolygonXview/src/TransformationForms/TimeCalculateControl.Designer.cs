@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PolygonX.view.utils;
-using Slicer.Engine;
+using TimeEstimate = Slicer.Engine.TimeEstimate;
 
 namespace PolygonX.view.TransformationForms {
 	public partial class TimeCalculateControl

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PolygonX.Properties;
 using PolygonX.view.utils;
-using Slicer.Engine;
+using TimeEstimate = Slicer.Engine.TimeEstimate;
 
 namespace PolygonX.view.TransformationForms {
 	public partial class TimeCalculateControl : UserControl {
@@ -69,7 +69,7 @@ namespace PolygonX.view.TransformationForms {
 			long duration = switchesDuration;
 			// Nozzle 1's mode supplies Durations[0] and nozzle 2's supplies Durations[1]. Minutes
 			// are truncated: 66300 gives "18 ч 25 м".
-			duration += taskParams.TimeEstimate[printMode1].Durations[0] + taskParams.TimeEstimate[printMode2].Durations[1];
+			duration += (long)(taskParams.TimeEstimate[printMode1].Durations[0] + taskParams.TimeEstimate[printMode2].Durations[1]);
 			return $"{duration / 3600} ч {duration % 3600 / 60} м";
 		}
 
