@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -8,9 +9,13 @@ using System.Windows.Forms;
 using PolygonX.view;
 using PolygonX.view.utils;
 using PolygonX.view.VelraNixCommon;
+using Slicer.Engine.Abstract;
+using Slicer.Engine.Request;
+using Slicer.Engine.Settings;
 using Slicer.Engine.TimeEstimate;
 using Slicer.Engine.TimeEstimate.Types;
 using Slicer.Engine.Types;
+using Slicer.Engine.Utils;
 using Xunit;
 
 namespace PolygonX.Tests
@@ -40,10 +45,36 @@ namespace PolygonX.Tests
             return file;
         }
 
-        [Fact]
-        public void TimeEstimateGivesPositiveTotalsForEachPrintMode()
+        /// <summary>
+        /// A 10 mm cube sliced on the engine stand-in (stubs/VelraNixEngine) for a Series-2 printer,
+        /// written as a task file by SliceResult.GetFileData.
+        /// </summary>
+        private static string EngineTask()
         {
-            var thread = new TimeEstimateThread(PrinterType.DesignerX2, MakeTask());
+            var registry = new SettingRegistry();
+            registry.Load(Path.Combine(Main.polygonPath, "Config"));
+            var context = registry.CreateSettingContext("renvera_s2_x.def.json", new[] { "renvera_xpro_aa0.4.inst.cfg", "renvera_xpro_aa0.4.inst.cfg" },
+                "pxpro_global_Normal_Quality.inst.cfg", new Dictionary<string, string> { { "center_object", "False" } });
+            var v = new[] { (0, 0, 0), (10, 0, 0), (10, 10, 0), (0, 10, 0), (0, 0, 10), (10, 0, 10), (10, 10, 10), (0, 10, 10) }.Select(p => new FPoint3(50 + p.Item1, 50 + p.Item2, p.Item3)).ToArray();
+            int[] faces = { 0, 2, 1, 0, 3, 2, 4, 5, 6, 4, 6, 7, 0, 1, 5, 0, 5, 4, 1, 2, 6, 1, 6, 5, 2, 3, 7, 2, 7, 6, 3, 0, 4, 3, 4, 7 };
+            var mesh = new MeshWithConfig { MeshName = "cube", Mesh = Enumerable.Range(0, 12).Select(f => new[] { v[faces[3 * f]], v[faces[3 * f + 1]], v[faces[3 * f + 2]] }).ToList(), MeshSettings = new Dictionary<string, string> { { "extruder_nr", "0" } } };
+            var request = new RequestBuilder { RequestSettings = new Dictionary<string, string>(), ExtruderSettings = new Dictionary<int, Dictionary<string, string>>(), Groups = new List<MeshGroup> { new MeshGroup { Meshes = new List<MeshWithConfig> { mesh } } } };
+
+            var finished = new BlockingCollection<SlicingResult>();
+            var runner = new EngineRunner(AppDomain.CurrentDomain.BaseDirectory);
+            runner.SlicingFinished += (s, e) => finished.Add(e);
+            runner.Slice(request.Build(context));
+            Assert.True(finished.TryTake(out var result, 60000));
+            Assert.Equal(0, result.ExitCode);
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".plgx");
+            File.WriteAllBytes(file, result.SliceResult.GetFileData(Guid.NewGuid(), "", ";POLYGON_S2_X\n;POLYGON_END_PARAMS\n", "M2\n", true, true));
+            return file;
+        }
+
+        [Fact]
+        public void TimeEstimateOfAnEngineTaskGivesPositiveTotalsForEachPrintMode()
+        {
+            var thread = new TimeEstimateThread(PrinterType.DesignerX2, EngineTask());
             Dictionary<RenveraPrintMode, TimeEstimateResult> result = null;
             string error = null;
             var done = new ManualResetEventSlim();
