@@ -82,7 +82,9 @@ namespace PolygonX.Tests
 
                 Field<PolygonX.view.utils.MyTextBox>(form, "extrT").Value = 260;
                 Call(form, "saveButton_Click");
-                Assert.Equal(260, Reload(file).GetFilament(added.Name).TemperatureParams.ExtrTemp);
+                Filament edited = Reload(file).GetFilament(added.Name);
+                Assert.Equal(260, edited.TemperatureParams.ExtrTemp);
+                Assert.Equal(new Filament().CommonParams.Flowrate, edited.CommonParams.Flowrate);
 
                 string ppf = TempFile() + ".ppf";
                 Call(form, "ExportProfiles", ppf);

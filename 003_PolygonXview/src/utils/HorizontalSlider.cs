@@ -7,8 +7,8 @@ namespace PolygonX.view.utils
 {
     /// <summary>
     /// A slider for a decimal value in steps of Increment (WheelIncrement for the mouse wheel).
-    /// The value stays within EnabledMinimum..EnabledMaximum where that range is a valid part of
-    /// Minimum..Maximum. BeforeValueChanged comes on every change; ValueChanged too, except while
+    /// The value stays within EnabledMinimum..EnabledMaximum where that range is set (the minimum
+    /// below the maximum; the designers leave both 0) and a valid part of Minimum..Maximum. BeforeValueChanged comes on every change; ValueChanged too, except while
     /// dragging with SkipValueChangeOnScroll, where it comes once on release. The value and its
     /// unit (EdIzm) are drawn at the right end.
     /// </summary>
@@ -74,8 +74,8 @@ namespace PolygonX.view.utils
             set { selected = value; Invalidate(); }
         }
 
-        private decimal Low => enabledMinimum <= enabledMaximum ? Math.Max(minimum, enabledMinimum) : minimum;
-        private decimal High => enabledMinimum <= enabledMaximum ? Math.Min(maximum, enabledMaximum) : maximum;
+        private decimal Low => enabledMinimum < enabledMaximum ? Math.Max(minimum, enabledMinimum) : minimum;
+        private decimal High => enabledMinimum < enabledMaximum ? Math.Min(maximum, enabledMaximum) : maximum;
 
         private void SetValue(decimal v, bool notify)
         {
