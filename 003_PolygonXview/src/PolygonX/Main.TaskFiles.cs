@@ -1,12 +1,14 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using PolygonX.view.utils;
 
 namespace PolygonX
 {
     /// <summary>
-    /// Main's members for the task files: the task's pauses and the background task writes.
+    /// Main's members for the task files: the task's pauses, the background task writes and the
+    /// registry key the task editor keeps its choices under.
     /// </summary>
     public partial class Main : Form
     {
@@ -14,6 +16,11 @@ namespace PolygonX
         /// Layers after which the loaded task pauses, in the task file's order.
         /// </summary>
         public List<uint> pauseList;
+
+        /// <summary>
+        /// The program's key (RootKeyName under HKEY_CURRENT_USER), opened by the constructor.
+        /// </summary>
+        public RegistryKey polygonRootKey;
 
         /// <summary>
         /// Task writes still running; each may have to delete its source file when done.
