@@ -23,23 +23,13 @@ namespace PolygonX.Tests
     public class TaskFileTests
     {
         /// <summary>
-        /// A three-layer Series-2 task (a 20 mm square wall and infill lines a layer), written by
-        /// the program's own task writer, SliceResult.GetFileData.
+        /// A three-layer Series-2 task written by the program's own task writer, SliceResult.GetFileData.
         /// </summary>
         private static string MakeTask()
         {
-            var result = new SliceResult { GCodePrefix = ";POLYGON.VER 1\n;TASK_TIME_POLYGON_0=600\n;EXTRUDER_0_FILLAMENT=300\nG28\n" };
-            double e = 0;
+            var result = new SliceResult { GCodePrefix = ";POLYGON.VER 1\n;TASK_TIME_POLYGON_0=600\nG28\n" };
             for (int layer = 0; layer < 3; layer++)
-            {
-                var text = new StringBuilder($"M532 L{layer}\nG0 X10 Y10 Z{0.2 * (layer + 1):0.0} F9000\nM1105 S0\n");
-                foreach (var (x, y) in new[] { (30, 10), (30, 30), (10, 30), (10, 10) })
-                    text.Append($"G1 X{x} Y{y} E{e += 1:0.0} F3000\n");
-                text.Append("M1105 S11\n");
-                for (int i = 0; i < 4; i++)
-                    text.Append($"G1 X{(i % 2 == 0 ? 28 : 12)} Y{12 + 4 * i} E{e += 0.8:0.0} F3000\nG1 Y{14 + 4 * i}\n");
-                result.GCodeLayers.Add(text.ToString());
-            }
+                result.GCodeLayers.Add($"M532 L{layer}\nG0 X10 Y10 Z{0.2 * (layer + 1):0.0}\nG1 X30 Y10 E{layer + 1}\n");
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".plgx");
             File.WriteAllBytes(file, result.GetFileData(Guid.NewGuid(), "", ";POLYGON_S2_X\n;POLYGON_BUILD=20105\n;POLYGON_END_PARAMS\n", "M104 S0\n", true, true));
             return file;
