@@ -252,6 +252,7 @@ namespace PolygonX
             foreach (System.Windows.Forms.CheckBox box in this.colorsPanel.Controls)
             {
                 box.AutoSize = true;
+                box.Padding = new System.Windows.Forms.Padding(0, 0, 20, 0);
                 box.CheckedChanged += new System.EventHandler(this.colorCheckBox_CheckedChanged);
             }
             // 
