@@ -8,7 +8,6 @@ using PolygonX.view.Presets;
 using PolygonX.view.VelraNixCommon;
 using PolygonX.view.RenveraAccountManagement.Common;
 using PolygonX.view.utils;
-using PolygonX.view.widgets;
 
 namespace PolygonX.view
 {

@@ -1,6 +1,4 @@
 using Microsoft.Win32;
-using PolygonX.core.Dependencies;
-using PolygonX.file_handlers;
 using PolygonX.view.Presets.DataContracts;
 using PolygonX.view.utils;
 using System.Collections.Generic;

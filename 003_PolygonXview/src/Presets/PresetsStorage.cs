@@ -42,6 +42,7 @@ namespace PolygonX.view.Presets
 
             try
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(storage.PresetsFile));
                 // create recovery file
                 if (File.Exists(storage.PresetsFile))
                 {

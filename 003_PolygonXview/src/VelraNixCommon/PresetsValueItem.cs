@@ -91,16 +91,19 @@ namespace PolygonX.view.VelraNixCommon
         }
 
         /// <summary>
-        /// Only the text before the first delimiter is decoded. Without a delimiter, or with a
-        /// non-numeric type code, _type keeps its default and the value text is not read.
+        /// Only the text before the first delimiter is decoded. Text without a delimiter is a
+        /// plain string value; with a non-numeric type code, _type keeps its default and the value
+        /// text is not read.
         /// </summary>
         public PresetsValueItem(string valueWithType)
         {
-            string valueEncoded = string.Empty;
+            string valueEncoded = valueWithType;
+            _type = PresetsValueItemType.itString;
             if (valueWithType.Contains(ValueTypeDelimeter))
             {
                 string[] values = valueWithType.Split(new string[] { ValueTypeDelimeter }, StringSplitOptions.None);
                 valueEncoded = values[0];
+                _type = PresetsValueItemType.itUndefined;
                 if (int.TryParse(values[1], out int type))
                 {
                     _type = (PresetsValueItemType)type;

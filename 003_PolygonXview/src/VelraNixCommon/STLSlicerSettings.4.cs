@@ -1,25 +1,16 @@
 using LidorSystems.IntegralUI;
 using PeldaVia;
 using PolygonX.model;
-using PolygonX.view.VelraNixCommon.PresetTabs;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using NLog;
 using System.ServiceModel;
-using OpenTK.Graphics.OpenGL;
-using OpenTK.Graphics;
-using PolygonX.view.VelraNix;
-using PolygonX.model.machines;
-using PolygonX.model.PXObjects;
-using PolygonX.model.data;
 using System.Linq;
 using LidorSystems.IntegralUI.Lists;
 using GenericUndoRedo;
 using PolygonX.Properties;
 using System.Drawing;
-using PolygonX.view.VelraNixCommon.PresetTabs.Undo;
-using PolygonX.view.VelraNixCommon.PresetTabs.STLSlicerSettingsEvents;
 
 namespace PolygonX.view.VelraNixCommon
 {

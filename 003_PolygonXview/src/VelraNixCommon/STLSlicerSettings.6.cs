@@ -23,7 +23,6 @@ using System.Runtime.Serialization.Json;
 using System.Timers;
 using System.Windows.Forms;
 
-using Tftp.Net;
 
 namespace PolygonX.view.VelraNixCommon {
     public partial class STLSlicerSettings : UserControl {

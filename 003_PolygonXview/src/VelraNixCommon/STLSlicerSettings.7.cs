@@ -10,9 +10,6 @@ using PolygonX.view.VelraNixPro;
 using PolygonX.view.VelraNixSemiPro;
 using PolygonX.view.Presets.DataContracts;
 using PolygonX.view.RenveraAccountManagement.Common;
-using PolygonX.multicore;
-using static PolygonX.view.utils.ToylyBuffer;
-using PolygonX.view.PolygonXMessageBox;
 using LidorSystems.IntegralUI.Containers;
 using static PolygonX.view.VelraNixPro.VelraNixOtherTab;
 

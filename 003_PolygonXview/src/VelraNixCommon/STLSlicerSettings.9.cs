@@ -2,8 +2,6 @@ using LidorSystems.IntegralUI;
 using LidorSystems.IntegralUI.Lists;
 using PolygonX.model;
 using PolygonX.Properties;
-using PolygonX.view.Dialogs;
-using PolygonX.view.ModelParamsControls;
 using PolygonX.view.Presets;
 using PolygonX.view.Presets.DataContracts;
 using PolygonX.view.utils;

@@ -1,28 +1,16 @@
 using LidorSystems.IntegralUI.Lists;
-using LidorSystems.PolygonX.PeldaVia.WebApi.DTO.Presets;
 using NLog;
-using PolygonX.presenter;
-using PolygonX.presenter.common;
-using PolygonX.properties;
-using PolygonX.view.Pages.ConsolePage;
 using PolygonX.view.Presets;
 using PolygonX.view.Presets.DataContracts;
 using PolygonX.view.VelraNixBasic;
 using PolygonX.view.VelraNixPro;
 using PolygonX.view.VelraNixSemiPro;
-using PolygonX.view.VelraNixView;
 using PolygonX.view.utils;
-using FenveFen.PXLibrary.view.VelraNixCommon;
-using Slicer.Controller.Tasks;
-using Slicer.Engine.Utils.Parsing;
-using Slicer.PublicData.DataContracts.DTO;
-using Slicer.PublicData.DataContracts.Events.EventArgs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Logger = PolygonX.view.utils.Logger;
 
 
 namespace PolygonX.view.VelraNixCommon {

@@ -1,4 +1,3 @@
-using PolygonX.view.Right;
 using Slicer.Engine.StlFormat;
 using System.Collections.Generic;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
 using PolygonX.model;
-using PolygonX.view.DevicesLibrary;
 using PolygonX.view.RenveraAccountManagement.Common;
 using PolygonX.view.Presets;
 using PolygonX.view.Presets.DataContracts;

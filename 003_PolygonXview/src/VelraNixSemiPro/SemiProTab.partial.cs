@@ -1,8 +1,6 @@
 using PolygonX.view.Presets.DataContracts;
 using PolygonX.view.VelraNixCommon;
 using PolygonX.view.VelraNixPro;
-using PolygonX.view.VelraNixPro.Forms;
-using PolygonX.view.refactoring;
 using PolygonX.view.utils;
 using System.Collections.Generic;
 using System.Windows.Forms;

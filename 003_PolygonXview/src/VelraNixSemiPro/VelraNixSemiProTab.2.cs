@@ -6,21 +6,17 @@ using System.Windows.Forms;
 using LidorSystems.IntegralUI;
 using LidorSystems.IntegralUI.Lists;
 
-using OpenTK;
 
 using NLog;
 using PolygonX.model;
 using PolygonX.view.VelraNixCommon;
-using PolygonX.view.VelraNix.PopUp;
 using PolygonX.view.utils;
 
-using PolygonX.view.VelraNix;
 using static PolygonX.view.VelraNixCommon.SlicingUtils;
 using PolygonX.Properties;
 
 using System.Runtime.Serialization.Json;
 using Newtonsoft.Json.Linq;
-using PolygonX.view.popups;
 using Slicer.Engine;
 
 namespace PolygonX.view.VelraNixSemiPro

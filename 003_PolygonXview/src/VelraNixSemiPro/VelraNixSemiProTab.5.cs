@@ -1,9 +1,7 @@
 using NLog;
 using PolygonX.view.RenveraAccountManagement.Common;
-using PolygonX.view.Models;
 using PolygonX.view.VelraNixCommon;
 using PolygonX.view.utils;
-using PolygonX.view.viewport;
 using System;
 using System.Linq;
 using System.Windows.Forms;

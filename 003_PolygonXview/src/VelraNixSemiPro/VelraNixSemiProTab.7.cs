@@ -2,13 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PolygonX.LogModule;
-using PolygonX.models;
-using PolygonX.presenter;
 using PolygonX.view.utils;
 using Timer = System.Windows.Forms.Timer;
 using PolygonX.view.VelraNixPro;
-using PolygonX.models.PrintingParameters;
 
 namespace PolygonX.view.VelraNixSemiPro
 {

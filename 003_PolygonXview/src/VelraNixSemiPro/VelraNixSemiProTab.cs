@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using log4net.Core;
 using PeldaVia.WebApi;
 using PolygonX.utils;
 using PolygonX.view.Presets.DataContracts;
@@ -11,15 +10,11 @@ using CustomCheckBox = PolygonX.view.utils.CustomCheckBox;
 using Panel = System.Windows.Forms.Panel;
 using ToolTip = System.Windows.Forms.ToolTip;
 using System.Drawing.Text;
-using PolygonX.utils.Utils;
 using PolygonX.Properties;
 using System.ServiceModel.Description;
 using Slicer.Engine.Utils;
-using static PeldaVia.WebApi.VarsLoader;
 using static PolygonX.view.VelraNixCommon.PresetsValueItem;
 using static System.Net.Mime.MediaTypeNames;
-using static PolygonX.utils.TechSettings;
-using Text = PolygonX.view.utils.Text;
 using PolygonX.view.VelraNixCommon;
 using static PolygonX.view.utils.NozzleSelector;
 
@@ -89,127 +84,5 @@ namespace PolygonX.view.VelraNixSemiPro
         private bool isRootNodeLevel = false;
         private bool isMultiNozzleType = false;
         private bool isSeries2 = false;   
-
-        /// <summary>
-        /// Container for designer-created components such as the tooltip; disposing the control
-        /// should dispose it too.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-        private PolygonX.view.utils.Background background2;
-        private PolygonX.view.utils.CustomComboBoxBN infillPattern;
-        private PolygonX.view.utils.MyNumericUpDown infillLayersFreq;
-        private PolygonX.view.utils.MyTextBox perimOverlap;
-        private PolygonX.view.utils.MyTextBox infillDensity;
-        private PolygonX.view.utils.MyTextBox infillWidth;
-        private System.Windows.Forms.Label infillLayersFreqLabel;
-        private System.Windows.Forms.Label perimOverlapLabel;
-        private System.Windows.Forms.Label infillPatternLabel;
-        private System.Windows.Forms.Label infillDensityLabel;
-        private System.Windows.Forms.Label infillWidthLabel;
-        private System.Windows.Forms.PictureBox pictureBox6;
-        private System.Windows.Forms.Label infillCaptionLabel;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private PolygonX.view.utils.Background background1;
-        private System.Windows.Forms.PictureBox pictureBox5;
-        private System.Windows.Forms.Label resolutionCaptionLabel;
-        private System.Windows.Forms.Label firstLayerHeightLabel;
-        private System.Windows.Forms.Label layerHeightLabel;
-        private PolygonX.view.utils.MyTextBox firstLayerHeight;
-        private PolygonX.view.utils.MyTextBox layerHeight;
-        private System.Windows.Forms.PictureBox pictureBox7;
-        private PolygonX.view.utils.Background background4;
-        private PolygonX.view.utils.RoundSwitchControl seamAlignment;
-        private System.Windows.Forms.Label seamAlignmentLabel;
-        private PolygonX.view.utils.CustomComboBoxBN seamType;
-        private System.Windows.Forms.Label seamTypeLabel;
-        private System.Windows.Forms.PictureBox pictureBox9;
-        private System.Windows.Forms.Label seamCaptionLabel;
-        private System.Windows.Forms.PictureBox pictureBox3;
-        private PolygonX.view.utils.Background background3;
-        private PolygonX.view.utils.CustomComboBoxBN topBottomPattern;
-        private PolygonX.view.utils.MyTextBox topBottomWidth;
-        private PolygonX.view.utils.MyNumericUpDown bottomLayersCount;
-        private PolygonX.view.utils.MyNumericUpDown topLayersCount;
-        private PolygonX.view.utils.MyTextBox perimWidth;
-        private PolygonX.view.utils.MyNumericUpDown perimsCount;
-        private System.Windows.Forms.Label topBottomPatternLabel;
-        private System.Windows.Forms.Label bottomLayersCountLabel;
-        private System.Windows.Forms.Label topLayersCountLabel;
-        private System.Windows.Forms.Label topBottomWidthLabel;
-        private System.Windows.Forms.Label perimWidthLabel;
-        private System.Windows.Forms.Label perimsCountLabel;
-        private System.Windows.Forms.PictureBox pictureBox8;
-        private System.Windows.Forms.Label shellCaptionLabel;
-        private System.Windows.Forms.PictureBox pictureBox2;
-        private PolygonX.view.utils.Background background5;
-        private PolygonX.view.utils.CustomCheckBox adhesionEnable;
-        private System.Windows.Forms.Label raftMarginLabel;
-        private PolygonX.view.utils.MyTextBox raftMargin;
-        private System.Windows.Forms.Label raftAirgapLabel;
-        private PolygonX.view.utils.MyTextBox raftAirgap;
-        private System.Windows.Forms.Label skirtGapLabel;
-        private PolygonX.view.utils.MyTextBox skirtGap;
-        private System.Windows.Forms.Label brimWidthLabel;
-        private PolygonX.view.utils.MyTextBox brimWidth;
-        /// <summary>
-        /// The adhesion and support nozzle selectors are separate controls, so the two features can
-        /// be set to different nozzles.
-        /// </summary>
-        private PolygonX.view.utils.NozzleSelector adhesionExtruderNozzle;
-        private System.Windows.Forms.Label raftSurfaceLineWidthLabel;
-        private PolygonX.view.utils.MyTextBox raftSurfaceLineWidth;
-        private System.Windows.Forms.Label skirtBrimLineWidthLabel;
-        private PolygonX.view.utils.MyTextBox skirtBrimLineWidth;
-        private PolygonX.view.utils.CustomComboBoxBN adhesionType;
-        private System.Windows.Forms.Label adhesionTypeLabel;
-        private System.Windows.Forms.PictureBox pictureBox4;
-        private PolygonX.view.utils.Background supportBackground;
-        private PolygonX.view.utils.NozzleSelector supportExtruderNozzle;
-        private PolygonX.view.utils.MyTextBox supportInfillRate;
-        private PolygonX.view.utils.MyTextBox supportLineWidth;
-        private PolygonX.view.utils.CustomCheckBox supportEnable;
-        private System.Windows.Forms.Label supportInfillRateLabel;
-        private System.Windows.Forms.Label supportLineWidthLabel;
-        private System.Windows.Forms.Label supportAngleLabel;
-        private PolygonX.view.utils.MyTextBox supportAngle;
-        private System.Windows.Forms.PictureBox pictureBox10;
-        /// <summary>
-        /// This is a CustomCheckBox, so it holds an on or off state, not a choice among types. The
-        /// choice among types is held by supportTypeSelection.
-        /// </summary>
-        private PolygonX.view.utils.CustomCheckBox supportType;
-        private System.Windows.Forms.Label supportOffsetLabel;
-        private PolygonX.view.utils.MyTextBox supportOffset;
-        private System.Windows.Forms.Label support_XY_DistanceLabel;
-        private System.Windows.Forms.Label support_Z_DistanceLabel;
-        private PolygonX.view.utils.MyTextBox support_XY_Distance;
-        private PolygonX.view.utils.MyTextBox support_Z_Distance;
-        private PolygonX.view.utils.ButtonWithCustomAlignmentClass advSupportButton;
-        private PolygonX.view.utils.MyTextBox supportInterfaceHeight;
-        private PolygonX.view.utils.MyTextBox supportInterfaceLineWidth;
-        private System.Windows.Forms.Label supportInterfaceHeightLabel;
-        private System.Windows.Forms.Label supportInterfaceLineWidthLabel;
-        private PolygonX.view.utils.MyTextBox supportInterfaceInfillAngles;
-        private System.Windows.Forms.Label supportInterfaceInfillAnglesLabel;
-        private PolygonX.view.utils.MyTextBox supportRoofDensity;
-        private System.Windows.Forms.Label supportRoofDensityLabel;
-        private PolygonX.view.utils.MyTextBox supportInterfaceOffset;
-        private System.Windows.Forms.Label supportInterfaceOffsetLabel;
-        private System.Windows.Forms.Label raftZOverlapLabel;
-        private PolygonX.view.utils.MyTextBox raftZOverlap;
-        private System.Windows.Forms.Label wallPrintingOrderLabel;
-        private PolygonX.view.utils.CustomComboBoxBN wallPrintingOrder;
-        private System.Windows.Forms.Label supportTypeSelectionLabel;
-        /// <summary>
-        /// A combo box of preset items; prevSupportTypeSelection holds an item of the same
-        /// PresetsComboBoxItem type.
-        /// </summary>
-        private PolygonX.view.utils.CustomComboBoxBN supportTypeSelection;
-        private PolygonX.view.utils.MyNumericUpDown supportWallCount;
-        private System.Windows.Forms.Label supportWallCountLabel;
-        private System.Windows.Forms.ToolTip semiProToolTip;
-        private PolygonX.view.utils.MyNumericUpDown supportInterfaceWallCount;
-        private System.Windows.Forms.Label supportInterfaceWallCountLabel;
-        private PolygonX.view.utils.CustomCheckBox brimOutsideOnly;
     }
 }
