@@ -1,7 +1,7 @@
 namespace PolygonX.view.VelraNixCommon
 {
     /// <summary>
-    /// The type code after the '|' of a stored value; SliceStart writes "|5" for int arrays.
+    /// Type code of a PresetsValueItem, written after "|" in its text form ("[1,2]|5" is an int array).
     /// </summary>
     public enum PresetsValueItemType
     {

@@ -98,14 +98,6 @@ namespace PolygonX.view.utils
             return chunks.ToArray();
         }
 
-        /// <summary>
-        /// The distinct values of a parameter over the models, e.g. "0.4, 0.5".
-        /// </summary>
-        public static string StringFromSeveralFloats(Dictionary<string, PresetsValueItem> values, string format = null)
-        {
-            return string.Join(", ", values.Values.Select(v => format == null ? v.ToString() : v.ToString(format)));
-        }
-
         // Defaults of the slicing parameters. Their types are those the tabs unbox: lengths,
         // counts, densities and angles float; extruder numbers int; angle lists int[]; enables
         // bool. Pattern and type defaults are keys of the SlicingUtils lists.
