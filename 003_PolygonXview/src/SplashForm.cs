@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 using PolygonX.Properties;
-using PolygonX.view.printer_work;
 using PolygonX.view.utils;
 using PolygonX.view.widgets;
 

@@ -13,11 +13,11 @@ namespace PolygonX.view.RenveraAccountManagement
 		private System.Windows.Forms.Label step3Label;
 		private utils.PanelWithDoubleBuffer progressBase;
 		private utils.PanelWithDoubleBuffer progress;
-		private Controls.CustomCheckBoxForWhiteBG desX;
-		private Controls.CustomCheckBoxForWhiteBG desClassic;
-		private Controls.CustomCheckBoxForWhiteBG desXLPro;
-		private Controls.CustomCheckBoxForWhiteBG desXL;
-		private Controls.CustomCheckBoxForWhiteBG desXPro;
+		private PolygonX.view.utils.CustomCheckBoxForWhiteBG desX;
+		private PolygonX.view.utils.CustomCheckBoxForWhiteBG desClassic;
+		private PolygonX.view.utils.CustomCheckBoxForWhiteBG desXLPro;
+		private PolygonX.view.utils.CustomCheckBoxForWhiteBG desXL;
+		private PolygonX.view.utils.CustomCheckBoxForWhiteBG desXPro;
 		private System.Windows.Forms.LinkLabel info;
 		private view.utils.ButtonWithCustomAlignmentClass dummyButton;
 
@@ -47,11 +47,11 @@ namespace PolygonX.view.RenveraAccountManagement
             this.step3Label = new System.Windows.Forms.Label();
             this.info = new System.Windows.Forms.LinkLabel();
             this.dummyButton = new view.utils.ButtonWithCustomAlignmentClass();
-            this.desClassic = new Controls.CustomCheckBoxForWhiteBG();
-            this.desXLPro = new Controls.CustomCheckBoxForWhiteBG();
-            this.desXL = new Controls.CustomCheckBoxForWhiteBG();
-            this.desXPro = new Controls.CustomCheckBoxForWhiteBG();
-            this.desX = new Controls.CustomCheckBoxForWhiteBG();
+            this.desClassic = new PolygonX.view.utils.CustomCheckBoxForWhiteBG();
+            this.desXLPro = new PolygonX.view.utils.CustomCheckBoxForWhiteBG();
+            this.desXL = new PolygonX.view.utils.CustomCheckBoxForWhiteBG();
+            this.desXPro = new PolygonX.view.utils.CustomCheckBoxForWhiteBG();
+            this.desX = new PolygonX.view.utils.CustomCheckBoxForWhiteBG();
             this.progressBase = new view.utils.PanelWithDoubleBuffer();
             this.progress = new view.utils.PanelWithDoubleBuffer();
             this.registerButton = new view.utils.ButtonWithCustomAlignmentClass();

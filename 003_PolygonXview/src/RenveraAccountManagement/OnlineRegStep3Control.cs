@@ -2,7 +2,6 @@
 
 using PolygonX.Properties;
 using PolygonX.view.RenveraAccountManagement.Common;
-using PolygonX.view.RenveraAccountManagement.Controls;
 using PolygonX.view.utils;
 using System;
 using System.Diagnostics;

@@ -85,13 +85,13 @@ namespace PolygonX.view.ServiceForms
                   releasesComboBox.Items.Add(release);
                 }
               }
+              // The install button shows only when there is a release to install.
               if(releasesComboBox.Items.Count > 0 )
               {
                 releasesComboBox.SelectedIndex = 0;
+                this.Controls.Add(installButton);
+                installButton.Location = new Point(54, 170);
               }
-
-              this.Controls.Add(installButton);
-              installButton.Location = new Point(54, 170);
 
               break;
             case UpdateModeType.umSilentBase:
@@ -399,7 +399,7 @@ namespace PolygonX.view.ServiceForms
 
     private void Instance_DownloadFileProgress(object sender, KeyValuePair<long, long> e)
     {
-      Utils.InvokeIfRequired(this, c =>
+      PolygonX.view.utils.Utils.InvokeIfRequired(this, c =>
       {
         float progress = 0.5f + (100.0f * e.Key / e.Value);
         if (progress != updateProgress.Progress)

@@ -38,7 +38,6 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 		/// ms, which is one minute.
 		/// </summary>
 		private static readonly int PingPongPeriod = 1 * 60 * 1000;
-		private const string SERVER_ADDRESS = "https://service.example";
 	#endregion
 
 		private readonly object _lock = new object();
@@ -65,6 +64,12 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 
 
 		private DateTime nextCookieSetTime { get; set; } = DateTime.MinValue;
+		/// <summary>
+		/// The service's host root; the environment variable POLYGONX_SERVER points the program at
+		/// another server, e.g. http://127.0.0.1:5000.
+		/// </summary>
+		private readonly string SERVER_ADDRESS = Environment.GetEnvironmentVariable("POLYGONX_SERVER") ?? "https://service.example";
+		private EchoResult lastEchoResult = EchoResult.Offline;
 	#endregion
 
 		public PageableReadOnlyCollection<PublishFileHeaderDto> ReleaseInfo { get; set; }
@@ -73,6 +78,8 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 		public bool TasksSlicingEnabled { get; set; }
 		public bool AccountActivated { get; private set; }
 		public bool PathColorsByMotionType { get; set; }
+		public bool AllowShadersUse { get; set; }
+		public bool SpeedOptimization { get; set; }
 
 #region public vars
 		public Guid SystemID { get; private set; } = Guid.Empty;
@@ -121,7 +128,25 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 			this.pingPongTimer.Tick += PingPongTimer_Tick;
 		}
 
-		public void Activate() { lock(this._lock) { this.AccountActivated = true; } }
+		public void Activate() { lock(this._lock) { this.AccountActivated = true; UpdateServiceStates(); } }
+
+		/// <summary>
+		/// Slicing needs an activated account; the network services (update check, logout) need
+		/// it and the server's answer to the last ping or sign-in too.
+		/// </summary>
+		private void UpdateServiceStates()
+		{
+			this.TasksSlicingEnabled = this.AccountActivated;
+			this.NetworkServicesEnabled = this.AccountActivated && this.lastEchoResult == EchoResult.Online;
+		}
+
+		/// <summary>
+		/// Hands the session token to a client as the PAC cookie of the server's own address.
+		/// </summary>
+		private void AddSessionCookie(BaseWebApiAdapter client)
+		{
+			client.CookieContainer.Add(new Uri(SERVER_ADDRESS), new Cookie("PAC", this.AccountContext.Token));
+		}
 		public bool IsCookieSetTime() { lock(this._lock) { return (DateTime.Now > this.nextCookieSetTime); } }
 		/// <summary>
 		/// The version differs from the one last saved, so customer data should be sent again.
@@ -186,7 +211,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 					// Seeds the container with the stored token so GetUserInfo below is sent with
 					// the session cookie. If the server refuses it, a WebException is thrown and
 					// turned into a status code.
-					this.accountsApiClient.CookieContainer.Add(new System.Net.Cookie("PAC", this.AccountContext.Token, "/", ".service.example"));
+					AddSessionCookie(this.accountsApiClient);
 
 					// запрос на подтв. - если неудачно, то будет исключение
 					var addInfoResp = this.accountsApiClient.GetUserInfo();
@@ -260,6 +285,8 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 					{
 						this.AccountContext = new AccountContext(userResponse.UserInfo.Id, userResponse.UserInfo.FullName, cookie.Value, cookie.Expires);
 						this.AccountActivated = true;
+						this.lastEchoResult = EchoResult.Online;
+						UpdateServiceStates();
 						// A successful login pushes the next cookie refresh one period forward.
 						// Logout sets it back to MinValue, so a refresh is due at once.
 						this.nextCookieSetTime = DateTime.Now.Add(CookieSetPeriod);
@@ -301,6 +328,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 					{
 						this.AccountContext = PolygonX.view.RenveraAccountManagement.Common.AccountContext.Empty;
 						this.AccountActivated = false;
+						UpdateServiceStates();
 						this.nextCookieSetTime = DateTime.MinValue;
 					}
 				}
@@ -470,7 +498,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 
 				try
 				{
-					this.customerApiClient.CookieContainer.Add(new System.Net.Cookie("PAC", this.AccountContext.Token, "/", ".service.example"));
+					AddSessionCookie(this.customerApiClient);
 					this.customerApiClient.SetCustomerData(this.SystemID, this.VersionOS, Program.PX_VERSION);
 				}
 				catch(WebException webEx)
@@ -512,18 +540,9 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 
 					nodes.Add(dir);
 
-					// Subfolders are always fetched starting at the caller's folderSkip and
-					// fileSkip, not at zero. Recursion depth follows the depth of the server's
-					// folder tree.
-					GetProfilesTreeLevel(dto.Id, dir.Nodes, folderSkip, fileSkip);
-				}
-
-				// A full page (Length equal to Take) may mean more folders remain, so the same
-				// folder is asked again from the next offset. For example, with Take 50 and 50
-				// folders returned, the next call starts at folderSkip + 50.
-				if(content.Folders.Length == content.Folders.Take)
-				{
-					GetProfilesTreeLevel(id, nodes, folderSkip + content.Folders.Length, fileSkip);
+					// Subfolders are fetched from their own first page. Recursion depth follows
+					// the depth of the server's folder tree.
+					GetProfilesTreeLevel(dto.Id, dir.Nodes, 0, 0);
 				}
 			}
 
@@ -535,12 +554,15 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 					nodes.Add(file);
 				}
 
-				// Files are paged the same way as folders. The repeated call passes the same
-				// folderSkip, so its folder pass is also repeated.
-				if(content.Files.Length == content.Files.Take)
-				{
-					GetProfilesTreeLevel(id, nodes, folderSkip, fileSkip + content.Files.Length);
-				}
+			}
+
+			// A full page (Length equal to Take) of folders or of files may mean more remain, so the
+			// same folder is asked again from the next offsets of both. For example, with Take 50
+			// and 50 folders returned, the next call starts at folderSkip + 50; a list already at
+			// its end answers an empty page.
+			if((content.Folders.Length > 0 && content.Folders.Length == content.Folders.Take) || (content.Files.Length > 0 && content.Files.Length == content.Files.Take))
+			{
+				GetProfilesTreeLevel(id, nodes, folderSkip + content.Folders.Length, fileSkip + content.Files.Length);
 			}
 		}
 
@@ -560,7 +582,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 				try
 				{
 
-					this.cloudProfileApiClient.CookieContainer.Add(new System.Net.Cookie("PAC", this.AccountContext.Token, "/", ".service.example"));
+					AddSessionCookie(this.cloudProfileApiClient);
 					GetProfilesTreeLevel(Guid.Empty, this.ProfilesList);
 				}
 				catch(WebException webEx)
@@ -632,7 +654,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 
 				try
 				{
-					this.cloudProfileApiClient.CookieContainer.Add(new System.Net.Cookie("PAC", this.AccountContext.Token, "/", ".service.example"));
+					AddSessionCookie(this.cloudProfileApiClient);
 					item.Data = GetStringProfileById(item.Id, 0);
 				}
 				catch(WebException webEx)
@@ -671,7 +693,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 
 				try
 				{
-					this.customerPublishFilesApiClient.CookieContainer.Add(new System.Net.Cookie("PAC", this.AccountContext.Token, "/", ".service.example"));
+					AddSessionCookie(this.customerPublishFilesApiClient);
 					var release = this.customerPublishFilesApiClient.List(new ListPublishFilesRequest()
 					{
 						Filter_CategoryFile = "PolygonX"
@@ -713,7 +735,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 
 				try
 				{
-					this.customerPollingApiClient.CookieContainer.Add(new System.Net.Cookie("PAC", this.AccountContext.Token, "/", ".service.example"));
+					AddSessionCookie(this.customerPollingApiClient);
 					result.list = this.customerPollingApiClient.List(languageID);
 				}
 				catch(WebException webEx)
@@ -750,7 +772,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 
 				try
 				{
-					this.customerPollingApiClient.CookieContainer.Add(new System.Net.Cookie("PAC", this.AccountContext.Token, "/", ".service.example"));
+					AddSessionCookie(this.customerPollingApiClient);
 					result.polldto = this.customerPollingApiClient.Info(ID);
 				}
 				catch(WebException webEx)
@@ -787,7 +809,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 
 				try
 				{
-					this.customerPollingApiClient.CookieContainer.Add(new System.Net.Cookie("PAC", this.AccountContext.Token, "/", ".service.example"));
+					AddSessionCookie(this.customerPollingApiClient);
 					this.customerPollingApiClient.SetResponse(pollingData);
 				}
 				catch(WebException webEx)
@@ -825,7 +847,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 
 				try
 				{
-					this.customerPublishFilesApiClient.CookieContainer.Add(new System.Net.Cookie("PAC", this.AccountContext.Token, "/", ".service.example"));
+					AddSessionCookie(this.customerPublishFilesApiClient);
 					// ReleaseInfo must have been fetched first through GetReleaseInfoAsync. If it
 					// is missing, no download is tried and NullID is returned.
 					if(this.ReleaseInfo != null)
@@ -890,6 +912,7 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 		/// </summary>
 		private void OnPingPongResult(EchoResult e)
 		{
+			lock(this._lock) { this.lastEchoResult = e; UpdateServiceStates(); }
 			if(this.PingPongResult != null)
 				this.PingPongResult(this, e);
 			this.pingPongTimer.Start();

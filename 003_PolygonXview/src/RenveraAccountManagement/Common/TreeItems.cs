@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PeldaVia.WebApi.Datasets;
 
 namespace PolygonX.view.RenveraAccountManagement.Common
 {
@@ -49,9 +48,9 @@ namespace PolygonX.view.RenveraAccountManagement.Common
         public FileItem(Guid id, string name) : base(id,name) { }
 
         /// <summary>
-        /// Stays null until content is assigned.
+        /// Empty until the content is downloaded.
         /// </summary>
-        public Byte[] Data { get; set; }
+        public Byte[] Data { get; set; } = new Byte[0];
     }
     
 }

@@ -659,7 +659,7 @@ namespace PolygonX.view.RenveraAccountManagement.ContainerForms
 		{
 			// The overlay is closed before subscribers start offline registration.
 			Close();
-			OfflineRegisterClick(this, new EventArgs());
+			OfflineRegisterClick?.Invoke(this, new EventArgs());
 		}
 
 		private async void OnlineRegConfirm_ConfirmationClick(object sender, EventArgs e)

@@ -54,10 +54,13 @@ namespace PolygonX.view.ServiceForms.Utils
                 using (var smtpClient = new SmtpClient())
                 {
                     // With EnableSsl on port 587, SmtpClient upgrades the plain connection via
-                    // STARTTLS.
-                    smtpClient.Port = 587;
-                    smtpClient.Host = Consts.SMTPServerName;
-                    smtpClient.EnableSsl = true;
+                    // STARTTLS. The environment variable POLYGONX_SMTP (host:port) sends the mail
+                    // to another server instead, e.g. a local mail sink, without TLS.
+                    string[] smtpSetting = (Environment.GetEnvironmentVariable("POLYGONX_SMTP") ?? string.Empty).Split(':');
+                    bool smtpSet = smtpSetting.Length == 2;
+                    smtpClient.Port = smtpSet ? int.Parse(smtpSetting[1]) : 587;
+                    smtpClient.Host = smtpSet ? smtpSetting[0] : Consts.SMTPServerName;
+                    smtpClient.EnableSsl = !smtpSet;
                     smtpClient.Timeout = 10000;
                     smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                     // Must precede Credentials: setting UseDefaultCredentials resets the
