@@ -5,7 +5,8 @@ namespace PolygonX.view.widgets
 {
 	/// <summary>
 	/// A borderless form that shows one bitmap as its whole face (the splash screen). The bitmap is
-	/// the form's background; the form takes its size.
+	/// the form's background; the form takes its size. Without per-pixel transparency: layered
+	/// windows are Windows-only.
 	/// </summary>
 	public class PerPixelAlphaForm : Form
 	{
