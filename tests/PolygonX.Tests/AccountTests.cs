@@ -121,6 +121,26 @@ namespace PolygonX.Tests
         }
 
         [Fact]
+        public void CloudProfileTreeHoldsEachFolderAndFileOnce()
+        {
+            string profiles = Path.Combine(data, "profiles");
+            Directory.CreateDirectory(Path.Combine(profiles, "PLA"));
+            File.WriteAllBytes(Path.Combine(profiles, "PLA", "Red PLA"), new byte[232]);
+            // More files than one page (50) of the stand-in
+            for (int i = 0; i < 51; i++)
+                File.WriteAllBytes(Path.Combine(profiles, "Profile " + i.ToString("D2")), new byte[232]);
+            manager.AuthorizeAsync(new LoginParams { Login = Email, Password = RegisterAndConfirm() }).Wait();
+
+            Assert.Equal(WebApiConnectionResult.Success, manager.GetOnlineProfilesTreeAsync().Result);
+            Assert.Equal(51, manager.ProfilesList.OfType<FileItem>().Select(f => f.Name).Distinct().Count());
+            Assert.Equal(52, manager.ProfilesList.Count);
+            FileItem red = Assert.IsType<FileItem>(manager.ProfilesList.OfType<DirItem>().Single().Nodes.Single());
+            Assert.Empty(red.Data);
+            Assert.Equal(WebApiConnectionResult.Success, manager.GetOnlineProfileByIdAsync(red).Result);
+            Assert.Equal(232, red.Data.Length);
+        }
+
+        [Fact]
         public void FeedbackMailReachesTheSink()
         {
             int port = CloudServer.FreePort();

@@ -553,7 +553,6 @@ namespace PolygonX.view.RenveraAccountManagement.Common
 					FileItem file = new FileItem(dto.Id, dto.Name);
 					nodes.Add(file);
 				}
-
 			}
 
 			// A full page (Length equal to Take) of folders or of files may mean more remain, so the
