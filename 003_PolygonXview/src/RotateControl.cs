@@ -36,6 +36,27 @@ namespace PolygonX.view
         private ButtonWithCustomAlignmentClass b45;
         private ButtonWithCustomAlignmentClass b0;
         public event EventHandler<DialogResult> ControlClosing;
+        public event EventHandler<DialogResult> Closing;
+        public event EventHandler<TransformationAxis> AxisChanged;
+        public event EventHandler<Coord3D> ValueChanged;
+        public event EventHandler TransformationReset;
+
+        /// <summary>
+        /// The form InitialFormContainer hosts: the panel for the model list's selected model,
+        /// which also reports through Closing and ValueChanged.
+        /// </summary>
+        public RotateControl() : this(Main.main.stlComposer1.SelectedSTL, Main.main.stlComposer1.cont.models.Count)
+        {
+        }
+
+        /// <summary>
+        /// Shows the given angles (degrees) in place of the model's own.
+        /// </summary>
+        public void SetInitialTransformation(Coord3D rotation)
+        {
+            _stl.Rotation = new Coord3D(rotation.x, rotation.y, rotation.z);
+            SetRotateValues();
+        }
 
         public RotateControl(STL stl, int count)
         {
@@ -133,6 +154,7 @@ namespace PolygonX.view
             Main.main.stlComposer1.updateSTLState(this._stl);
             Main.main.threedview.UpdateChanges();
             Main.main.stlComposer1.UpdateSTLDimensions();
+            ValueChanged?.Invoke(this, new Coord3D(_stl.Rotation.x, _stl.Rotation.y, _stl.Rotation.z));
         }
 
         private void XAxis_CheckedChanged(object sender, EventArgs e)
@@ -235,6 +257,7 @@ namespace PolygonX.view
         {
             // The handler is copied first so an unsubscribe between the null check and the call
             // cannot leave a null delegate.
+            this.Closing?.Invoke(this, e);
             var controlClosing = this.ControlClosing;
             if (controlClosing == null)
                 return;

@@ -74,8 +74,8 @@ namespace PolygonX.view
             Height = 250;
             containerPanel.Visible = false;
             containerPanel.Controls.Clear();
-            var copyControl = new CopyControl();
-            copyControl.ControlClosing += ScaleControl_ControlClosing;
+            var copyControl = new CopyControlV2();
+            copyControl.Closing += ScaleControl_ControlClosing;
             copyControl.Dock = DockStyle.Fill;
             containerPanel.Controls.Add(copyControl);
             containerPanel.Height = Height;
@@ -92,9 +92,9 @@ namespace PolygonX.view
             var res = -1;
             foreach (Control control in containerPanel.Controls)
             {
-                if (control is CopyControl)
+                if (control is CopyControlV2)
                 {
-                    res = (int) ((CopyControl) control).GetCopies();
+                    res = (int) ((CopyControlV2) control).GetCopies();
                     break;
                 }
             }
@@ -107,9 +107,9 @@ namespace PolygonX.view
             bool? res = null;
             foreach (Control control in containerPanel.Controls)
             {
-                if (control is CopyControl)
+                if (control is CopyControlV2)
                 {
-                    res = ((CopyControl) control).GetAutoposition();
+                    res = ((CopyControlV2) control).GetAutoposition();
                     break;
                 }
             }

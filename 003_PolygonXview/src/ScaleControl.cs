@@ -66,8 +66,34 @@ namespace PolygonX.view
             translate();
         }
         
+        /// <summary>
+        /// The form InitialFormContainer hosts: the panel for the model list's selected model,
+        /// which also reports through Closing and ValueChanged.
+        /// </summary>
+        public ScaleControl() : this(Main.main.stlComposer1.SelectedSTL, Main.main.stlComposer1.cont.models.Count)
+        {
+        }
+
         [Category("Action")]
         public event EventHandler<DialogResult> ControlClosing;
+        public event EventHandler<DialogResult> Closing;
+        public event EventHandler<TransformationAxis> AxisChanged;
+        public event EventHandler<Coord3D> ValueChanged;
+        public event EventHandler TransformationReset;
+
+        /// <summary>
+        /// Shows the given factors and sizes (mm) in place of the model's own.
+        /// </summary>
+        public void SetInitialTransformation(Coord3D scale, Coord3D dimension)
+        {
+            XScale = scale.x;
+            YScale = scale.y;
+            ZScale = scale.z;
+            XSize = dimension.x;
+            YSize = dimension.y;
+            ZSize = dimension.z;
+            SetScaleValues();
+        }
         private void customCheckBox1_CheckedChanged(object sender, EventArgs e)
         {
             // When locking, all three factors take the X factor. These writes keep ValueChanged
@@ -224,6 +250,7 @@ namespace PolygonX.view
             Main.main.stlComposer1.updateSTLState(_stl);
             Main.main.threedview.UpdateChanges();
             Main.main.stlComposer1.UpdateSTLDimensions();
+            ValueChanged?.Invoke(this, new Coord3D(XScale, YScale, ZScale));
         }
         private void startSliceBtn_Click(object sender, EventArgs e)
         {
@@ -482,11 +509,13 @@ namespace PolygonX.view
             Main.main.stlComposer1.updateSTLState(_stl);
             Main.main.threedview.UpdateChanges();
             Main.main.stlComposer1.UpdateSTLDimensions();
+            ValueChanged?.Invoke(this, new Coord3D(XScale, YScale, ZScale));
         }
         #endregion
         protected virtual void OnControlClosing(DialogResult e)
         {
             ControlClosing?.Invoke(this, e);
+            Closing?.Invoke(this, e);
         }
         #region Buttons
         private void closeBtn_Click(object sender, EventArgs e)

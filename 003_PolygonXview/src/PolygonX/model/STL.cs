@@ -11,7 +11,6 @@ using Color = System.Drawing.Color;
 using System.Xml.XPath;
 using LidorSystems.IntegralUI.Lists;
 using Slicer.Engine.Abstract;
-using PolygonX.model.Types;
 using PolygonX.view;
 using PolygonX.view.utils;
 using PolygonX.view.VelraNixCommon;
@@ -643,6 +642,32 @@ namespace PolygonX.model
 
             return res;
         }
+        /// <summary>
+        /// Reads an STL file (binary or ASCII) as a model of one part: its facets with face
+        /// normals, the names and extruder of the model (entry 0) and of part 1, and the bounds.
+        /// The per-part settings stay null until the slicing panel creates them.
+        /// </summary>
+        public void Load(string file)
+        {
+            var mesh = Slicer.Engine.StlFormat.StlLoader.LoadFasets(file);
+            filename = file;
+            baseName = Path.GetFileNameWithoutExtension(file);
+            list = new List<STLTriangle>(mesh.Facets.Count);
+            foreach (FPoint3[] f in mesh.Facets)
+            {
+                var t = new STLTriangle { p1 = new Vector3(f[0].x, f[0].y, f[0].z), p2 = new Vector3(f[1].x, f[1].y, f[1].z), p3 = new Vector3(f[2].x, f[2].y, f[2].z), shell = 1 };
+                t.normal = Vector3.Cross(t.p2 - t.p1, t.p3 - t.p1);
+                Vector3.Normalize(ref t.normal, out t.normal);
+                list.Add(t);
+            }
+            nShells = 1;
+            extruder_map = new Dictionary<int, int> { { 0, 1 }, { 1, 1 } };
+            meshNames = new Dictionary<int, MeshNamesValueItem> { { 0, new MeshNamesValueItem { Name = baseName } }, { 1, new MeshNamesValueItem { Name = baseName } } };
+            resetModifiedDate();
+            ForceRefresh = true;
+            UpdateBoundingBox();
+        }
+
         public void ForceViewRegeneration()
         {
             ForceRefresh = true;

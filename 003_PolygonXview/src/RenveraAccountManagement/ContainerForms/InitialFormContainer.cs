@@ -46,7 +46,7 @@ namespace PolygonX.view.RenveraAccountManagement.ContainerForms
 		private ReleaseInfoControl releaseInfo;
 		private ScaleControl scale;
 		private RotateControl rotate;
-		private CopyControl copy;
+		private CopyControlV2 copy;
 		private MirrorControl mirror;
 		private ZOffsetControl offset;
 		private PollingControl polling;
@@ -281,7 +281,7 @@ namespace PolygonX.view.RenveraAccountManagement.ContainerForms
 
 			case InitialFormType.iftCopy:
 				// initialize copy control
-				copy = new CopyControl();
+				copy = new CopyControlV2();
 				copy.Tag = InitialFormType.iftCopy;
 				copy.Dock = DockStyle.Fill;
 				copy.Closing += TransClosing;
