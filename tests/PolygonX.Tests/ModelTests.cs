@@ -130,6 +130,28 @@ namespace PolygonX.Tests
         }
 
         [Fact]
+        public void UndoAndRedoRestoreTheModels()
+        {
+            STLComposer composer = Main.main.stlComposer1;
+            STL stl = composer.AddSTL(CubeFile(20f));
+            var subject = new STLTreeListView(composer, Main.main.threedview);
+            var history = new GenericUndoRedo.UndoRedoHistory<STLTreeListView>(subject);
+            history.Do(subject.CreateMemento());
+            stl.Mirror(TransformationAxis.ZAxis);
+            stl.Position.x += 30f;
+            stl.UpdateBoundingBox();
+            float movedX = stl.xMin;
+
+            history.Undo();
+            STL restored = composer.Models.Single();
+            Assert.Equal(new[] { 90f, 110f }, new[] { restored.xMin, restored.xMax });
+            Assert.True(restored.Selected);
+            history.Redo();
+            Assert.Equal(movedX, composer.Models.Single().xMin, 3);
+            Assert.False(history.CanRedo);
+        }
+
+        [Fact]
         public void ThreeDViewDrawsALoadedModel()
         {
             using (var form = new Form { ClientSize = new Size(320, 240) })
