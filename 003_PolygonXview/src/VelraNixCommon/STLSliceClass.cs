@@ -12,6 +12,7 @@ using Slicer.Engine;
 using Slicer.Engine.Abstract;
 using Slicer.Engine.Request;
 using Slicer.Engine.Settings.Parser;
+using Slicer.Engine.Types;
 using Slicer.Engine.Utils;
 using NLogger = NLog.Logger;
 
@@ -136,7 +137,7 @@ namespace PolygonX.view.VelraNixCommon
             postfix = e.Postfix;
             prefix = e.Prefix;
             icon = e.Icon;
-            RequestBuilder request = new RequestBuilder
+            Slicer.Engine.Request.RequestBuilder request = new Slicer.Engine.Request.RequestBuilder
             {
                 RequestSettings = e.GlobalOverrides,
                 ExtruderSettings = e.ExtrudersOverrides,
