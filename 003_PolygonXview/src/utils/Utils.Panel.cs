@@ -161,7 +161,7 @@ namespace PolygonX.view.utils
         public static int BaseSupportPattern = 4;
         public static int BaseSupportInitialLayerPattern = 0;
         public static float BaseSupportAngle = 60f;
-        public static float BaseSupportWallCount = 1f;
+        public static int BaseSupportWallCount = 1;
         public static float BaseSupportLineWidth = 0.4f;
         public static float BaseSupportInfillRate = 15f;
         public static float BaseSupportOffset = 0.2f;

@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using PolygonX.model;
+using PolygonX.view;
+using PolygonX.view.Presets;
+using PolygonX.view.Presets.DataContracts;
+using PolygonX.view.utils;
+using PolygonX.view.VelraNixCommon;
+using Xunit;
+
+namespace PolygonX.Tests
+{
+    /// <summary>
+    /// The slicing panel as the main window opens it for a loaded cube: its parent form, the mode
+    /// switch, the start that hands the settings to the slicing class and the engine stand-in.
+    /// </summary>
+    public class PanelTests
+    {
+        public PanelTests()
+        {
+            AppHome.Init();
+        }
+
+        static STL LoadCube()
+        {
+            // A 20 mm cube in the middle of the bed, two triangles a side.
+            int[][] v = { new[] { 90, 90, 0 }, new[] { 110, 90, 0 }, new[] { 110, 110, 0 }, new[] { 90, 110, 0 },
+                new[] { 90, 90, 20 }, new[] { 110, 90, 20 }, new[] { 110, 110, 20 }, new[] { 90, 110, 20 } };
+            int[][] faces = { new[] { 0, 2, 1 }, new[] { 0, 3, 2 }, new[] { 4, 5, 6 }, new[] { 4, 6, 7 }, new[] { 0, 1, 5 }, new[] { 0, 5, 4 },
+                new[] { 1, 2, 6 }, new[] { 1, 6, 5 }, new[] { 2, 3, 7 }, new[] { 2, 7, 6 }, new[] { 3, 0, 4 }, new[] { 3, 4, 7 } };
+            StringBuilder text = new StringBuilder("solid cube\n");
+            foreach (int[] f in faces)
+                text.Append("facet normal 0 0 0\nouter loop\n" + string.Concat(f.Select(i => $"vertex {v[i][0]} {v[i][1]} {v[i][2]}\n")) + "endloop\nendfacet\n");
+            string file = Path.Combine(Path.GetTempPath(), "cube.stl");
+            File.WriteAllText(file, text + "endsolid cube\n");
+            STL stl = new STL();
+            stl.Load(file);
+            return stl;
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// The panel in its parent form, as Main's ShowSliceConfigForm opens it.
+        /// </summary>
+        static STLSlicerSettings OpenPanel(PrinterType printer)
+        {
+            Main.main = new Main();
+            Main.main.stlComposer1 = new STLComposer();
+            Main.main.threedview = new ThreeDControl();
+            Main.main.left_panel = new Panel();
+            Directory.CreateDirectory(Path.Combine(Main.renveraPath, "Temp"));
+            InstanceSlicingParams.Load(printer);
+            STL cube = LoadCube();
+            Main.main.stlComposer1.cont.models.AddLast(cube);
+            GlobalSlicingManager.SetInstance(new STLSliceClass());
+
+            STLSlicerParent parent = new STLSlicerParent(new STLSliceShadow(), printer, new List<STL> { cube }, new STLInfo(1, 110, 90, 110, 90, 20, 0), new PresetsStorage(Path.Combine(Main.renveraPath, "data")));
+            parent.SetSliceMode();
+            parent.Show();
+            return Field<STLSlicerSettings>(parent, "slicerSettingsControl");
+        }
+
+        static bool WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return done();
+        }
+
+        [Theory]
+        [InlineData(PrinterType.DesignerX)]
+        [InlineData(PrinterType.DesignerXPro)]
+        public void PanelSwitchesModesAndItsValueReachesTheTaskOnTheEngine(PrinterType printer)
+        {
+            STLSlicerSettings panel = OpenPanel(printer);
+            CustomComboBoxBN settingsType = Field<CustomComboBoxBN>(panel, "settingsType");
+            for (int mode = 0; mode <= 2; mode++)
+            {
+                settingsType.SelectedIndex = mode;
+                Assert.Equal((PresetType)mode, InstanceSlicingParams.CurrentPresetType);
+            }
+            // Each Pro tab shows the job's values.
+            Panel tabContainer = Field<Panel>(panel, "tabContainer");
+            foreach (string tab in new[] { "supportTab", "iSupportTab", "otherTab", "printResolutionTab" })
+            {
+                Field<Button>(panel, tab + "Button").PerformClick();
+                Assert.Same(Field<Control>(panel, tab), tabContainer.Controls[0]);
+            }
+
+            Field<MyTextBox>(Field<object>(panel, "printResolutionTab"), "infillDensity").Value = 37;
+            SliceEventArgs sent = null;
+            panel.SliceStarting += (s, e) => sent = e;
+            panel.SliceStart();
+
+            Assert.Equal("37", sent.MeshesOverrides.Single().Value["infill_sparse_density"]);
+            Assert.True(WaitFor(() => Main.main.gCode_filename.EndsWith(".plgx")));
+            Assert.Equal(Path.Combine(Main.renveraPath, "Temp"), Path.GetDirectoryName(Main.main.gCode_filename));
+            Assert.Contains("G1", File.ReadAllText(Main.main.gCode_filename));
+        }
+
+        [Fact]
+        public void StopSlicingKillsTheEngineAndLeavesNoTask()
+        {
+            STLSlicerSettings panel = OpenPanel(PrinterType.DesignerX);
+            SliceEventArgs sent = null;
+            panel.SliceStarting += (s, e) => sent = e;
+            panel.SliceStart();
+            Assert.True(WaitFor(() => !GlobalSlicingManager.Instance.IsBusy()));
+
+            STLSliceClass slicing = new STLSliceClass();
+            Main.main.gCode_filename = string.Empty;
+            slicing.StartSlicing(sent);
+            Assert.True(slicing.IsBusy());
+            slicing.StopSlicing();
+
+            Assert.True(WaitFor(() => !slicing.IsBusy()));
+            Assert.Equal(string.Empty, Main.main.gCode_filename);
+        }
+    }
+}
