@@ -68,7 +68,10 @@ namespace PolygonX.view.utils
             }
         }
 
-        public static Dictionary<string, PresetsValueItem> RemoveColorInfo(this Dictionary<string, PresetsValueItem> values)
+        /// <summary>
+        /// Drops the colour keys from a parameter set (or from a task's per-model value sets).
+        /// </summary>
+        public static Dictionary<string, V> RemoveColorInfo<V>(this Dictionary<string, V> values)
         {
             foreach (string key in ColorKeys)
                 values.Remove(key);
