@@ -48,9 +48,9 @@ namespace PolygonX.view.RenveraAccountManagement.Common
         public FileItem(Guid id, string name) : base(id,name) { }
 
         /// <summary>
-        /// Stays null until content is assigned.
+        /// Empty until the content is downloaded.
         /// </summary>
-        public Byte[] Data { get; set; }
+        public Byte[] Data { get; set; } = new Byte[0];
     }
     
 }
