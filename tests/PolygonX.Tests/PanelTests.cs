@@ -5,14 +5,18 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using PolygonX.model;
+using PeldaVia.WebApi.WebApi.Registration.DataContracts;
 using PolygonX.view;
 using PolygonX.view.Presets;
 using PolygonX.view.Presets.DataContracts;
+using PolygonX.view.RenveraAccountManagement.Common;
 using PolygonX.view.utils;
 using PolygonX.view.VelraNixCommon;
+using Stubs.Cloud;
 using Xunit;
 
 namespace PolygonX.Tests
@@ -21,11 +25,47 @@ namespace PolygonX.Tests
     /// The slicing panel as the main window opens it for a loaded cube: its parent form, the mode
     /// switch, the start that hands the settings to the slicing class and the engine stand-in.
     /// </summary>
-    public class PanelTests
+    public class PanelTests : IDisposable
     {
+        private readonly string data = Path.Combine(Path.GetTempPath(), "px-panel-" + Guid.NewGuid().ToString("N"));
+        private readonly CloudServer server;
+        private readonly AccountManager manager;
+
+        /// <summary>
+        /// An account as the program builds it, on the cloud service stand-in, not signed in.
+        /// </summary>
         public PanelTests()
         {
             AppHome.Init();
+            server = new CloudServer(CloudServer.FreePort(), data);
+            server.Start();
+            Environment.SetEnvironmentVariable("POLYGONX_SERVER", server.BaseAddress);
+            manager = new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty);
+            manager.ShowInfoMessages = false;
+            GlobalAccountManager.SetInstance(manager);
+        }
+
+        public void Dispose()
+        {
+            manager.Dispose();
+            server.Dispose();
+            Directory.Delete(data, true);
+        }
+
+        private string Mailed(string name)
+        {
+            string mail = File.ReadAllText(Directory.GetFiles(server.Outbox).OrderBy(f => f).Last());
+            return Regex.Match(mail, name + @": (\S+)").Groups[1].Value;
+        }
+
+        /// <summary>
+        /// Registration, its mailed code and a sign-in with the mailed password.
+        /// </summary>
+        private void SignIn()
+        {
+            manager.RegisterAsync(new RegistrationParams { EMail = "user@example.com", FullName = "Test User", Phone = "+7 900 000-00-00", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } }).Wait();
+            manager.ConfirmRegistrationAsync(Mailed("Code")).Wait();
+            manager.AuthorizeAsync(new LoginParams { Login = "user@example.com", Password = Mailed("Password") }).Wait();
         }
 
         static STL LoadCube()
@@ -87,6 +127,7 @@ namespace PolygonX.Tests
         [InlineData(PrinterType.DesignerXPro)]
         public void PanelSwitchesModesAndItsValueReachesTheTaskOnTheEngine(PrinterType printer)
         {
+            SignIn();
             STLSlicerSettings panel = OpenPanel(printer);
             CustomComboBoxBN settingsType = Field<CustomComboBoxBN>(panel, "settingsType");
             for (int mode = 0; mode <= 2; mode++)
@@ -105,7 +146,7 @@ namespace PolygonX.Tests
             Field<MyTextBox>(Field<object>(panel, "printResolutionTab"), "infillDensity").Value = 37;
             SliceEventArgs sent = null;
             panel.SliceStarting += (s, e) => sent = e;
-            panel.SliceStart();
+            Field<Button>(panel, "startSliceBtn").PerformClick();
 
             Assert.Equal("37", sent.MeshesOverrides.Single().Value["infill_sparse_density"]);
             Assert.True(WaitFor(() => Main.main.gCode_filename.EndsWith(".plgx")));
@@ -114,12 +155,21 @@ namespace PolygonX.Tests
         }
 
         [Fact]
+        public void StartWaitsForASignedInAccount()
+        {
+            Assert.False(Field<Button>(OpenPanel(PrinterType.DesignerX), "startSliceBtn").Enabled);
+            SignIn();
+            Assert.True(Field<Button>(OpenPanel(PrinterType.DesignerX), "startSliceBtn").Enabled);
+        }
+
+        [Fact]
         public void StopSlicingKillsTheEngineAndLeavesNoTask()
         {
+            SignIn();
             STLSlicerSettings panel = OpenPanel(PrinterType.DesignerX);
             SliceEventArgs sent = null;
             panel.SliceStarting += (s, e) => sent = e;
-            panel.SliceStart();
+            Field<Button>(panel, "startSliceBtn").PerformClick();
             Assert.True(WaitFor(() => !GlobalSlicingManager.Instance.IsBusy()));
 
             STLSliceClass slicing = new STLSliceClass();
