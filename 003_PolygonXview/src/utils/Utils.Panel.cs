@@ -68,7 +68,10 @@ namespace PolygonX.view.utils
             }
         }
 
-        public static Dictionary<string, PresetsValueItem> RemoveColorInfo(this Dictionary<string, PresetsValueItem> values)
+        /// <summary>
+        /// Drops the colour keys from a parameter set (or from a task's per-model value sets).
+        /// </summary>
+        public static Dictionary<string, V> RemoveColorInfo<V>(this Dictionary<string, V> values)
         {
             foreach (string key in ColorKeys)
                 values.Remove(key);
@@ -161,7 +164,7 @@ namespace PolygonX.view.utils
         public static int BaseSupportPattern = 4;
         public static int BaseSupportInitialLayerPattern = 0;
         public static float BaseSupportAngle = 60f;
-        public static float BaseSupportWallCount = 1f;
+        public static int BaseSupportWallCount = 1;
         public static float BaseSupportLineWidth = 0.4f;
         public static float BaseSupportInfillRate = 15f;
         public static float BaseSupportOffset = 0.2f;
