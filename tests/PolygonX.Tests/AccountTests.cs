@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using PeldaVia.WebApi.WebApi.Registration.DataContracts;
 using PolygonX.view.RenveraAccountManagement.Common;
+using PolygonX.view.RenveraAccountManagement.Util;
 using PolygonX.view.ServiceForms;
 using PolygonX.view.ServiceForms.Utils;
 using PolygonX.view.utils;
@@ -118,6 +119,17 @@ namespace PolygonX.Tests
 
             Assert.Equal(WebApiConnectionResult.WrongCredentials, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = old }).Result);
             Assert.Equal(WebApiConnectionResult.Ok, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = Mailed("Password") }).Result);
+        }
+
+        [Fact]
+        public void OfflineActivationChecksRefuseAnyKey()
+        {
+            // The checks of OfflineRegForm.activationButton_Click, in its order
+            string serial = "dx12342005ru01", hc = "0123 4567 89AB CDEF";
+            Assert.False(SerialId.IsValid(serial));
+            Assert.False(HC1Number.IsValid(HC1Number.Normalize(hc)));
+            Assert.False(HC12Number.IsValid(HC12Number.Normalize(hc + hc)));
+            Assert.False(LicenseNumber.IsValid(LicenseNumber.LicenseStringToBytes(hc + hc), SerialId.Parse(serial), hc + hc));
         }
 
         [Fact]
