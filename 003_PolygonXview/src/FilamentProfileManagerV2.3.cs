@@ -10,18 +10,11 @@ using System.Windows.Forms;
 namespace PolygonX.view
 {
     /// <summary>
-    /// The handlers the designer wires and the local profile jobs: create, rename, delete, edit
-    /// and save, export and import .ppf. The account calls of the cloud tab are in
-    /// FilamentProfileManagerV2.4.cs.
+    /// The handlers the designer wires and the profile jobs: create, rename, delete, edit and save,
+    /// export and import .ppf, and the cloud tab's profile tree.
     /// </summary>
     public partial class FilamentProfileManagerV2
     {
-        /// <summary>Loads the account's profile tree into listCloudFilaments.</summary>
-        partial void LoadCloudProfiles();
-
-        /// <summary>Shows the profile of a cloud node, downloading it first.</summary>
-        partial void SelectCloudNode(LidorSystems.IntegralUI.Lists.TreeListViewNode node);
-
         private void FilamentProfileManagerV2_Load(object sender, EventArgs e)
         {
             // The setter acts only on a change, and the form starts in local mode: this shows the
@@ -292,11 +285,11 @@ namespace PolygonX.view
 
         #region Cloud profiles tree
 
-        private void listCloudFilaments_BeforeSelect(object sender, LidorSystems.IntegralUI.ObjectCancelEventArgs e)
+        private async void listCloudFilaments_BeforeSelect(object sender, LidorSystems.IntegralUI.ObjectCancelEventArgs e)
         {
             currentNodeCloudProfile = e.Object as LidorSystems.IntegralUI.Lists.TreeListViewNode;
             if (currentNodeCloudProfile != null)
-                SelectCloudNode(currentNodeCloudProfile);
+                await SelectCloudNodeProfileAsync(currentNodeCloudProfile);
         }
 
         private void listCloudFilaments_AfterCollapse(object sender, LidorSystems.IntegralUI.ObjectEventArgs e)
@@ -344,10 +337,24 @@ namespace PolygonX.view
             ManagerMode = FilamentManagerMode.LocalMode;
         }
 
-        private void remoteDatabaseProfiles_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Shows the cloud tab and loads the account's profile tree into it.
+        /// </summary>
+        private async void remoteDatabaseProfiles_Click(object sender, EventArgs e)
         {
             ManagerMode = FilamentManagerMode.RemoteDatabaseMode;
-            LoadCloudProfiles();
+            cloudInfoLabel.Visible = false;
+            listCloudFilaments.Nodes.Clear();
+            if (await GlobalAccountManager.Instance.GetOnlineProfilesTreeAsync() == WebApiConnectionResult.Ok)
+            {
+                SetTreeLevel(listCloudFilaments.Nodes, GlobalAccountManager.Instance.ProfilesList);
+            }
+            else
+            {
+                cloudInfoLabel.Text = Trans.T("L_GET_CLOUD_PROFILES_ERROR");
+                cloudInfoLabel.ForeColor = Color.FromArgb(202, 143, 131);
+                cloudInfoLabel.Visible = true;
+            }
         }
 
         private void tabButtons_MouseEnter(object sender, EventArgs e)
