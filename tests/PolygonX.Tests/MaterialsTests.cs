@@ -3,8 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using PeldaVia.WebApi.WebApi.Registration.DataContracts;
 using PolygonX;
 using PolygonX.view;
+using PolygonX.view.RenveraAccountManagement.Common;
+using Stubs.Cloud;
 using Xunit;
 
 namespace PolygonX.Tests
@@ -97,6 +102,62 @@ namespace PolygonX.Tests
                 Assert.Equal(shipped + 1, main.filament_list.Count);
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void ManagerAddsACloudProfileToTheLocalList()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "px-materials-" + Guid.NewGuid().ToString("N"));
+            Filament cloud = Sample();
+            Directory.CreateDirectory(Path.Combine(data, "profiles", "PETG"));
+            // A cloud profile is the tag list of one material: the 1029 record without its header.
+            File.WriteAllBytes(Path.Combine(data, "profiles", "PETG", "Cloud PETG"), cloud.ExportFilament().Skip(4).ToArray());
+            using (var server = new CloudServer(CloudServer.FreePort(), data))
+            {
+                server.Start();
+                Environment.SetEnvironmentVariable("POLYGONX_SERVER", server.BaseAddress);
+                var manager = new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty);
+                GlobalAccountManager.SetInstance(manager);
+                manager.RegisterAsync(new RegistrationParams { EMail = "cloud@example.com", FullName = "Test User", Phone = "+7 900 000-00-00", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } }).Wait();
+                manager.ConfirmRegistrationAsync(Mailed(server, "Code")).Wait();
+                manager.AuthorizeAsync(new LoginParams { Login = "cloud@example.com", Password = Mailed(server, "Password") }).Wait();
+
+                var main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
+                Main.main = main;
+                string file = TempFile();
+                main.filament_list = new FilamentList(file);
+                using (var form = new FilamentProfileManagerV2())
+                {
+                    form.Show();
+                    var tree = Field<PolygonX.view.utils.TreeListViewCustomScroll>(form, "listCloudFilaments");
+                    Call(form, "remoteDatabaseProfiles_Click");
+                    WaitFor(() => tree.Nodes.Count == 1);
+                    tree.Nodes[0].Nodes[0].Selected = true;
+                    WaitFor(() => Field<PolygonX.view.utils.MyTextBox>(form, "extrT").Value == 245);
+                    Call(form, "addProfileToDBItem_Click");
+                    form.Close();
+                }
+                Filament added = Reload(file).GetFilament("Cloud PETG");
+                Assert.Equal(cloud.TemperatureParams.ExtractTemp, added.TemperatureParams.ExtractTemp);
+                manager.Dispose();
+            }
+            Directory.Delete(data, true);
+        }
+
+        private static string Mailed(CloudServer server, string name)
+        {
+            string mail = File.ReadAllText(Directory.GetFiles(server.Outbox).OrderBy(f => f).Last());
+            return Regex.Match(mail, name + @": (\S+)").Groups[1].Value;
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(25);
+            }
+            Assert.True(done());
         }
 
         private static FilamentList Reload(string file)
