@@ -84,6 +84,10 @@ namespace PolygonX.Tests
                 Assert.Equal(shipped + 1, Reload(file).Count);
                 Filament added = main.filament_list.Last();
                 Assert.True(added.IsUser);
+                var list = Field<ListView>(form, "listFilaments");
+                Method(form, "listFilaments_AfterLabelEdit").Invoke(form, new object[] { null, new LabelEditEventArgs(list.SelectedIndices[0], "Renamed") });
+                Assert.Equal("Renamed", list.SelectedItems[0].SubItems[1].Text);
+                Assert.NotNull(Reload(file).GetFilament("Renamed"));
 
                 Field<PolygonX.view.utils.MyTextBox>(form, "extrT").Value = 260;
                 Call(form, "saveButton_Click");
@@ -170,10 +174,11 @@ namespace PolygonX.Tests
         private static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
+        private static MethodInfo Method(object o, string name) => o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
+
         private static void Call(object o, string name, string arg = null)
         {
-            MethodInfo m = o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
-            m.Invoke(o, arg != null ? new object[] { arg } : new object[] { null, EventArgs.Empty });
+            Method(o, name).Invoke(o, arg != null ? new object[] { arg } : new object[] { null, EventArgs.Empty });
         }
     }
 }
