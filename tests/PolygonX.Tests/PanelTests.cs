@@ -130,10 +130,15 @@ namespace PolygonX.Tests
             SignIn();
             STLSlicerSettings panel = OpenPanel(printer);
             CustomComboBoxBN settingsType = Field<CustomComboBoxBN>(panel, "settingsType");
+            LidorSystems.IntegralUI.Lists.TreeListView tree = Field<LidorSystems.IntegralUI.Lists.TreeListView>(panel, "treeSTLObjects");
             for (int mode = 0; mode <= 2; mode++)
             {
                 settingsType.SelectedIndex = mode;
                 Assert.Equal((PresetType)mode, InstanceSlicingParams.CurrentPresetType);
+                // The model's own settings, then the job's again.
+                tree.Nodes[0].Nodes[0].Selected = true;
+                Assert.Equal(1, tree.SelectedNode.Level);
+                tree.Nodes[0].Selected = true;
             }
             // Each Pro tab shows the job's values.
             Panel tabContainer = Field<Panel>(panel, "tabContainer");
@@ -170,7 +175,7 @@ namespace PolygonX.Tests
             SliceEventArgs sent = null;
             panel.SliceStarting += (s, e) => sent = e;
             Field<Button>(panel, "startSliceBtn").PerformClick();
-            Assert.True(WaitFor(() => !GlobalSlicingManager.Instance.IsBusy()));
+            Assert.True(WaitFor(() => Main.main.gCode_filename.EndsWith(".plgx")));
 
             STLSliceClass slicing = new STLSliceClass();
             Main.main.gCode_filename = string.Empty;
