@@ -173,26 +173,39 @@ namespace Slicer.Engine.LibArcus
         }
 
         /// <summary>
-        /// Returns 4 on success, 0 on error or timeout with output left at 0, and -1 on a short
-        /// read, whose bytes are lost, or at the end of the stream (the peer is gone).
+        /// Returns 4 on success, 0 on error or timeout before any byte with output left at 0, and
+        /// -1 at the end of the stream (the peer is gone). A value split over several TCP
+        /// segments is read whole.
         /// </summary>
         public unsafe int readUInt32(out uint output)
         {
             output = 0;
 
             Byte[] dataBytes = new byte[4];
-            int bytesRead = Handler.Receive(dataBytes, 0, 4, SocketFlags.None, out lastError);
-
-            if (lastError != SocketError.Success)
+            int bytesRead = 0;
+            while (bytesRead < 4)
             {
-                // Error, nothing has been received
-                return 0;
-            }
+                int n = Handler.Receive(dataBytes, bytesRead, 4 - bytesRead, SocketFlags.None, out lastError);
 
-            if (bytesRead != 4)
-            {
-                // Size is not OK, we are out of sync
-                return -1;
+                if ((lastError == SocketError.TimedOut || lastError == SocketError.WouldBlock) && bytesRead > 0)
+                {
+                    // The rest of a started value is still on its way
+                    continue;
+                }
+
+                if (lastError != SocketError.Success)
+                {
+                    // Error, nothing has been received
+                    return 0;
+                }
+
+                if (n == 0)
+                {
+                    // End of stream: the peer has closed the connection
+                    return -1;
+                }
+
+                bytesRead += n;
             }
 
             // We got the data, but it's in big endian, turn it into little
