@@ -3,8 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using PeldaVia.WebApi.WebApi.Registration.DataContracts;
 using PolygonX;
 using PolygonX.view;
+using PolygonX.view.RenveraAccountManagement.Common;
+using Stubs.Cloud;
 using Xunit;
 
 namespace PolygonX.Tests
@@ -79,6 +84,10 @@ namespace PolygonX.Tests
                 Assert.Equal(shipped + 1, Reload(file).Count);
                 Filament added = main.filament_list.Last();
                 Assert.True(added.IsUser);
+                var list = Field<ListView>(form, "listFilaments");
+                Method(form, "listFilaments_AfterLabelEdit").Invoke(form, new object[] { null, new LabelEditEventArgs(list.SelectedIndices[0], "Renamed") });
+                Assert.Equal("Renamed", list.SelectedItems[0].SubItems[1].Text);
+                Assert.NotNull(Reload(file).GetFilament("Renamed"));
 
                 Field<PolygonX.view.utils.MyTextBox>(form, "extrT").Value = 260;
                 Call(form, "saveButton_Click");
@@ -99,6 +108,62 @@ namespace PolygonX.Tests
             }
         }
 
+        [Fact]
+        public void ManagerAddsACloudProfileToTheLocalList()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "px-materials-" + Guid.NewGuid().ToString("N"));
+            Filament cloud = Sample();
+            Directory.CreateDirectory(Path.Combine(data, "profiles", "PETG"));
+            // A cloud profile is the tag list of one material: the 1029 record without its header.
+            File.WriteAllBytes(Path.Combine(data, "profiles", "PETG", "Cloud PETG"), cloud.ExportFilament().Skip(4).ToArray());
+            using (var server = new CloudServer(CloudServer.FreePort(), data))
+            {
+                server.Start();
+                Environment.SetEnvironmentVariable("POLYGONX_SERVER", server.BaseAddress);
+                var manager = new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty);
+                GlobalAccountManager.SetInstance(manager);
+                manager.RegisterAsync(new RegistrationParams { EMail = "cloud@example.com", FullName = "Test User", Phone = "+7 900 000-00-00", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } }).Wait();
+                manager.ConfirmRegistrationAsync(Mailed(server, "Code")).Wait();
+                manager.AuthorizeAsync(new LoginParams { Login = "cloud@example.com", Password = Mailed(server, "Password") }).Wait();
+
+                var main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
+                Main.main = main;
+                string file = TempFile();
+                main.filament_list = new FilamentList(file);
+                using (var form = new FilamentProfileManagerV2())
+                {
+                    form.Show();
+                    var tree = Field<PolygonX.view.utils.TreeListViewCustomScroll>(form, "listCloudFilaments");
+                    Call(form, "remoteDatabaseProfiles_Click");
+                    WaitFor(() => tree.Nodes.Count == 1);
+                    tree.Nodes[0].Nodes[0].Selected = true;
+                    WaitFor(() => Field<PolygonX.view.utils.MyTextBox>(form, "extrT").Value == 245);
+                    Call(form, "addProfileToDBItem_Click");
+                    form.Close();
+                }
+                Filament added = Reload(file).GetFilament("Cloud PETG");
+                Assert.Equal(cloud.TemperatureParams.ExtractTemp, added.TemperatureParams.ExtractTemp);
+                manager.Dispose();
+            }
+            Directory.Delete(data, true);
+        }
+
+        private static string Mailed(CloudServer server, string name)
+        {
+            string mail = File.ReadAllText(Directory.GetFiles(server.Outbox).OrderBy(f => f).Last());
+            return Regex.Match(mail, name + @": (\S+)").Groups[1].Value;
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(25);
+            }
+            Assert.True(done());
+        }
+
         private static FilamentList Reload(string file)
         {
             var list = new FilamentList(file);
@@ -109,10 +174,11 @@ namespace PolygonX.Tests
         private static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
+        private static MethodInfo Method(object o, string name) => o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
+
         private static void Call(object o, string name, string arg = null)
         {
-            MethodInfo m = o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
-            m.Invoke(o, arg != null ? new object[] { arg } : new object[] { null, EventArgs.Empty });
+            Method(o, name).Invoke(o, arg != null ? new object[] { arg } : new object[] { null, EventArgs.Empty });
         }
     }
 }
