@@ -203,6 +203,10 @@ namespace PolygonX.view
                 using (Graphics gTooltip = Graphics.FromImage(this.transparentToolTipBackground))
                     gTooltip.CopyFromScreen(this.treeNetTaskQueue.PointToScreen(this.toolTipLocation), new Point(0, 0), e.ToolTipSize);
 
+                // Mono's ToolTip has no such handle and no user32: the shadow stays there.
+                if (Main.IsMono)
+                    return;
+
                 // ToolTip does not expose its window handle publicly, so the handle is read
                 // through reflection.
                 IntPtr handle = (IntPtr)typeof(ToolTip).GetProperty("Handle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(this.tt);
@@ -1139,7 +1143,8 @@ namespace PolygonX.view
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (this.treeNetTaskQueue.ContainsFocus )
+            // Under Mono there is no user32 to translate the key; KeyPress filters the characters.
+            if (!Main.IsMono && this.treeNetTaskQueue.ContainsFocus )
             {
                 string s_UnicodeKey = KeyCodeToUnicode(keyData);
                 String r = "[^\\\\/:*?\"<>|]";

@@ -41,7 +41,7 @@ namespace PolygonX.view.utils
         private byte protocolVersion = 0;
         private byte protocolSubVersion = 0;
 
-        public IPAddress IP = IPAddress.Parse("192.168.1.1");
+        public IPAddress IP = IPAddress.Parse(Utils.DefaultPrinterIP);
         public string Name = string.Empty;
         public string Serial = string.Empty;
         public string MAC = string.Empty;
@@ -392,7 +392,7 @@ namespace PolygonX.view.utils
             this.protocolVersion = (byte)(int)regKey.GetValue("ProtocolVersion", 1);
             this.protocolSubVersion = (byte)(int)regKey.GetValue("ProtocolSubVersion", 1);
             this.Enabled = Convert.ToBoolean(regKey.GetValue("Enabled", false));
-            this.IP = IPAddress.Parse((string)regKey.GetValue("IP", "192.168.1.1"));
+            this.IP = IPAddress.Parse((string)regKey.GetValue("IP", Utils.DefaultPrinterIP));
             this.HW_ver_low = (byte)(int)regKey.GetValue("HW_low", 0);
             this.HW_ver_hi = (byte)(int)regKey.GetValue("HW_hi", 0);
             this.FW_ver_micro = (UInt16)(int)regKey.GetValue("FW_micro", 0);
@@ -2014,17 +2014,16 @@ namespace PolygonX.view.utils
                 if (this.IsUTFNamesType)
                 {
                     byte[] buff = System.Text.Encoding.UTF8.GetBytes(newName);
-                    Array.Copy(buff, 0, sendBuff, ind, buff.Length);
-                    // The name field always advances by TASK_FILE_NAME_SIZE, whatever nameSize was
-                    // chosen above. Bytes not covered by the encoded name stay zero, because the
-                    // buffer is newly allocated.
-                    ind += Utils.TASK_FILE_NAME_SIZE;
+                    Array.Copy(buff, 0, sendBuff, ind, Math.Min(buff.Length, nameSize));
+                    // The name is cut to the field chosen above. Bytes not covered by the encoded
+                    // name stay zero, because the buffer is newly allocated.
+                    ind += nameSize;
                 }
                 else
                 {
                     byte[] buff = System.Text.Encoding.GetEncoding(1251).GetBytes(newName);
-                    Array.Copy(buff, 0, sendBuff, ind, buff.Length);
-                    ind += Utils.TASK_FILE_NAME_SIZE;
+                    Array.Copy(buff, 0, sendBuff, ind, Math.Min(buff.Length, nameSize));
+                    ind += nameSize;
                 }
 
                 //length

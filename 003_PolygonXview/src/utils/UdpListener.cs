@@ -90,7 +90,7 @@ namespace PolygonX.view.utils
 				while (!worker.CancellationPending && --retryCnt >= 0)
 				{
 					byte[] signature = Encoding.ASCII.GetBytes("PELDAVIA");
-					UDPSearcher.Send(signature, signature.Length, new IPEndPoint(IPAddress.Broadcast, UDPBroadcastPort));
+					UDPSearcher.Send(signature, signature.Length, new IPEndPoint(Utils.PrinterNet ?? IPAddress.Broadcast, UDPBroadcastPort));
 					logger.Debug($"UDPSearcher.Send => Length={signature.Length}; Data={BitConverter.ToString(signature)}");
 					Stopwatch sw = Stopwatch.StartNew();
 					while (!worker.CancellationPending && (_timeOut == 0 || sw.ElapsedMilliseconds < _timeOut))

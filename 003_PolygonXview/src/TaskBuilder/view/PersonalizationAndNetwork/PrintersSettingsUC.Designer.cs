@@ -1,4 +1,4 @@
-namespace TaskBuilder.view.PersonalizationAndNetwork
+namespace PolygonX.view.PersonalizationAndNetwork
 {
     partial class PrintersSettingsUC
     {
@@ -32,21 +32,21 @@ namespace TaskBuilder.view.PersonalizationAndNetwork
             this.printerSettingsToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.labelTrickPanel = new System.Windows.Forms.TableLayoutPanel();
             this.deAuthorizeLabel = new System.Windows.Forms.Label();
-            this.settingsPanel = new TaskBuilder.view.utils.Background();
-            this.speedOptimization = new TaskBuilder.view.utils.CustomCheckBox();
-            this.shadersUse = new TaskBuilder.view.utils.CustomCheckBox();
-            this.opacityBox = new TaskBuilder.view.utils.CustomCheckBox();
-            this.allowAdviceServiceBox = new TaskBuilder.view.utils.CustomCheckBox();
-            this.motionPathTypeBox = new TaskBuilder.view.utils.CustomCheckBox();
-            this.outOfTableBox = new TaskBuilder.view.utils.CustomCheckBox();
-            this.aPosAfterRotateBox = new TaskBuilder.view.utils.CustomCheckBox();
-            this.infMessBox = new TaskBuilder.view.utils.CustomCheckBox();
-            this.cameraButtonBox = new TaskBuilder.view.utils.CustomCheckBox();
+            this.settingsPanel = new PolygonX.view.utils.Background();
+            this.speedOptimization = new PolygonX.view.utils.CustomCheckBox();
+            this.shadersUse = new PolygonX.view.utils.CustomCheckBox();
+            this.opacityBox = new PolygonX.view.utils.CustomCheckBox();
+            this.allowAdviceServiceBox = new PolygonX.view.utils.CustomCheckBox();
+            this.motionPathTypeBox = new PolygonX.view.utils.CustomCheckBox();
+            this.outOfTableBox = new PolygonX.view.utils.CustomCheckBox();
+            this.aPosAfterRotateBox = new PolygonX.view.utils.CustomCheckBox();
+            this.infMessBox = new PolygonX.view.utils.CustomCheckBox();
+            this.cameraButtonBox = new PolygonX.view.utils.CustomCheckBox();
             this.polygonSettingsLabel = new System.Windows.Forms.Label();
-            this.panelWithDoubleBuffer1 = new TaskBuilder.view.utils.PanelWithDoubleBuffer();
-            this.printersPanel = new TaskBuilder.view.utils.Background();
+            this.panelWithDoubleBuffer1 = new PolygonX.view.utils.PanelWithDoubleBuffer();
+            this.printersPanel = new PolygonX.view.utils.Background();
             this.usingPrintersLabel = new System.Windows.Forms.Label();
-            this.delimeter = new TaskBuilder.view.utils.PanelWithDoubleBuffer();
+            this.delimeter = new PolygonX.view.utils.PanelWithDoubleBuffer();
             this.labelTrickPanel.SuspendLayout();
             this.settingsPanel.WorkingArea.SuspendLayout();
             this.settingsPanel.SuspendLayout();

@@ -4,11 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using TaskBuilder.view.AccountManagement.Common;
-using TaskBuilder.view.PersonalizationAndNetwork.Controls;
-using TaskBuilder.view.utils;
+using PolygonX.view.RenveraAccountManagement.Common;
+using PolygonX.view.PersonalizationAndNetwork.Controls;
+using PolygonX.view.utils;
 
-namespace TaskBuilder.view.PersonalizationAndNetwork
+namespace PolygonX.view.PersonalizationAndNetwork
 {
     public partial class PrintersSettingsUC : UserControl
     {
