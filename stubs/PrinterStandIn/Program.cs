@@ -125,7 +125,7 @@ namespace PrinterStandIn
                 case Utils.PCODE_START_SEARCH:
                 case Utils.PCODE_STOP_SEARCH:
                     Searching = code == Utils.PCODE_START_SEARCH;
-                    Console.WriteLine($"{Name}: locate {(Searching ? "on" : "off")}");
+                    Console.WriteLine($"{IP}: locate {(Searching ? "on" : "off")}");
                     break;
                 case Utils.PCODE_GET_FREE_SPACE_ON_USB_DRIVE:
                     w.U64(FreeSpace);

@@ -174,7 +174,9 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			{
 				Printer np = lvi.Tag as Printer;
 				np.Enabled = lvi.Checked;
-				np.SaveParams(-1);
+				// The list position is the printer's sort index: Main gives a tile only to an
+				// index of 0 or more.
+				np.SaveParams(lvi.Index);
 			}
 		}
 		private void printerSearchButton_MouseEnter(object sender, EventArgs e)
@@ -214,7 +216,8 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			GUIEnable = false;
 			hg = new HourGlass();
 			IPHostEntry host;
-			host = Dns.GetHostEntry(Dns.GetHostName());
+			// POLYGONX_PRINTER_NET names the one address to search from (Utils.PrinterNet).
+			host = Utils.PrinterNet != null ? new IPHostEntry { AddressList = new[] { Utils.PrinterNet } } : Dns.GetHostEntry(Dns.GetHostName());
 
 			foreach (IPAddress ip in host.AddressList)
 			{

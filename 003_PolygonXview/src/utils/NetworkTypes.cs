@@ -11,7 +11,7 @@ namespace PolygonX.view.utils
         /// set, printer discovery binds only that address and sends its request there instead of
         /// broadcasting, and a printer with no stored address is looked for there.
         /// </summary>
-        public static readonly IPAddress PrinterNet =
+        public static IPAddress PrinterNet =>
             IPAddress.TryParse(Environment.GetEnvironmentVariable("POLYGONX_PRINTER_NET") ?? "", out IPAddress net) ? net : null;
 
         public static string DefaultPrinterIP => PrinterNet?.ToString() ?? "192.168.1.1";
