@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using Microsoft.Win32;
 
 namespace PolygonX.Tests
@@ -29,8 +32,7 @@ namespace PolygonX.Tests
             });
             // The first line says the sockets are bound.
             process.StandardOutput.ReadLine();
-            process.OutputDataReceived += (s, e) => { if (e.Data != null) Output.Enqueue(e.Data); };
-            process.BeginOutputReadLine();
+            new Thread(() => { for (string line; (line = process.StandardOutput.ReadLine()) != null;) Output.Enqueue(line); }) { IsBackground = true }.Start();
         }
 
         public void Dispose()
@@ -40,6 +42,35 @@ namespace PolygonX.Tests
             process.WaitForExit();
             Key.Dispose();
             Registry.CurrentUser.DeleteSubKeyTree(KeyName, false);
+        }
+    }
+
+    /// <summary>
+    /// The test thread as the program's UI thread: what the controls post after an await runs here
+    /// while RunUntil waits. (Mono ties its WinForms context to the first UI thread of the process,
+    /// which in a test run is some other test's thread.)
+    /// </summary>
+    public sealed class TestLoop : SynchronizationContext, IDisposable
+    {
+        private readonly BlockingCollection<KeyValuePair<SendOrPostCallback, object>> posted = new BlockingCollection<KeyValuePair<SendOrPostCallback, object>>();
+        private readonly SynchronizationContext previous = Current;
+
+        public TestLoop() => SetSynchronizationContext(this);
+
+        public void Dispose() => SetSynchronizationContext(previous);
+
+        public override void Post(SendOrPostCallback d, object state) => posted.Add(new KeyValuePair<SendOrPostCallback, object>(d, state));
+
+        public bool RunUntil(Func<bool> done, int milliseconds = 15000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                if (posted.TryTake(out var work, 20))
+                    work.Key(work.Value);
+                Application.DoEvents();
+            }
+            return done();
         }
     }
 }

@@ -103,13 +103,15 @@ namespace PolygonX.Tests
         }
 
         [Fact]
-        public async Task SilentPrinterGivesNoAnswerAndItsTileTheConnectionError()
+        public void SilentPrinterGivesNoAnswerAndItsTileTheConnectionError()
         {
             var silent = new Printer(standIn.Key) { IP = IPAddress.Parse("127.0.0.9"), Name = "Silent" };
             var tile = new PrinterNetControl(silent, PNCMode.pncmFull);
-
-            await tile.UpdateState();
-
+            using (var loop = new TestLoop())
+            {
+                Task update = tile.UpdateState();
+                Assert.True(loop.RunUntil(() => update.IsCompleted));
+            }
             Assert.Equal(ExchangeState.NoAnswer, tile.State.ExchangeState);
             Assert.True(tile.Status.HasFlag(NetPrinterStatus.npsConnectionError));
         }
