@@ -10,7 +10,8 @@ using Microsoft.Win32;
 namespace PolygonX.Tests
 {
     /// <summary>
-    /// Starts stubs/PrinterStandIn for a test (printer k on 127.0.0.(k+1)), points discovery at
+    /// Starts stubs/PrinterStandIn for a test (printer k on 127.0.0.(k+1); the tests that use it
+    /// share one collection, as it binds fixed ports), points discovery at
     /// loopback (POLYGONX_PRINTER_NET) and gives a fresh registry key for the printers.
     /// </summary>
     public sealed class NetworkStandIn : IDisposable

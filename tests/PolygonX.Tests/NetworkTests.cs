@@ -12,6 +12,7 @@ namespace PolygonX.Tests
     /// <summary>
     /// The program's printer protocol (Printer, UdpListener) against the printer stand-in.
     /// </summary>
+    [Collection("PrinterStandIn")]
     public class NetworkTests : IDisposable
     {
         private readonly NetworkStandIn standIn = new NetworkStandIn("Alpha", "Beta");

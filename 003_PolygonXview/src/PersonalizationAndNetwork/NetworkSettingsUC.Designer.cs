@@ -206,7 +206,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			// 
 			this.StatusBox.Active = false;
 			this.StatusBox.BackColor = System.Drawing.Color.Transparent;
-			this.StatusBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("StatusBox.BackgroundImage")));
+			this.StatusBox.BackgroundImage = global::PolygonX.Properties.Resources._5_black;
 			this.StatusBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.StatusBox.Location = new System.Drawing.Point(11, 2);
 			this.StatusBox.Name = "StatusBox";

@@ -34,7 +34,6 @@ namespace TaskBuilder
         public string basicTitle = "";
 
 
-        public NumberFormatInfo provider = new NumberFormatInfo();
         public volatile bool jobPreviewThreadFinished = true;
         /// <summary>
         /// Recent-files list persisted under "fileHistory", holding at most 8 entries.
