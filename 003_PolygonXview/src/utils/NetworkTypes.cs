@@ -27,12 +27,6 @@ namespace PolygonX.view.utils
         cfmNetwork,
     }
 
-    public enum ActivateType
-    {
-        Inactive,
-        Active,
-    }
-
     /// <summary>
     /// How a printer tile (PrinterNetControl) shows its printer: the full tile adds the job's
     /// progress and the temperatures to the name and status.
