@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using PolygonX.view.RenveraAccountManagement.Common;
-using PolygonX.view.printing_preparation;
 using PolygonX.view.utils;
 using PolygonX.view.widgets;
 
