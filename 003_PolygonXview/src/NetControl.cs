@@ -16,11 +16,6 @@ namespace PolygonX.view
         public NetControlPrinterTasks ncPrinterTasks;
         #endregion
 
-        /// <summary>
-        /// The materials' profile editor is asked for (Main opens it).
-        /// </summary>
-        public event System.EventHandler ProfilesEditButtonClick;
-
         public NetControl()
         {
             InitializeComponent();
