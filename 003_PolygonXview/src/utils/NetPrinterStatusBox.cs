@@ -214,6 +214,7 @@ namespace PolygonX.view.utils
             this.BackgroundImage = Properties.Resources._5_black;
             // Without registration the box never receives pulse repaints.
             instanceList.Add(this);
+            mainTimer.Start();
         }
 
         private static void MainTimer_Elapsed(object sender, ElapsedEventArgs e)
@@ -294,8 +295,7 @@ namespace PolygonX.view.utils
         }
 
         /// <summary>
-        /// The last box to be disposed also stops and disposes the shared timer. The static
-        /// constructor does not run again, so the timer is not recreated here.
+        /// The last box to be disposed stops the shared timer; the next box starts it again.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -304,9 +304,7 @@ namespace PolygonX.view.utils
                 instanceList.Remove(this);
                 if (instanceList.Count == 0)
                 {
-                    mainTimer.Elapsed -= MainTimer_Elapsed;
                     mainTimer.Stop();
-                    mainTimer.Dispose();
                 }
             }
             if (disposing && (components != null))
