@@ -133,11 +133,9 @@ namespace PolygonX.view
 
         #region Controls
 
-        private System.ComponentModel.IContainer components;
         private ButtonWithCustomAlignmentClass saveButton;
         private PanelWithDoubleBuffer controlsPanel;
         private Label formCaptionLabel;
-        private ToolTip toolTip1;
         private Background otherSettings;
         private Background mechanicalSettings;
         private Background coolingSettings;
@@ -181,7 +179,6 @@ namespace PolygonX.view
         private PictureBox pictureBox11;
         private Label tempCaptionLabel;
         private ListViewNF listFilaments;
-        private SaveFileDialog saveDialog;
         private Label zHopLabel;
         private MyTextBox zHop;
         private CustomCheckBox solubleCheckBox;
@@ -195,7 +192,6 @@ namespace PolygonX.view
         private Label coolStateTempLabel;
         private MyTextBox coolTemp;
         private PanelWithDoubleBuffer scrollPanel;
-        private OpenFileDialog openDialog;
         private Label tempBedLabel_FL;
         private Label tempNozzleLabel_FL;
         private MyTextBox bedT_FL;
@@ -206,11 +202,6 @@ namespace PolygonX.view
         private PictureBox pictureBox4;
         private PictureBox pictureBox5;
         private ButtonWithCustomAlignmentClass importButton;
-        private ContextMenuStrip profileContextMenu;
-        private ToolStripMenuItem createProfileMenuItem;
-        private ToolStripMenuItem renameProfileMenuItem;
-        private ToolStripMenuItem saveProfilesMenuItem;
-        private ToolStripMenuItem deleteProfilesMenuItem;
         private PictureBox pictureBox10;
         private Label profilesListLabel;
         private Background cloudProfilesManagerPanel;
@@ -218,8 +209,6 @@ namespace PolygonX.view
         private Label cloudProfilesListLabel;
         private PictureBox pictureBox14;
         private Label cloudInfoLabel;
-        private ContextMenuStrip cloudProfileContextMenu;
-        private ToolStripMenuItem addProfileToDBItem;
         private TreeListViewCustomScroll listCloudFilaments;
 
         #endregion
@@ -374,7 +363,7 @@ namespace PolygonX.view
             extractSpeed.Value = (decimal)f.MechanicParams.ExtractSpeed;
             purgeLen.Value = (decimal)f.MechanicParams.PurgeLength;
             // How retraction length is stored depends on the profile version. Versions 2 and 3
-            // store tenths, for example 15 is shown as 1.5. Version 1 and any other version are
+            // store hundredths, for example 150 is shown as 1.5. Version 1 and any other version are
             // shown unchanged. A new version needs its own case here.
             switch (f.ProfileVersion)
             {
@@ -383,11 +372,11 @@ namespace PolygonX.view
                     break;
 
                 case 2:
-                    retractLen.Value = (decimal)(f.MechanicParams.RetractLength / 10f);
+                    retractLen.Value = (decimal)(f.MechanicParams.RetractLength / 100f);
                     break;
 
                 case 3:
-                    retractLen.Value = (decimal)(f.MechanicParams.RetractLength / 10f);
+                    retractLen.Value = (decimal)(f.MechanicParams.RetractLength / 100f);
                     break;
 
                 default:
