@@ -23,7 +23,6 @@ namespace PolygonX.view.utils
         public event EventHandler HideToolTip;
 
         public Printer Printer { get; }
-        public PNCMode Mode { get; }
         /// <summary>The last state read, null before the first.</summary>
         public PrinterState State { get; private set; }
 
@@ -51,7 +50,6 @@ namespace PolygonX.view.utils
         public PrinterNetControl(Printer printer, PNCMode mode)
         {
             Printer = printer;
-            Mode = mode;
             Size = new Size(220, mode == PNCMode.pncmFull ? 92 : 58);
             BackColor = Color.White;
             Font = new Font("Trebuchet MS", 13F, GraphicsUnit.Pixel);
