@@ -33,7 +33,6 @@ namespace PolygonX
         public string basicTitle = "";
 
 
-        public NumberFormatInfo provider = new NumberFormatInfo();
         public volatile bool jobPreviewThreadFinished = true;
         /// <summary>
         /// Recent-files list persisted under "fileHistory", holding at most 8 entries.
