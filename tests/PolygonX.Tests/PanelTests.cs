@@ -93,9 +93,11 @@ namespace PolygonX.Tests
         /// <summary>
         /// The panel in its parent form, as Main's ShowSliceConfigForm opens it.
         /// </summary>
-        static STLSlicerSettings OpenPanel(PrinterType printer)
+        STLSlicerSettings OpenPanel(PrinterType printer)
         {
             Main.main = new Main();
+            // The main window registers an account of its own; the test's stays the program's.
+            GlobalAccountManager.SetInstance(manager);
             Main.main.stlComposer1 = new STLComposer();
             Main.main.threedview = new ThreeDControl();
             Main.main.left_panel = new Panel();
