@@ -24,7 +24,7 @@ namespace PolygonX.Tests
     /// The account jobs through AccountManager and the account forms, against the cloud service
     /// stand-in started per test; POLYGONX_SERVER points the manager at it.
     /// </summary>
-    public class AccountTests : IDisposable
+    public partial class AccountTests : IDisposable
     {
         private const string Email = "user@example.com";
         private readonly string data = Path.Combine(Path.GetTempPath(), "px-account-" + Guid.NewGuid().ToString("N"));
