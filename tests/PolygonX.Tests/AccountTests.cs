@@ -108,6 +108,22 @@ namespace PolygonX.Tests
         }
 
         [Fact]
+        public void StoredSessionIsRenewedOrRefusedAtTheNextStart()
+        {
+            manager.AuthorizeAsync(new LoginParams { Login = Email, Password = RegisterAndConfirm() }).Wait();
+            AccountContext stored = manager.AccountContext;
+
+            using (var next = new AccountManager(true, Guid.NewGuid(), string.Empty, new AccountContext(stored.AccountID, stored.UserName, stored.Token, stored.Expiration)))
+            {
+                Assert.Equal(WebApiConnectionResult.Ok, next.SetCookieAsync().Result);
+                Assert.Equal(stored.AccountID, next.AccountContext.AccountID);
+                Assert.Equal(stored.Token, next.AccountContext.Token);
+            }
+            using (var next = new AccountManager(true, Guid.NewGuid(), string.Empty, new AccountContext(stored.AccountID, stored.UserName, "expired", stored.Expiration)))
+                Assert.Equal(WebApiConnectionResult.WrongCredentials, next.SetCookieAsync().Result);
+        }
+
+        [Fact]
         public void ResetPasswordMailsANewPassword()
         {
             string old = RegisterAndConfirm();
