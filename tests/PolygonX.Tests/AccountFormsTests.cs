@@ -11,9 +11,7 @@ using Xunit;
 
 namespace PolygonX.Tests
 {
-    // The update panel and the offline activation form. Out of the build (PolygonX.Tests.csproj)
-    // until they join: they need NetPrinterStatus and UsedPrintersListChanged (#11). Then
-    // OfflineActivationRefusesAnyKey replaces OfflineActivationChecksRefuseAnyKey.
+    // The update panel and the offline activation form.
     public partial class AccountTests
     {
         /// <summary>
