@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using PeldaVia.WebApi.WebApi.Registration.DataContracts;
 using PolygonX.view.RenveraAccountManagement.Common;
-using PolygonX.view.RenveraAccountManagement.Util;
 using PolygonX.view.ServiceForms;
 using PolygonX.view.ServiceForms.Utils;
 using PolygonX.view.utils;
@@ -24,7 +23,7 @@ namespace PolygonX.Tests
     /// The account jobs through AccountManager and the account forms, against the cloud service
     /// stand-in started per test; POLYGONX_SERVER points the manager at it.
     /// </summary>
-    public class AccountTests : IDisposable
+    public partial class AccountTests : IDisposable
     {
         private const string Email = "user@example.com";
         private readonly string data = Path.Combine(Path.GetTempPath(), "px-account-" + Guid.NewGuid().ToString("N"));
@@ -108,6 +107,22 @@ namespace PolygonX.Tests
         }
 
         [Fact]
+        public void StoredSessionIsRenewedOrRefusedAtTheNextStart()
+        {
+            manager.AuthorizeAsync(new LoginParams { Login = Email, Password = RegisterAndConfirm() }).Wait();
+            AccountContext stored = manager.AccountContext;
+
+            using (var next = new AccountManager(true, Guid.NewGuid(), string.Empty, new AccountContext(stored.AccountID, stored.UserName, stored.Token, stored.Expiration)))
+            {
+                Assert.Equal(WebApiConnectionResult.Ok, next.SetCookieAsync().Result);
+                Assert.Equal(stored.AccountID, next.AccountContext.AccountID);
+                Assert.Equal(stored.Token, next.AccountContext.Token);
+            }
+            using (var next = new AccountManager(true, Guid.NewGuid(), string.Empty, new AccountContext(stored.AccountID, stored.UserName, "expired", stored.Expiration)))
+                Assert.Equal(WebApiConnectionResult.WrongCredentials, next.SetCookieAsync().Result);
+        }
+
+        [Fact]
         public void ResetPasswordMailsANewPassword()
         {
             string old = RegisterAndConfirm();
@@ -119,17 +134,6 @@ namespace PolygonX.Tests
 
             Assert.Equal(WebApiConnectionResult.WrongCredentials, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = old }).Result);
             Assert.Equal(WebApiConnectionResult.Ok, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = Mailed("Password") }).Result);
-        }
-
-        [Fact]
-        public void OfflineActivationChecksRefuseAnyKey()
-        {
-            // The checks of OfflineRegForm.activationButton_Click, in its order
-            string serial = "dx12342005ru01", hc = "0123 4567 89AB CDEF";
-            Assert.False(SerialId.IsValid(serial));
-            Assert.False(HC1Number.IsValid(HC1Number.Normalize(hc)));
-            Assert.False(HC12Number.IsValid(HC12Number.Normalize(hc + hc)));
-            Assert.False(LicenseNumber.IsValid(LicenseNumber.LicenseStringToBytes(hc + hc), SerialId.Parse(serial), hc + hc));
         }
 
         [Fact]
