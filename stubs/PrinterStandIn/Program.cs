@@ -2,14 +2,15 @@
 // printers are devices and are not rebuilt; this program only lets the program's own protocol code
 // (utils/Printer.cs, utils/UdpListener.cs) run against something on this machine.
 //
-// It answers the discovery request ("PELDAVIA" on 127.0.0.1:49149) and the command channel (UDP
-// port 54321) for one or more printers, printer k on 127.0.0.(k+1). Each printer keeps its state
+// It answers the discovery request ("PELDAVIA" on 127.0.0.1:49149, or on the --net address) and the
+// command channel (UDP port 54321) for one or more printers, printer k on the address k above
+// (127.0.0.(k+1)). Each printer keeps its state
 // (name, serial, MAC, versions, nozzles, locate flag, status, print lists and their tasks, free
 // space) and changes it on the commands. It binds and answers on loopback only and ends by itself
 // after the given time. Codes and field widths come from utils/PrinterProtocol.cs, shared with the
 // program.
 //
-// Usage: mono PrinterStandIn.exe [--seconds N] NAME [NAME ...]
+// Usage: mono PrinterStandIn.exe [--seconds N] [--net 127.X.Y.Z] NAME [NAME ...]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -57,9 +58,11 @@ namespace PrinterStandIn
         public Guid ActiveList;
         public UdpClient Socket;
 
-        public Device(int k, string name)
+        public Device(IPAddress net, int k, string name)
         {
-            IP = IPAddress.Parse("127.0.0." + (k + 1));
+            byte[] ip = net.GetAddressBytes();
+            ip[3] += (byte)k;
+            IP = new IPAddress(ip);
             Name = name;
             Serial = "STANDIN-" + k.ToString("D4");
             Mac = new byte[] { 0x02, 0, 0, 0, 0, (byte)k };
@@ -301,19 +304,22 @@ namespace PrinterStandIn
         public static int Main(string[] args)
         {
             int seconds = 600;
+            IPAddress net = IPAddress.Loopback;
             var names = new List<string>();
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--seconds" && i + 1 < args.Length) seconds = int.Parse(args[++i]);
+                else if (args[i] == "--net" && i + 1 < args.Length) net = IPAddress.Parse(args[++i]);
                 else names.Add(args[i]);
             }
-            if (names.Count == 0)
+            // Loopback only; a --net address leaves room for the printers in its last byte.
+            if (names.Count == 0 || !IPAddress.IsLoopback(net) || net.GetAddressBytes()[3] + names.Count > 254)
             {
-                Console.Error.WriteLine("Usage: PrinterStandIn.exe [--seconds N] NAME [NAME ...]");
+                Console.Error.WriteLine("Usage: PrinterStandIn.exe [--seconds N] [--net 127.X.Y.Z] NAME [NAME ...]");
                 return 2;
             }
-            var devices = names.Select((n, i) => new Device(i + 1, n)).ToList();
-            var discovery = new UdpClient(new IPEndPoint(IPAddress.Loopback, 49149));
+            var devices = names.Select((n, i) => new Device(net, i + 1, n)).ToList();
+            var discovery = new UdpClient(new IPEndPoint(net, 49149));
             foreach (var d in devices)
             {
                 d.Socket = new UdpClient(new IPEndPoint(d.IP, 54321));

@@ -44,7 +44,7 @@ namespace PolygonX.Tests
                         Assert.True(loop.RunUntil(() => printers.Count == 2 && search.Enabled));
                     }
                     // The first printer is selected and its details are shown.
-                    Assert.Equal("127.0.0.2", page.Controls.Find("IPLabel", true).Single().Text);
+                    Assert.Equal(standIn.PrinterIP(1), page.Controls.Find("IPLabel", true).Single().Text);
                     Assert.Equal("0.4", page.Controls.Find("soplo1Size", true).Single().Text);
                     // A click in the first column of Beta's row enables Beta.
                     ListViewItem beta = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "Beta");
@@ -58,7 +58,7 @@ namespace PolygonX.Tests
                     int index = loaded.LoadParams("02:00:00:00:00:02");
                     Assert.True(loaded.Enabled);
                     Assert.True(index >= 0);
-                    Assert.Equal(("Beta", "127.0.0.3"), (loaded.Name, loaded.IP.ToString()));
+                    Assert.Equal(("Beta", standIn.PrinterIP(2)), (loaded.Name, loaded.IP.ToString()));
                     Assert.False(Convert.ToBoolean(standIn.Key.OpenSubKey("02:00:00:00:00:01").GetValue("Enabled")));
                 }
             }

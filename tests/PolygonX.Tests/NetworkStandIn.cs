@@ -10,9 +10,9 @@ using Microsoft.Win32;
 namespace PolygonX.Tests
 {
     /// <summary>
-    /// Starts stubs/PrinterStandIn for a test (printer k on 127.0.0.(k+1); the tests that use it
-    /// share one collection, as it binds fixed ports), points discovery at
-    /// loopback (POLYGONX_PRINTER_NET) and gives a fresh registry key for the printers.
+    /// Starts stubs/PrinterStandIn for a test on a loopback net of its own (127.X.Y.1, so that
+    /// runs side by side do not share the fixed ports; printer k on 127.X.Y.(k+1)), points discovery
+    /// there (POLYGONX_PRINTER_NET) and gives a fresh registry key for the printers.
     /// </summary>
     public sealed class NetworkStandIn : IDisposable
     {
@@ -21,12 +21,18 @@ namespace PolygonX.Tests
         public readonly string KeyName = @"Software\PolygonX.Tests\NetPrintersList" + Guid.NewGuid().ToString("N");
         public readonly RegistryKey Key;
 
+        private static readonly Random random = new Random();
+        private readonly string net = $"127.{random.Next(1, 255)}.{random.Next(1, 255)}.";
+
+        /// <summary>The address of printer k (from 1), or of nothing for a k past the printers.</summary>
+        public string PrinterIP(int k) => net + (k + 1);
+
         public NetworkStandIn(params string[] names)
         {
-            Environment.SetEnvironmentVariable("POLYGONX_PRINTER_NET", "127.0.0.1");
+            Environment.SetEnvironmentVariable("POLYGONX_PRINTER_NET", net + "1");
             Key = Registry.CurrentUser.CreateSubKey(KeyName);
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PrinterStandIn.exe");
-            process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --seconds 120 " + string.Join(" ", names))
+            process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --seconds 120 --net {net}1 " + string.Join(" ", names))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

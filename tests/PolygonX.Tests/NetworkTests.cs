@@ -39,7 +39,7 @@ namespace PolygonX.Tests
             List<Printer> printers = Discover();
 
             Assert.Equal(new[] { "Alpha", "Beta" }, printers.Select(p => p.Name));
-            Assert.Equal(new[] { "127.0.0.2", "127.0.0.3" }, printers.Select(p => p.IP.ToString()));
+            Assert.Equal(new[] { standIn.PrinterIP(1), standIn.PrinterIP(2) }, printers.Select(p => p.IP.ToString()));
             Assert.Equal("02:00:00:00:00:01", printers[0].MAC);
             Assert.Equal(PrinterType.DesignerX2, printers[0].Type);
             Assert.Equal("5.9.58", printers[0].FirmwareVersion);
@@ -66,7 +66,7 @@ namespace PolygonX.Tests
 
             Assert.True(alpha.Searching);
             Assert.Contains("Ёлка", Discover().Select(p => p.Name));
-            Assert.True(SpinWait.SpinUntil(() => standIn.Output.Contains("127.0.0.2: locate on"), 5000));
+            Assert.True(SpinWait.SpinUntil(() => standIn.Output.Contains(standIn.PrinterIP(1) + ": locate on"), 5000));
         }
 
         [Fact]
@@ -106,7 +106,7 @@ namespace PolygonX.Tests
         [Fact]
         public void SilentPrinterGivesNoAnswerAndItsTileTheConnectionError()
         {
-            var silent = new Printer(standIn.Key) { IP = IPAddress.Parse("127.0.0.9"), Name = "Silent" };
+            var silent = new Printer(standIn.Key) { IP = IPAddress.Parse(standIn.PrinterIP(9)), Name = "Silent" };
             var tile = new PrinterNetControl(silent, PNCMode.pncmFull);
             using (var loop = new TestLoop())
             {
