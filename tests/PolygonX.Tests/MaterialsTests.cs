@@ -134,10 +134,15 @@ namespace PolygonX.Tests
                 {
                     form.Show();
                     var tree = Field<PolygonX.view.utils.TreeListViewCustomScroll>(form, "listCloudFilaments");
-                    Call(form, "remoteDatabaseProfiles_Click");
-                    WaitFor(() => tree.Nodes.Count == 1);
-                    tree.Nodes[0].Nodes[0].Selected = true;
-                    WaitFor(() => Field<PolygonX.view.utils.MyTextBox>(form, "extrT").Value == 245);
+                    // After the controls, which install Mono's own context: the cloud calls'
+                    // continuations come back to this thread.
+                    using (var loop = new TestLoop())
+                    {
+                        Call(form, "remoteDatabaseProfiles_Click");
+                        Assert.True(loop.RunUntil(() => tree.Nodes.Count == 1));
+                        tree.Nodes[0].Nodes[0].Selected = true;
+                        Assert.True(loop.RunUntil(() => Field<PolygonX.view.utils.MyTextBox>(form, "extrT").Value == 245));
+                    }
                     Call(form, "addProfileToDBItem_Click");
                     form.Close();
                 }
@@ -152,16 +157,6 @@ namespace PolygonX.Tests
         {
             string mail = File.ReadAllText(Directory.GetFiles(server.Outbox).OrderBy(f => f).Last());
             return Regex.Match(mail, name + @": (\S+)").Groups[1].Value;
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 200 && !done(); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(25);
-            }
-            Assert.True(done());
         }
 
         private static FilamentList Reload(string file)
