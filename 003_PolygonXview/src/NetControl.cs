@@ -20,6 +20,11 @@ namespace PolygonX.view
         /// Asks for the material profiles manager.
         /// </summary>
         public event EventHandler ProfilesEditButtonClick;
+
+        /// <summary>
+        /// Raises ProfilesEditButtonClick; docked under the lists.
+        /// </summary>
+        private Button profilesEditButton;
         #endregion
 
         public NetControl()
@@ -33,15 +38,23 @@ namespace PolygonX.view
             {
                 Dock = DockStyle.Fill
             };
+            profilesEditButton = new Button()
+            {
+                Dock = DockStyle.Bottom,
+                Height = 32
+            };
+            profilesEditButton.Click += (s, e) => ProfilesEditButtonClick?.Invoke(this, EventArgs.Empty);
+            panelControls.Controls.Add(profilesEditButton);
 
             translate();
         }
         /// <summary>
-        /// Only the online list is translated here.
+        /// Only the online list and the profiles button are translated here.
         /// </summary>
         public void translate()
         {
             ncPolygonTasks.translate();
+            profilesEditButton.Text = Trans.T("L_PROFILE_CAPTION");
         }
 
         #region Properties

@@ -1,14 +1,23 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
 using Microsoft.Win32;
 using PolygonX.view;
+using PolygonX.view.PersonalizationAndNetwork.ContainerForms;
 using PolygonX.view.Presets;
 using PolygonX.view.RenveraAccountManagement.Common;
+using PolygonX.view.RenveraAccountManagement.FormResolver;
+using PolygonX.view.ServiceForms;
 using PolygonX.view.utils;
+using PolygonX.view.VelraNixCommon;
 
 namespace PolygonX
 {
@@ -350,80 +359,216 @@ namespace PolygonX
 
         #region Handlers of the settings, printers, account and service jobs
 
+        /// <summary>
+        /// The settings form on its printers page, with the network printers; on closing, the
+        /// printers enabled there get tiles and the options it changed are kept.
+        /// </summary>
         private void printersToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            using (ConfigurationForm form = new ConfigurationForm(ConfigFormMode.cfmPrinters, printerTypeCombo.Items.Cast<PrinterItem>().ToList(), NetPrintersList, NetPrintersListKey))
+            {
+                form.UsedPrintersListChanged += UsedPrintersChanged;
+                form.ShowDialog(this);
+            }
+            SaveOptions();
+            UpdatePrinterTiles();
         }
 
         private void accountToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ShowOverlay(InitialFormType.iftLoginNormal);
         }
 
         private void feedbackToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ShowOverlay(InitialFormType.iftFeedback);
         }
 
-        private void updateToolStripMenuItem_Click(object sender, EventArgs e)
+        private async void updateToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (await PXUpdateControl.checkForUpdates(false))
+                ShowOverlay(InitialFormType.iftUpdatePX, overlay => overlay.SetUpdateMode(false));
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ShowOverlay(InitialFormType.iftAbout);
         }
 
+        /// <summary>
+        /// The printer chosen for new tasks: its bed is drawn and kept for the next start.
+        /// </summary>
         private void printerTypeCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
+            selectedPrinter = printerTypeCombo.SelectedItem as PrinterItem;
+            if (selectedPrinter == null)
+                return;
+            polygonRootKey.SetValue("LastUsingPrinter", (int)selectedPrinter.Type);
+            printerSettings.SetDimensions(selectedPrinter.Type);
+            stlSettings.SetDimensions(selectedPrinter.Type);
+            threedview?.UpdateChanges();
         }
 
+        /// <summary>
+        /// Searches the printers now and then (from POLYGONX_PRINTER_NET alone when it is set, as
+        /// the settings form does), so that the enabled ones follow a change of their address or
+        /// name; one search at a time.
+        /// </summary>
         private void UDPServerTimer_Tick(object sender, EventArgs e)
         {
+            if (udpSearches > 0)
+                return;
+            IPAddress[] addresses = Utils.PrinterNet != null ? new[] { Utils.PrinterNet } : Dns.GetHostEntry(Dns.GetHostName()).AddressList;
+            foreach (IPAddress ip in addresses.Where(a => a.AddressFamily == AddressFamily.InterNetwork))
+            {
+                UdpListener UDPServer = new UdpListener(new IPEndPoint(ip, 0), NetPrintersListKey);
+                UDPServer.PrinterFound += UDPServer_PrinterFound;
+                UDPServer.Completed += UDPServer_Completed;
+                if (UDPServer.StartListen(LookingTimeout))
+                    udpSearches++;
+            }
         }
 
-        private void StateTimer_Tick(object sender, EventArgs e)
+        /// <summary>
+        /// Asks every tile's printer for its state; the timer waits until all have answered.
+        /// </summary>
+        private async void StateTimer_Tick(object sender, EventArgs e)
         {
+            StateTimer.Stop();
+            await Task.WhenAll(netLayoutPanel.Controls.OfType<PrinterNetControl>().Select(pnc => pnc.UpdateState()).ToList());
+            if (!IsDisposed)
+                StateTimer.Start();
         }
 
+        /// <summary>
+        /// A click beside the tiles, or on the selected tile, goes back to the local task base.
+        /// </summary>
         private void netLayoutPanel_Click(object sender, EventArgs e)
         {
+            foreach (PrinterNetControl pnc in netLayoutPanel.Controls.OfType<PrinterNetControl>())
+                pnc.Selected = false;
+            netControl.IsPolygonTasks = true;
         }
 
+        /// <summary>
+        /// Keeps the queue, the window's place, the task editor's choices, the options and the
+        /// account for the next start, and stops the searches, the account ping and the slicing.
+        /// </summary>
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
+            UDPServerTimer.Stop();
+            StateTimer.Stop();
+            RegMemory.StoreWindowPos("mainWindow", this);
+            netControl.ncPolygonTasks.SaveFilesQueue();
+            editor.SaveToReg();
+            SaveOptions();
+            SaveAccount();
+            GlobalAccountManager.FreeInstance();
+            GlobalSlicingManager.FreeInstance();
         }
 
+        /// <summary>
+        /// Closing keeps what the next start reads; the new process starts with it.
+        /// </summary>
         public void RestartApplication()
         {
+            Application.Restart();
         }
 
+        /// <summary>
+        /// The tile's printer is no longer used: it loses its tile and keeps no place among them.
+        /// </summary>
         private void Pnc_Closing(object sender, EventArgs e)
         {
+            PrinterNetControl pnc = (PrinterNetControl)sender;
+            pnc.Printer.Enabled = false;
+            pnc.Printer.SaveParams();
+            RemovePrinterTile(pnc);
         }
 
+        /// <summary>
+        /// One tile is selected at a time; while one is, the side panel shows the printer's tasks.
+        /// </summary>
         private void Pnc_SelectedChanged(object sender, EventArgs e)
         {
+            PrinterNetControl selected = (PrinterNetControl)sender;
+            if (!selected.Selected)
+                return;
+            foreach (PrinterNetControl pnc in netLayoutPanel.Controls.OfType<PrinterNetControl>())
+                if (pnc != selected)
+                    pnc.Selected = false;
+            netControl.IsPolygonTasks = false;
         }
 
         private void Pnc_ShowToolTip(object sender, string e)
         {
+            toolTip.Show(e, (Control)sender, 0, ((Control)sender).Height);
         }
 
         private void Pnc_HideToolTip(object sender, EventArgs e)
         {
+            toolTip.Hide((Control)sender);
         }
 
-        private void AccountManager_PingPongResult(object sender, EchoResult e)
+        /// <summary>
+        /// The header tells whether the account is activated and the server answers; once it
+        /// does, the session is renewed when due, the system data sent when the version changed,
+        /// and the first time a newer version is looked for.
+        /// </summary>
+        private async void AccountManager_PingPongResult(object sender, EchoResult e)
         {
+            AccountManager am = (AccountManager)sender;
+            activationLabel.ActivationInfoState = !am.AccountActivated ? ActivationInfoType.aitNotActivated : e == EchoResult.Online ? ActivationInfoType.aitOnline : ActivationInfoType.aitOffline;
+            activationLabel.Visible = true;
+            if (e != EchoResult.Online || !am.AccountActivated)
+                return;
+            if (am.IsCookieSetTime())
+                await am.SetCookieAsync();
+            if (am.IsCustomerDataSetTime() && await am.SetCustomerDataAsync() == WebApiConnectionResult.Ok)
+                am.ActualizeVersionInfo();
+            if (!updateChecked)
+            {
+                updateChecked = true;
+                if (await PXUpdateControl.checkForUpdates(true))
+                    ShowOverlay(InitialFormType.iftUpdatePX, overlay => overlay.SetUpdateMode(true));
+            }
         }
 
-        private void StlSliceClass_ReadyForAdviceOrPolling(object sender, EventArgs e)
+        /// <summary>
+        /// Early in a slicing run: a poll the account has not answered, else a piece of advice.
+        /// </summary>
+        private async void StlSliceClass_ReadyForAdviceOrPolling(object sender, EventArgs e)
         {
+            AccountManager am = GlobalAccountManager.Instance;
+            if (am.NetworkServicesEnabled)
+            {
+                var polls = await am.GetPollingListAsync(CultureInfo.CurrentUICulture.TwoLetterISOLanguageName);
+                if (polls.res == WebApiConnectionResult.Ok && polls.list.Length > 0)
+                {
+                    var poll = await am.GetPollingInfoAsync(polls.list[0].Id.ToString());
+                    if (poll.res == WebApiConnectionResult.Ok)
+                    {
+                        ShowOverlay(InitialFormType.iftPolling, overlay => overlay.SetPollingParams(poll.polldto));
+                        return;
+                    }
+                }
+            }
+            if (am.AllowAdviceService && GlobalSlicingManager.Instance.IsBusy())
+                ShowOverlay(InitialFormType.iftAdvice);
         }
 
         private void NetControl_ProfilesEditButtonClick(object sender, EventArgs e)
         {
+            using (var form = new FilamentProfileManagerV2())
+                form.ShowDialog(this);
         }
 
+        /// <summary>
+        /// The task editor's material lists follow the saved material list.
+        /// </summary>
         private void Filament_list_OnListChange(object sender, EventArgs e)
         {
+            editor.RefreshFilamentLists();
         }
 
         #endregion
