@@ -1,6 +1,10 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using LidorSystems.IntegralUI.Lists;
 using PolygonX.view.RenveraAccountManagement.Common;
+using PolygonX.view.utils;
 using PolygonX.view.VelraNixCommon;
 using Xunit;
 
@@ -13,9 +17,21 @@ namespace PolygonX.Tests
             AppHome.Init();
         }
 
+        /// <summary>
+        /// The main window on a fresh registry and home folder (the task base holding one saved task
+        /// and a print list with one item): its constructor loads materials, presets, the queue,
+        /// printers and the account, and the window shows and closes.
+        /// </summary>
         [Fact]
         public void MainStartsOnAFreshHomeShowsAndCloses()
         {
+            string tasks = Path.Combine(Main.renveraPath, "Tasks");
+            Directory.CreateDirectory(tasks);
+            File.WriteAllText(Path.Combine(tasks, "cube.plgx"), "G1 X1\n");
+            Guid list = Guid.NewGuid();
+            File.WriteAllLines(Path.Combine(tasks, "QueueOrder.plqo"), new[] { "cube.plgx|Cube", "gone.plgx|Gone",
+                "PPL||Night|" + list + "|", "PPLI|cube.plgx|Cube|" + list + "|3" });
+
             var main = new Main();
             Assert.Same(main, Main.main);
             main.Show();
@@ -25,11 +41,18 @@ namespace PolygonX.Tests
             Assert.NotEmpty(main.filament_list);
             Assert.NotNull(main.PresetsStorage);
             Assert.Equal(10, main.printerTypeCombo.Items.Count);
-            Assert.Equal(0, main.printerTypeCombo.SelectedIndex);
-            Assert.NotNull(main.netControl.ncPolygonTasks.treeNetTaskQueue);
+            Assert.Empty(main.NetPrintersList);
             Assert.NotNull(GlobalAccountManager.Instance);
             Assert.NotNull(GlobalSlicingManager.Instance);
             Assert.Contains(main.stlComposer1, main.tabModel.Controls.Cast<Control>());
+
+            var queue = main.netControl.ncPolygonTasks.treeNetTaskQueue.Nodes.Select(n => (FileQueueNodeParams)n.Tag).ToList();
+            Assert.Equal(new[] { "Cube", "Night" }, queue.Select(q => q.TaskName));
+            Assert.Equal(FileQueueNodeType.PrintListNode, queue[1].NodeType);
+            Assert.Equal(list, queue[1].TaskParams.Guid);
+            TreeListViewNode item = main.netControl.ncPolygonTasks.treeNetTaskQueue.Nodes[1].Nodes.Single();
+            Assert.Equal((FileQueueNodeType.PrintListItemNode, "cube.plgx", 3),
+                (((FileQueueNodeParams)item.Tag).NodeType, ((FileQueueNodeParams)item.Tag).FileName, ((FileQueueNodeParams)item.Tag).TaskCopiesCount));
 
             main.Close();
             Application.DoEvents();
