@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
 using PeldaVia.WebApi.WebApi.Registration.DataContracts;
@@ -50,6 +51,15 @@ namespace PolygonX.Tests
         }
 
         /// <summary>
+        /// Puts the test's loop back as the thread's context, which Mono replaces with its own
+        /// whenever a control is made (its posts go to the process's first UI thread)
+        /// </summary>
+        private static void Resume(TestLoop loop)
+        {
+            SynchronizationContext.SetSynchronizationContext(loop);
+        }
+
+        /// <summary>
         /// The mode buttons of the window's navigation panel
         /// </summary>
         private static void SelectMode(Main main, NavigationMode mode)
@@ -65,7 +75,7 @@ namespace PolygonX.Tests
         {
             Exception failure = null;
             bool shown = false;
-            using (var timer = new Timer { Interval = 50 })
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
@@ -108,6 +118,7 @@ namespace PolygonX.Tests
                         Call(form, "networkTabButton_Click");
                         var page = Field<NetworkSettingsUC>(form, "networkTab");
                         var search = Find<Button>(page, "printerSearchButton");
+                        Resume(loop);
                         search.PerformClick();
                         Assert.True(loop.RunUntil(() => main.NetPrintersList.Count == 1 && search.Enabled));
                         var list = Find<ListView>(page, "listFilaments");
@@ -123,6 +134,7 @@ namespace PolygonX.Tests
 
                     PrinterNetControl tile = Assert.IsType<PrinterNetControl>(Assert.Single(main.netLayoutPanel.Controls));
                     Assert.Equal("Alpha", tile.Printer.Name);
+                    Resume(loop);
                     Assert.True(loop.RunUntil(() => tile.State != null));
                     Assert.Equal(NetPrinterStatus.npsWaitNewTask, tile.Status);
                     main.Close();
@@ -170,6 +182,7 @@ namespace PolygonX.Tests
                         var login = Field<Form>(overlay, "commonForm").Controls.OfType<LoginFormControl>().Single();
                         Find<MyTextBox>(login, "loginTB").TextString = registration.EMail;
                         Find<MyTextBox>(login, "passTB").TextString = Mailed(server, "Password");
+                        Resume(loop);
                         Call(login, "loginButton_Click");
                         Assert.True(loop.RunUntil(() => overlay.IsDisposed && main.activationLabel.ActivationInfoState == ActivationInfoType.aitOnline));
                     }
