@@ -138,6 +138,9 @@ namespace PolygonX.Tests
                     Assert.True(loop.RunUntil(() => tile.State != null));
                     Assert.Equal(NetPrinterStatus.npsWaitNewTask, tile.Status);
                     main.Close();
+                    // The enabled printer keeps its place: the next start gives it its tile.
+                    using (var next = new Main())
+                        Assert.Equal("Alpha", Assert.IsType<PrinterNetControl>(Assert.Single(next.netLayoutPanel.Controls)).Printer.Name);
                 }
             }
             finally
