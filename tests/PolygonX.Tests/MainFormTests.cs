@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
 using PolygonX.view.RenveraAccountManagement.Common;
@@ -20,7 +21,7 @@ namespace PolygonX.Tests
         /// <summary>
         /// The main window on a fresh registry and home folder (the task base holding one saved task
         /// and a print list with one item): its constructor loads materials, presets, the queue,
-        /// printers and the account, and the window shows and closes.
+        /// printers and the account, the mode buttons swap the panels, and the window closes.
         /// </summary>
         [Fact]
         public void MainStartsOnAFreshHomeShowsAndCloses()
@@ -53,6 +54,16 @@ namespace PolygonX.Tests
             TreeListViewNode item = main.netControl.ncPolygonTasks.treeNetTaskQueue.Nodes[1].Nodes.Single();
             Assert.Equal((FileQueueNodeType.PrintListItemNode, "cube.plgx", 3),
                 (((FileQueueNodeParams)item.Tag).NodeType, ((FileQueueNodeParams)item.Tag).FileName, ((FileQueueNodeParams)item.Tag).TaskCopiesCount));
+
+            // The mode buttons swap the side panel and the right side.
+            foreach (var (button, side) in new (string, Control)[] { ("taskPanel", main.editor), ("netPanel", main.netControl), ("modelPanel", main.stlComposer1) })
+            {
+                var panel = typeof(NavigationPanel).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main.navigationPanel);
+                typeof(NavigationPanel).GetMethod("Buttons_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main.navigationPanel, new[] { panel, EventArgs.Empty });
+                Assert.Same(side, main.tabModel.Controls.Cast<Control>().Single());
+                Assert.Equal(button == "netPanel", main.netLayoutPanel.Visible);
+                Assert.Same(button == "taskPanel" ? main.jobPreview : main.stlComposer1.cont, main.threedview.view);
+            }
 
             main.Close();
             Application.DoEvents();
