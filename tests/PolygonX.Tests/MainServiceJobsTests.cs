@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -8,6 +9,8 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
+using Newtonsoft.Json;
+using PeldaVia.WebApi.WebApi.CustomerPolling.DataContracts;
 using PeldaVia.WebApi.WebApi.Registration.DataContracts;
 using PolygonX.view;
 using PolygonX.view.PersonalizationAndNetwork;
@@ -16,6 +19,7 @@ using PolygonX.view.PersonalizationAndNetwork.ContainerForms;
 using PolygonX.view.RenveraAccountManagement;
 using PolygonX.view.RenveraAccountManagement.Common;
 using PolygonX.view.RenveraAccountManagement.ContainerForms;
+using PolygonX.view.ServiceForms.PollingForms;
 using PolygonX.view.utils;
 using Stubs.Cloud;
 using Xunit;
@@ -157,7 +161,7 @@ namespace PolygonX.Tests
         }
 
         [Fact]
-        public void SignInFromTheOverlayActivatesTheAccountAndSlicing()
+        public void SignInFromTheOverlayActivatesTheAccountSlicingAndPolls()
         {
             string data = Path.Combine(Path.GetTempPath(), "px-main-account-" + Guid.NewGuid().ToString("N"));
             string Mailed(CloudServer server, string name) => Regex.Match(File.ReadAllText(Directory.GetFiles(server.Outbox).OrderBy(f => f).Last()), name + @": (\S+)").Groups[1].Value;
@@ -188,6 +192,16 @@ namespace PolygonX.Tests
                         Resume(loop);
                         Call(login, "loginButton_Click");
                         Assert.True(loop.RunUntil(() => overlay.IsDisposed && main.activationLabel.ActivationInfoState == ActivationInfoType.aitOnline));
+
+                        // Early in a slicing run the account is asked the poll it has not answered.
+                        var poll = new PollingDto { Id = Guid.NewGuid(), Language = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, SDateUtc = DateTime.UtcNow.AddDays(-1), Type = PollingType.Text, Text = "What do you print?" };
+                        Directory.CreateDirectory(Path.Combine(data, "polls"));
+                        File.WriteAllText(Path.Combine(data, "polls", "poll.json"), JsonConvert.SerializeObject(poll));
+                        Resume(loop);
+                        Call(main, "StlSliceClass_ReadyForAdviceOrPolling");
+                        Assert.True(loop.RunUntil(() => Application.OpenForms.OfType<InitialFormContainer>()
+                            .Any(o => Field<Form>(o, "commonForm").Controls.OfType<PollingControl>().Any(c => c.Polling.Id == poll.Id))));
+                        Application.OpenForms.OfType<InitialFormContainer>().Single().Close();
                     }
                     Assert.True(manager.AccountActivated && manager.TasksSlicingEnabled);
                     main.Close();

@@ -412,11 +412,11 @@ namespace PolygonX
         /// <summary>
         /// Searches the printers now and then (from POLYGONX_PRINTER_NET alone when it is set, as
         /// the settings form does), so that the enabled ones follow a change of their address or
-        /// name; one search at a time.
+        /// name; one search at a time, and none while no printer is enabled.
         /// </summary>
         private void UDPServerTimer_Tick(object sender, EventArgs e)
         {
-            if (udpSearches > 0)
+            if (udpSearches > 0 || !NetPrintersList.Values.Any(p => p.Enabled))
                 return;
             IPAddress[] addresses = Utils.PrinterNet != null ? new[] { Utils.PrinterNet } : Dns.GetHostEntry(Dns.GetHostName()).AddressList;
             foreach (IPAddress ip in addresses.Where(a => a.AddressFamily == AddressFamily.InterNetwork))
