@@ -126,7 +126,7 @@ namespace PolygonX.view
         }
 
         /// <summary>
-        /// Rewrites QueueOrder.plqo from scratch, because FileMode.Create truncates it. Only root
+        /// Rewrites QueueOrder_v2.plqo (the order file Main reads first) from scratch, because FileMode.Create truncates it. Only root
         /// nodes are written, in tree order. A list is written as "PPL|file|name|listGuid|",
         /// followed by one "PPLI|file|name|listGuid|copies" line per item. A plain job is written
         /// as "file|name". For example, list L holding two items gives one PPL line and then two
@@ -136,7 +136,7 @@ namespace PolygonX.view
         public void SaveFilesQueue()
         {
             if (!Directory.Exists(Main.main.tasksPath)) Directory.CreateDirectory(Main.main.tasksPath);
-            using (FileStream fs = File.Open(Path.Combine(Main.main.tasksPath, "QueueOrder.plqo"), FileMode.Create))
+            using (FileStream fs = File.Open(Path.Combine(Main.main.tasksPath, "QueueOrder_v2.plqo"), FileMode.Create))
             {
                 using (StreamWriter sw = new StreamWriter(fs))
                 {

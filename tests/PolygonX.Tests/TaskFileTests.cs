@@ -25,7 +25,7 @@ namespace PolygonX.Tests
         /// <summary>
         /// A three-layer Series-2 task written by the program's own task writer, SliceResult.GetFileData.
         /// </summary>
-        private static string MakeTask()
+        internal static string MakeTask()
         {
             var result = new SliceResult { GCodePrefix = ";POLYGON.VER 1\n;TASK_TIME_POLYGON_0=600\nG28\n" };
             for (int layer = 0; layer < 3; layer++)

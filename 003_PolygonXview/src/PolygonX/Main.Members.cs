@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using GenericUndoRedo;
 using LidorSystems.IntegralUI.Lists;
 using Microsoft.Win32;
+using PolygonX.model;
 using PolygonX.view;
 using PolygonX.view.Presets;
 using PolygonX.view.RenveraAccountManagement.Common;
@@ -246,104 +249,344 @@ namespace PolygonX
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+                LoadGCodeOrSTL(openFileDialog.FileName, null);
         }
 
+        /// <summary>
+        /// Lists the recent files (fileHistory) when the File menu opens.
+        /// </summary>
         private void recentFilesToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
+            recentFilesToolStripMenuItem.DropDownItems.Clear();
+            foreach (string file in fileHistory.Files)
+                recentFilesToolStripMenuItem.DropDownItems.Add(file, null, (s, a) => LoadGCodeOrSTL(((ToolStripItem)s).Text, null));
+            recentFilesToolStripMenuItem.Enabled = recentFilesToolStripMenuItem.DropDownItems.Count > 0;
         }
 
+        /// <summary>
+        /// Saves the loaded task where the user chooses; a task of Temp moves there.
+        /// </summary>
         public void saveButton_Click(object sender, EventArgs e)
         {
+            if (!File.Exists(gCode_filename))
+                return;
+            saveJobDialog.FileName = TaskName;
+            if (saveJobDialog.ShowDialog(this) != DialogResult.OK)
+                return;
+            bool temp = Path.GetDirectoryName(gCode_filename) == Path.Combine(renveraPath, "Temp");
+            FileWriteAsyncClass fw = new FileWriteAsyncClass(saveJobDialog.FileName, gCode_filename, temp, editor.TaskTime, editor.TaskParams, pauseList, false, null);
+            DelayedDeleteTaskList.Add(fw);
+            fw.FileSaveAsyncProgress += Fw_FileSaveAsyncProgress;
+            navigationPanel.SetInfoLabelText(NavigationMode.nmTask, String.Format(Trans.T("INFO_FILE_WRITING"), Path.GetFileName(saveJobDialog.FileName)), ProgressID.PLG_FILE_WRITE, fw.UUID);
+            fw.StartFileWriteAsync();
+            GCodeSaved = true;
         }
 
         private void undoToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            history.Undo();
         }
 
         private void redoToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            history.Redo();
         }
 
         private void colorCheckBox_CheckedChanged(object sender, EventArgs e)
         {
+            Update3D();
         }
 
         private void Main_DragEnter(object sender, DragEventArgs e)
         {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
         }
 
         private void Main_DragDrop(object sender, DragEventArgs e)
         {
+            foreach (string file in (string[])e.Data.GetData(DataFormats.FileDrop))
+                LoadGCodeOrSTL(file, null);
         }
 
+        /// <summary>
+        /// Opens a file: an STL model joins the scene, a task (or g-code) is read into the editor
+        /// and the job preview under name (the file's name when null).
+        /// </summary>
         public void LoadGCodeOrSTL(string file, string name)
         {
+            if (!File.Exists(file))
+                return;
+            fileHistory.Add(file);
+            if (Path.GetExtension(file).Equals(".stl", StringComparison.OrdinalIgnoreCase))
+            {
+                history.Do(ModelsMemento());
+                stlComposer1.AddSTL(file);
+                SelectMode(NavigationMode.nmModel);
+                return;
+            }
+            gCode_filename = file;
+            TaskName = name ?? Path.GetFileName(file);
+            Title = TaskName;
+            GCodeSaved = true;
+            LoadGCodeInThread(file);
         }
 
+        /// <summary>
+        /// Reads a task file on a worker thread (SetContentThread), showing the progress; the
+        /// result comes to SetContentThreadCallback.
+        /// </summary>
         public void LoadGCodeInThread(string file)
         {
+            editor.ClearLines();
+            navigationPanel.SetInfoLabelText(NavigationMode.nmTask, Path.GetFileName(file), ProgressID.PLG_FILE_READ);
+            SetContentThread reader = new SetContentThread(file, SetContentThreadCallback, navigationPanel.SetInfoProgress, Guid.NewGuid());
+            new System.Threading.Thread(reader.ThreadProc) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// The editor's shown layers changed: the preview draws up to its top layer.
+        /// </summary>
         public void JobPreview()
         {
+            jobVisual.MaxLayer = editor.ShowMaxLayer;
+            if (slider.Maximum >= editor.ShowMaxLayer)
+                slider.Value = editor.ShowMaxLayer;
+            threedview.UpdateChanges();
         }
 
+        /// <summary>
+        /// Rebuilds the job preview from the editor's task.
+        /// </summary>
         public void Update3D()
         {
+            FillJobVisual(editor.getContentArray());
+            if (!jobPreview.models.Contains(jobVisual))
+                jobPreview.models.AddLast(jobVisual);
+            JobPreview();
         }
 
+        /// <summary>
+        /// Opens the slicing panel for the models with the chosen printer's settings, which are
+        /// read before and kept after it.
+        /// </summary>
         private void ShowSliceConfigForm()
         {
+            List<STL> models = stlComposer1.Models.ToList();
+            if (models.Count == 0 || !(printerTypeCombo.SelectedItem is PrinterItem))
+                return;
+            PrinterType printer = ((PrinterItem)printerTypeCombo.SelectedItem).Type;
+            // The slicing class writes its task there.
+            Directory.CreateDirectory(Path.Combine(renveraPath, "Temp"));
+            InstanceSlicingParams.Load(printer);
+            STLSliceShadow shadow = new STLSliceShadow();
+            STLSlicerParent slicer = new STLSlicerParent(shadow, printer, models, SceneInfo(models), PresetsStorage);
+            slicer.StartSlicing += (s, e) =>
+            {
+                stlComposer1.buttonSlice.Visible = false;
+                stlComposer1.cancelButton.Visible = true;
+            };
+            slicer.FormClosed += (s, e) =>
+            {
+                shadow.Close();
+                InstanceSlicingParams.Save(printer);
+            };
+            slicer.Location = new Point(Location.X + Padding.Left, Location.Y + left_panel.Location.Y);
+            slicer.Width = left_panel.Width;
+            shadow.Width = DisplayRectangle.Width;
+            slicer.SetSliceMode();
+            shadow.Show(this);
+            slicer.Show(this);
         }
 
         private void ShowTimeEstimateForm(TaskParamsClass taskParams)
         {
+            var overlay = new view.RenveraAccountManagement.ContainerForms.InitialFormContainer();
+            overlay.Bounds = RectangleToScreen(ClientRectangle);
+            overlay.PrepareForm(view.RenveraAccountManagement.FormResolver.InitialFormType.iftTimeEstimate, view.RenveraAccountManagement.ContainerForms.WindowLocationType.Floating);
+            overlay.SetTimeInfo(taskParams);
+            overlay.Show(this);
+            overlay.ShowChildForm();
         }
 
         private void ShowScaleForm()
         {
+            STL stl = stlComposer1.SelectedSTL;
+            if (stl == null)
+                return;
+            history.Do(ModelsMemento());
+            STLSliceShadow shadow = new STLSliceShadow();
+            STLTransformationContainer form = new STLTransformationContainer(shadow);
+            form.SetScaleMode(stl, stlComposer1.cont.models.Count);
+            ShowTransformationContainer(form, shadow);
         }
 
         private void ShowRotateForm()
         {
+            STL stl = stlComposer1.SelectedSTL;
+            if (stl == null)
+                return;
+            history.Do(ModelsMemento());
+            STLSliceShadow shadow = new STLSliceShadow();
+            STLTransformationContainer form = new STLTransformationContainer(shadow);
+            form.SetRotateMode(stl, stlComposer1.cont.models.Count);
+            ShowTransformationContainer(form, shadow);
         }
 
+        /// <summary>
+        /// Adds the chosen number of copies of the selected model, placed beside it or by
+        /// Autoposition.
+        /// </summary>
         private void ShowCopyForm()
         {
+            STL stl = stlComposer1.SelectedSTL;
+            if (stl == null)
+                return;
+            STLSliceShadow shadow = new STLSliceShadow();
+            STLTransformationContainer form = new STLTransformationContainer(shadow);
+            form.SetCopyMode();
+            ShowTransformationContainer(form, shadow);
+            if (form.DialogResult != DialogResult.OK || form.GetCopies() <= 0)
+                return;
+            history.Do(ModelsMemento());
+            STL last = stl;
+            for (int i = 0; i < form.GetCopies(); i++)
+            {
+                last = last.copySTL();
+                stlComposer1.AddModel(last);
+            }
+            if (form.GetAutoposition() == true)
+                stlComposer1.Autoposition();
+            foreach (STL model in stlComposer1.Models)
+                stlComposer1.updateSTLState(model);
+            threedview.UpdateChanges();
         }
 
+        /// <summary>
+        /// Mirrors the selected model about the axis chosen on the panel; reset puts it back.
+        /// </summary>
         private void ShowMirrorForm()
         {
+            STL stl = stlComposer1.SelectedSTL;
+            if (stl == null)
+                return;
+            IUndoRedoMemento<STLTreeListView> before = ModelsMemento();
+            history.Do(before);
+            var overlay = ShowTransformationOverlay(view.RenveraAccountManagement.FormResolver.InitialFormType.iftMirror);
+            overlay.TransformationAxisChanged += (s, axis) =>
+            {
+                Transformation = axis;
+                stl.Mirror(axis);
+                stl.ForceViewRegeneration();
+                stlComposer1.updateSTLState(stl);
+                threedview.UpdateChanges();
+            };
+            overlay.TransformationReset += (s, e) =>
+            {
+                before.Restore(new STLTreeListView(stlComposer1, threedview));
+                stl = stlComposer1.SelectedSTL;
+            };
         }
 
         private void ShowZOffsetForm()
         {
+            STL stl = stlComposer1.SelectedSTL;
+            if (stl == null)
+                return;
+            history.Do(ModelsMemento());
+            var overlay = ShowTransformationOverlay(view.RenveraAccountManagement.FormResolver.InitialFormType.iftZOffset);
+            overlay.SetZOffset(stl.ZOffset);
+            overlay.TransformationValueChanged += (s, offset) =>
+            {
+                stl.SetZOffset(offset.z);
+                stlComposer1.updateSTLState(stl);
+                threedview.UpdateChanges();
+            };
         }
 
+        /// <summary>
+        /// Turns the flat rotate mode of the 3D view on or off; each face laid flat is a step of the
+        /// history.
+        /// </summary>
         private void EnableDisableModeFlatRotate()
         {
+            threedview.FlatRotateMode = !threedview.FlatRotateMode;
+            if (threedview.FlatRotateMode)
+                history.Do(ModelsMemento());
         }
 
+        /// <summary>
+        /// Every change of the task base keeps its order file up to date.
+        /// </summary>
         public static void SendQueueNodeChangerMessage(QueueNodeChangerMode mode, string value, int index, int toIndex, int parentIndex, int level)
         {
+            main.netControl.ncPolygonTasks.SaveFilesQueue();
         }
 
+        /// <summary>
+        /// Adds a task file to the task base under its task name (the file's name when empty).
+        /// </summary>
         public static void InsertFileNameToTreeListView(TreeListView tree, FileInfo file, string taskName)
         {
+            main.AddFileNameToTreeListView(tree.RootNode, file.FullName, String.IsNullOrEmpty(taskName) ? Path.GetFileNameWithoutExtension(file.Name) : taskName, 1);
         }
 
+        /// <summary>
+        /// Adds the task node to the print list of target; dropped on a task of the base, both
+        /// tasks form a new print list with this key.
+        /// </summary>
         public static void PrintListItemAdd(TreeListView tree, TreeListViewNode node, TreeListViewNode target, Guid key)
         {
+            FileQueueNodeParams targetParams = (FileQueueNodeParams)target.Tag;
+            TreeListViewNode list = targetParams.NodeType == FileQueueNodeType.PrintListNode ? target
+                : targetParams.NodeType == FileQueueNodeType.PrintListItemNode ? target.Parent : null;
+            if (list == null)
+            {
+                list = CreateEmptyPrintList(tree, key);
+                AddPrintListItem(list, target);
+            }
+            AddPrintListItem(list, node);
         }
 
+        /// <summary>
+        /// The print lists of the task base, a line each, as the order file writes them.
+        /// </summary>
         public static List<string> GetQueueListBasic()
         {
-            return new List<string>();
+            List<string> lists = new List<string>();
+            foreach (TreeListViewNode node in main.netControl.ncPolygonTasks.treeNetTaskQueue.Nodes)
+            {
+                FileQueueNodeParams p = (FileQueueNodeParams)node.Tag;
+                if (p.NodeType == FileQueueNodeType.PrintListNode)
+                    lists.Add("PPL|" + p.FileName + '|' + p.TaskName + '|' + p.TaskParams.Guid + '|');
+            }
+            return lists;
         }
 
+        /// <summary>
+        /// The task's identity from its service block (";TID: "), or null when the file can't be
+        /// read.
+        /// </summary>
         public static ShortTaskParamsClass GetGCodeParams(string path)
         {
-            return null;
+            try
+            {
+                ShortTaskParamsClass task = new ShortTaskParamsClass();
+                using (StreamReader reader = new StreamReader(path))
+                {
+                    string line = reader.ReadLine();
+                    if (line != null && line.StartsWith(";LINES_COUNT_SERVICE="))
+                        for (int i = int.Parse(line.Substring(";LINES_COUNT_SERVICE=".Length)); i > 0 && (line = reader.ReadLine()) != null; i--)
+                            if (line.StartsWith(";TID: "))
+                                Guid.TryParse(line.Substring(";TID: ".Length), out task.Guid);
+                }
+                return task;
+            }
+            catch (Exception e)
+            {
+                logger.Warn(e, "Task header not read: " + path);
+                return null;
+            }
         }
 
         #endregion

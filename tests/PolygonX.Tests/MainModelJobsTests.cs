@@ -1,0 +1,219 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using PeldaVia.WebApi.WebApi.Registration.DataContracts;
+using PolygonX.model;
+using PolygonX.view;
+using PolygonX.view.RenveraAccountManagement.Common;
+using PolygonX.view.utils;
+using Stubs.Cloud;
+using Xunit;
+
+namespace PolygonX.Tests
+{
+    /// <summary>
+    /// The model, slicing and task jobs as the main window runs them: a cube model, its scale and
+    /// undo, slicing on the engine stand-in, saving the task and the task base.
+    /// </summary>
+    public class MainModelJobsTests : IDisposable
+    {
+        private readonly string data = Path.Combine(Path.GetTempPath(), "px-jobs-" + Guid.NewGuid().ToString("N"));
+        private readonly CloudServer server;
+        private readonly Main main;
+
+        public MainModelJobsTests()
+        {
+            AppHome.Init();
+            server = new CloudServer(CloudServer.FreePort(), data);
+            server.Start();
+            Environment.SetEnvironmentVariable("POLYGONX_SERVER", server.BaseAddress);
+            main = new Main();
+            GlobalAccountManager.Instance.ShowInfoMessages = false;
+            main.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            main.Close();
+            server.Dispose();
+            Directory.Delete(data, true);
+        }
+
+        private static string Cube()
+        {
+            // A 20 mm cube, two triangles a side.
+            int[][] v = { new[] { 0, 0, 0 }, new[] { 20, 0, 0 }, new[] { 20, 20, 0 }, new[] { 0, 20, 0 },
+                new[] { 0, 0, 20 }, new[] { 20, 0, 20 }, new[] { 20, 20, 20 }, new[] { 0, 20, 20 } };
+            int[] faces = { 0, 2, 1, 0, 3, 2, 4, 5, 6, 4, 6, 7, 0, 1, 5, 0, 5, 4, 1, 2, 6, 1, 6, 5, 2, 3, 7, 2, 7, 6, 3, 0, 4, 3, 4, 7 };
+            var text = new StringBuilder("solid cube\n");
+            for (int f = 0; f < faces.Length; f += 3)
+                text.Append("facet normal 0 0 0\nouter loop\n" + string.Concat(Enumerable.Range(f, 3).Select(i => $"vertex {v[faces[i]][0]} {v[faces[i]][1]} {v[faces[i]][2]}\n")) + "endloop\nendfacet\n");
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "cube.stl");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, text + "endsolid cube\n");
+            return file;
+        }
+
+        private static bool WaitFor(Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(60); !done() && DateTime.Now < end; Thread.Sleep(20))
+                Application.DoEvents();
+            return done();
+        }
+
+        /// <summary>
+        /// Answers the windows (dialogs, message boxes) that open while the test waits for the main window.
+        /// </summary>
+        private System.Windows.Forms.Timer Answer(Action<Form> answer)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
+                    answer(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static Button Find(Control owner, string name)
+        {
+            return (Button)owner.Controls.Find(name, true).Single();
+        }
+
+        private ToolStripMenuItem MenuItem(string name)
+        {
+            return (ToolStripMenuItem)typeof(Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+        }
+
+        /// <summary>
+        /// A task in Temp, loaded into the editor as the program loads a task file.
+        /// </summary>
+        private string LoadTask()
+        {
+            string temp = Path.Combine(Main.renveraPath, "Temp");
+            Directory.CreateDirectory(temp);
+            string task = Path.Combine(temp, Path.GetRandomFileName() + ".plgx");
+            File.Move(TaskFileTests.MakeTask(), task);
+            main.LoadGCodeOrSTL(task, "job.plgx");
+            Assert.True(WaitFor(() => main.editor.getContentArray().Count > 0));
+            return task;
+        }
+
+        [Fact]
+        public void StlOpensIntoTheScene()
+        {
+            main.LoadGCodeOrSTL(Cube(), null);
+
+            STL cube = main.stlComposer1.Models.Single();
+            Assert.Same(cube, main.stlComposer1.SelectedSTL);
+            Assert.Same(main.stlComposer1.cont, main.threedview.view);
+            Assert.Equal(20f, cube.xMax - cube.xMin, 3);
+            Assert.EndsWith("cube.stl", main.fileHistory.Files[0]);
+            Assert.True(MenuItem("undoToolStripMenuItem").Enabled);
+        }
+
+        [Fact]
+        public void ScaleChangesTheModelAndUndoRestoresIt()
+        {
+            main.LoadGCodeOrSTL(Cube(), null);
+            STL cube = main.stlComposer1.Models.Single();
+            var timer = Answer(form =>
+            {
+                var scale = form.Controls.Find("x_val", true).OfType<MyNumericUpDown>().SingleOrDefault();
+                if (scale == null)
+                    return;
+                scale.Value = 2;
+                Find(form, "startSliceBtn").PerformClick();
+            });
+            main.stlComposer1.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().Single(b => TransformationRequestType.Scale.Equals(b.Tag)).PerformClick();
+            timer.Stop();
+
+            cube = main.stlComposer1.Models.Single();
+            Assert.Equal(40f, cube.xMax - cube.xMin, 3);
+            MenuItem("undoToolStripMenuItem").PerformClick();
+            cube = main.stlComposer1.Models.Single();
+            Assert.Equal(20f, cube.xMax - cube.xMin, 3);
+            Assert.True(MenuItem("redoToolStripMenuItem").Enabled);
+        }
+
+        [Fact]
+        public void SlicingACubeOnTheEngineEndsWithTheTaskInTheEditor()
+        {
+            var manager = GlobalAccountManager.Instance;
+            manager.RegisterAsync(new RegistrationParams { EMail = "user@example.com", FullName = "Test User", Phone = "+7 900 000-00-00", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } }).Wait();
+            Func<string, string> mailed = name => Regex.Match(File.ReadAllText(Directory.GetFiles(server.Outbox).OrderBy(f => f).Last()), name + @": (\S+)").Groups[1].Value;
+            manager.ConfirmRegistrationAsync(mailed("Code")).Wait();
+            manager.AuthorizeAsync(new LoginParams { Login = "user@example.com", Password = mailed("Password") }).Wait();
+            Assert.True(manager.TasksSlicingEnabled);
+            main.printerTypeCombo.SelectedIndex = main.printerTypeCombo.Items.Cast<PrinterItem>().ToList().FindIndex(p => p.Type == PrinterType.DesignerX);
+            main.LoadGCodeOrSTL(Cube(), null);
+
+            main.stlComposer1.buttonSlice.PerformClick();
+            Form panel = Application.OpenForms.OfType<STLSlicerParent>().Single(f => f.Owner == main);
+            var settings = (Control)typeof(STLSlicerParent).GetField("slicerSettingsControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+            Find(settings, "startSliceBtn").PerformClick();
+            Assert.True(WaitFor(() => main.editor.getContentArray().Count > 0));
+            Assert.Equal(Path.Combine(Main.renveraPath, "Temp"), Path.GetDirectoryName(main.gCode_filename));
+            Assert.Equal("cube.plgx", main.TaskName);
+            Assert.Equal(NavigationMode.nmTask, main.navigationPanel.SelectedMode);
+            Assert.Same(main.jobPreview, main.threedview.view);
+            Assert.True(main.editor.MaxLayer > 1);
+            Assert.NotEmpty(main.jobVisual.segments);
+            Assert.True(main.stlComposer1.buttonSlice.Visible);
+        }
+
+        [Fact]
+        public void TaskSavesToAPlgxThatReopens()
+        {
+            string task = LoadTask();
+            int lines = main.editor.getContentArray().Count;
+            string saved = Path.Combine(data, "saved.plgx");
+            // The save dialog (Mono's own) takes the name and its Save button.
+            Func<string, object> dialog = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main.saveJobDialog);
+            var timer = Answer(form =>
+            {
+                ((ComboBox)dialog("fileNameComboBox")).Text = saved;
+                ((Button)dialog("openSaveButton")).PerformClick();
+            });
+            main.saveButton.PerformClick();
+            timer.Stop();
+
+            Assert.True(WaitFor(() => main.DelayedDeleteTaskList.Count == 0 && File.Exists(saved)));
+            Assert.False(File.Exists(task));
+            Assert.Equal(saved, main.gCode_filename);
+            main.editor.ClearLines();
+            main.LoadGCodeOrSTL(saved, null);
+            Assert.True(WaitFor(() => main.editor.getContentArray().Count == lines));
+            Assert.Equal("saved.plgx", main.TaskName);
+        }
+
+        [Fact]
+        public void SavedTaskJoinsTheQueueAndTheOrderFileReadsBack()
+        {
+            LoadTask();
+            // With the task's time estimate done, the only question is the message that the task
+            // is in the base.
+            Assert.True(WaitFor(() => main.editor.TaskTime.TaskParams.TimeEstimate != null));
+            var timer = Answer(form => form.Controls.OfType<Button>().First().PerformClick());
+            main.editor.buttonAddQueue.PerformClick();
+            var tree = main.netControl.ncPolygonTasks.treeNetTaskQueue;
+            Assert.True(WaitFor(() => tree.Nodes.Cast<LidorSystems.IntegralUI.Lists.TreeListViewNode>().Any(n => ((FileQueueNodeParams)n.Tag).TaskName == "job")));
+            timer.Stop();
+
+            string order = Path.Combine(main.tasksPath, "QueueOrder_v2.plqo");
+            Assert.Contains(File.ReadAllLines(order), l => l.EndsWith("|job"));
+            main.Close();
+            var restarted = new Main();
+            Assert.Contains(restarted.netControl.ncPolygonTasks.treeNetTaskQueue.Nodes.Cast<LidorSystems.IntegralUI.Lists.TreeListViewNode>(), n => ((FileQueueNodeParams)n.Tag).TaskName == "job");
+            restarted.Dispose();
+        }
+    }
+}
