@@ -505,8 +505,8 @@ namespace PolygonX
         }
 
         /// <summary>
-        /// Turns the flat rotate mode of the 3D view on or off; each face laid flat is a step of the
-        /// history.
+        /// Turns the flat rotate mode of the 3D view on or off; the faces laid flat while it is on
+        /// are one step of the history.
         /// </summary>
         private void EnableDisableModeFlatRotate()
         {
