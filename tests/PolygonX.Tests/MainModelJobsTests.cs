@@ -41,6 +41,8 @@ namespace PolygonX.Tests
         public void Dispose()
         {
             main.Close();
+            // The signed-in account the window stored at its close would start the next windows active.
+            MainServiceJobsTests.ForgetAccount(main);
             server.Dispose();
             Directory.Delete(data, true);
         }

@@ -171,6 +171,10 @@ namespace PolygonX.Tests
                 server.Start();
                 Environment.SetEnvironmentVariable("POLYGONX_SERVER", server.BaseAddress);
                 var main = new Main();
+                // An account another test's window stored at its close would start this one active.
+                main.Dispose();
+                ForgetAccount(main);
+                main = new Main();
                 try
                 {
                     AccountManager manager = GlobalAccountManager.Instance;
@@ -212,11 +216,16 @@ namespace PolygonX.Tests
                 {
                     main.Dispose();
                     Environment.SetEnvironmentVariable("POLYGONX_SERVER", serverAddress);
-                    foreach (string name in new[] { "currentState", "AccountID", "UserName", "Token", "TokenExpirationUTC" })
-                        main.polygonRootKey.DeleteValue(name, false);
+                    ForgetAccount(main);
                 }
             }
             Directory.Delete(data, true);
+        }
+
+        internal static void ForgetAccount(Main main)
+        {
+            foreach (string name in new[] { "currentState", "AccountID", "UserName", "Token", "TokenExpirationUTC" })
+                main.polygonRootKey.DeleteValue(name, false);
         }
 
         [Fact]
