@@ -30,7 +30,7 @@ namespace PolygonX.Tests
             Directory.CreateDirectory(tasks);
             File.WriteAllText(Path.Combine(tasks, "cube.plgx"), "G1 X1\n");
             Guid list = Guid.NewGuid();
-            File.WriteAllLines(Path.Combine(tasks, "QueueOrder.plqo"), new[] { "cube.plgx|Cube", "gone.plgx|Gone",
+            File.WriteAllLines(Path.Combine(tasks, "QueueOrder_v2.plqo"), new[] { "cube.plgx|Cube", "gone.plgx|Gone",
                 "PPL||Night|" + list + "|", "PPLI|cube.plgx|Cube|" + list + "|3" });
 
             var main = new Main();
