@@ -19,7 +19,7 @@ namespace PolygonX.Tests
         /// </summary>
         private static bool CheckForUpdates()
         {
-            return Task.Run(() => PXUpdateControl.checkForUpdates(false)).Result;
+            return Task.Run(() => PXUpdateControl.checkForUpdates(false)).Await();
         }
 
         [Fact]
@@ -29,7 +29,7 @@ namespace PolygonX.Tests
             File.WriteAllText(Path.Combine(data, "publish", "PolygonX_" + manager.IntVersionPX + "_Stable.exe"), "current");
             // Not signed in: no update check.
             Assert.False(CheckForUpdates());
-            manager.AuthorizeAsync(new LoginParams { Login = Email, Password = RegisterAndConfirm() }).Wait();
+            manager.AuthorizeAsync(new LoginParams { Login = Email, Password = RegisterAndConfirm() }).Await();
 
             // Only the current version published: an empty list and no install button.
             Assert.True(CheckForUpdates());

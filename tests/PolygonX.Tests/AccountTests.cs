@@ -65,10 +65,10 @@ namespace PolygonX.Tests
         /// </summary>
         private string RegisterAndConfirm()
         {
-            Assert.Equal(WebApiConnectionResult.NoError, manager.RegisterAsync(Registration()).Result);
+            Assert.Equal(WebApiConnectionResult.NoError, manager.RegisterAsync(Registration()).Await());
             string code = Mailed("Code");
-            Assert.Equal(WebApiConnectionResult.WrongCode, manager.ConfirmRegistrationAsync(code == "000000" ? "000001" : "000000").Result);
-            Assert.Equal(WebApiConnectionResult.NoError, manager.ConfirmRegistrationAsync(code).Result);
+            Assert.Equal(WebApiConnectionResult.WrongCode, manager.ConfirmRegistrationAsync(code == "000000" ? "000001" : "000000").Await());
+            Assert.Equal(WebApiConnectionResult.NoError, manager.ConfirmRegistrationAsync(code).Await());
             return Mailed("Password");
         }
 
@@ -86,18 +86,18 @@ namespace PolygonX.Tests
         public void RegistrationConfirmAndSignInActivateTheAccount()
         {
             string password = RegisterAndConfirm();
-            Assert.Equal(WebApiConnectionResult.AccountExist, manager.RegisterAsync(Registration()).Result);
+            Assert.Equal(WebApiConnectionResult.AccountExist, manager.RegisterAsync(Registration()).Await());
 
-            Assert.Equal(WebApiConnectionResult.WrongCredentials, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = password + "x" }).Result);
+            Assert.Equal(WebApiConnectionResult.WrongCredentials, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = password + "x" }).Await());
             Assert.False(manager.AccountActivated);
             manager.StartPingPong();
             Assert.False(manager.TasksSlicingEnabled || manager.NetworkServicesEnabled);
 
-            Assert.Equal(WebApiConnectionResult.Ok, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = password }).Result);
+            Assert.Equal(WebApiConnectionResult.Ok, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = password }).Await());
             Assert.True(manager.AccountActivated && manager.TasksSlicingEnabled && manager.NetworkServicesEnabled);
             Assert.Equal("Test User", manager.AccountContext.UserName);
             // The session cookie reaches the other clients: customer data needs a signed-in session.
-            Assert.Equal(WebApiConnectionResult.Ok, manager.SetCustomerDataAsync().Result);
+            Assert.Equal(WebApiConnectionResult.Ok, manager.SetCustomerDataAsync().Await());
 
             // Offline, slicing stays allowed and the network services stop.
             server.Dispose();
@@ -109,31 +109,31 @@ namespace PolygonX.Tests
         [Fact]
         public void StoredSessionIsRenewedOrRefusedAtTheNextStart()
         {
-            manager.AuthorizeAsync(new LoginParams { Login = Email, Password = RegisterAndConfirm() }).Wait();
+            manager.AuthorizeAsync(new LoginParams { Login = Email, Password = RegisterAndConfirm() }).Await();
             AccountContext stored = manager.AccountContext;
 
             using (var next = new AccountManager(true, Guid.NewGuid(), string.Empty, new AccountContext(stored.AccountID, stored.UserName, stored.Token, stored.Expiration)))
             {
-                Assert.Equal(WebApiConnectionResult.Ok, next.SetCookieAsync().Result);
+                Assert.Equal(WebApiConnectionResult.Ok, next.SetCookieAsync().Await());
                 Assert.Equal(stored.AccountID, next.AccountContext.AccountID);
                 Assert.Equal(stored.Token, next.AccountContext.Token);
             }
             using (var next = new AccountManager(true, Guid.NewGuid(), string.Empty, new AccountContext(stored.AccountID, stored.UserName, "expired", stored.Expiration)))
-                Assert.Equal(WebApiConnectionResult.WrongCredentials, next.SetCookieAsync().Result);
+                Assert.Equal(WebApiConnectionResult.WrongCredentials, next.SetCookieAsync().Await());
         }
 
         [Fact]
         public void ResetPasswordMailsANewPassword()
         {
             string old = RegisterAndConfirm();
-            Assert.Equal(WebApiConnectionResult.AccountNotExist, manager.ChangePasswordAsync("nobody@example.com").Result);
-            Assert.Equal(WebApiConnectionResult.NoError, manager.ChangePasswordAsync(Email).Result);
+            Assert.Equal(WebApiConnectionResult.AccountNotExist, manager.ChangePasswordAsync("nobody@example.com").Await());
+            Assert.Equal(WebApiConnectionResult.NoError, manager.ChangePasswordAsync(Email).Await());
             string code = Mailed("Code");
-            Assert.Equal(WebApiConnectionResult.WrongCode, manager.ConfirmChangePasswordAsync(Email, code == "000000" ? "000001" : "000000").Result);
-            Assert.Equal(WebApiConnectionResult.NoError, manager.ConfirmChangePasswordAsync(Email, code).Result);
+            Assert.Equal(WebApiConnectionResult.WrongCode, manager.ConfirmChangePasswordAsync(Email, code == "000000" ? "000001" : "000000").Await());
+            Assert.Equal(WebApiConnectionResult.NoError, manager.ConfirmChangePasswordAsync(Email, code).Await());
 
-            Assert.Equal(WebApiConnectionResult.WrongCredentials, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = old }).Result);
-            Assert.Equal(WebApiConnectionResult.Ok, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = Mailed("Password") }).Result);
+            Assert.Equal(WebApiConnectionResult.WrongCredentials, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = old }).Await());
+            Assert.Equal(WebApiConnectionResult.Ok, manager.AuthorizeAsync(new LoginParams { Login = Email, Password = Mailed("Password") }).Await());
         }
 
         [Fact]
@@ -145,14 +145,14 @@ namespace PolygonX.Tests
             // More files than one page (50) of the stand-in
             for (int i = 0; i < 51; i++)
                 File.WriteAllBytes(Path.Combine(profiles, "Profile " + i.ToString("D2")), new byte[232]);
-            manager.AuthorizeAsync(new LoginParams { Login = Email, Password = RegisterAndConfirm() }).Wait();
+            manager.AuthorizeAsync(new LoginParams { Login = Email, Password = RegisterAndConfirm() }).Await();
 
-            Assert.Equal(WebApiConnectionResult.Success, manager.GetOnlineProfilesTreeAsync().Result);
+            Assert.Equal(WebApiConnectionResult.Success, manager.GetOnlineProfilesTreeAsync().Await());
             Assert.Equal(51, manager.ProfilesList.OfType<FileItem>().Select(f => f.Name).Distinct().Count());
             Assert.Equal(52, manager.ProfilesList.Count);
             FileItem red = Assert.IsType<FileItem>(manager.ProfilesList.OfType<DirItem>().Single().Nodes.Single());
             Assert.Empty(red.Data);
-            Assert.Equal(WebApiConnectionResult.Success, manager.GetOnlineProfileByIdAsync(red).Result);
+            Assert.Equal(WebApiConnectionResult.Success, manager.GetOnlineProfileByIdAsync(red).Await());
             Assert.Equal(232, red.Data.Length);
         }
 
@@ -172,7 +172,7 @@ namespace PolygonX.Tests
                     var feedback = new FeedbackControl();
                     bool? sent = null;
                     // As the overlay does; off the UI thread's context, which has no message loop here.
-                    feedback.FeedbackSend += (s, mail) => sent = Task.Run(() => MailMessageSend.SendMail(mail)).Result;
+                    feedback.FeedbackSend += (s, mail) => sent = Task.Run(() => MailMessageSend.SendMail(mail)).Await();
                     Find<MyTextBox>(feedback, "emailTB").TextString = "not an address";
                     Find<TextBoxBase>(feedback, "messageTB").Text = "The feedback text";
                     Click(feedback, "sendButton_Click");

@@ -153,10 +153,10 @@ namespace PolygonX.Tests
         public void SlicingACubeOnTheEngineEndsWithTheTaskInTheEditor()
         {
             var manager = GlobalAccountManager.Instance;
-            manager.RegisterAsync(new RegistrationParams { EMail = "user@example.com", FullName = "Test User", Phone = "+7 900 000-00-00", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } }).Wait();
+            manager.RegisterAsync(new RegistrationParams { EMail = "user@example.com", FullName = "Test User", Phone = "+7 900 000-00-00", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } }).Await();
             Func<string, string> mailed = name => Regex.Match(File.ReadAllText(Directory.GetFiles(server.Outbox).OrderBy(f => f).Last()), name + @": (\S+)").Groups[1].Value;
-            manager.ConfirmRegistrationAsync(mailed("Code")).Wait();
-            manager.AuthorizeAsync(new LoginParams { Login = "user@example.com", Password = mailed("Password") }).Wait();
+            manager.ConfirmRegistrationAsync(mailed("Code")).Await();
+            manager.AuthorizeAsync(new LoginParams { Login = "user@example.com", Password = mailed("Password") }).Await();
             Assert.True(manager.TasksSlicingEnabled);
             main.printerTypeCombo.SelectedIndex = main.printerTypeCombo.Items.Cast<PrinterItem>().ToList().FindIndex(p => p.Type == PrinterType.DesignerX);
             main.LoadGCodeOrSTL(Cube(), null);

@@ -179,8 +179,8 @@ namespace PolygonX.Tests
                 {
                     AccountManager manager = GlobalAccountManager.Instance;
                     var registration = new RegistrationParams { EMail = "main@example.com", FullName = "Main User", Phone = "+7 900 000-00-01", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } };
-                    Assert.Equal(WebApiConnectionResult.Ok, manager.RegisterAsync(registration).Result);
-                    Assert.Equal(WebApiConnectionResult.Ok, manager.ConfirmRegistrationAsync(Mailed(server, "Code")).Result);
+                    Assert.Equal(WebApiConnectionResult.Ok, manager.RegisterAsync(registration).Await());
+                    Assert.Equal(WebApiConnectionResult.Ok, manager.ConfirmRegistrationAsync(Mailed(server, "Code")).Await());
                     using (var loop = new TestLoop())
                     {
                         main.Show();

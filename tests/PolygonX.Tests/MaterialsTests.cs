@@ -122,9 +122,9 @@ namespace PolygonX.Tests
                 Environment.SetEnvironmentVariable("POLYGONX_SERVER", server.BaseAddress);
                 var manager = new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty);
                 GlobalAccountManager.SetInstance(manager);
-                manager.RegisterAsync(new RegistrationParams { EMail = "cloud@example.com", FullName = "Test User", Phone = "+7 900 000-00-00", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } }).Wait();
-                manager.ConfirmRegistrationAsync(Mailed(server, "Code")).Wait();
-                manager.AuthorizeAsync(new LoginParams { Login = "cloud@example.com", Password = Mailed(server, "Password") }).Wait();
+                manager.RegisterAsync(new RegistrationParams { EMail = "cloud@example.com", FullName = "Test User", Phone = "+7 900 000-00-00", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } }).Await();
+                manager.ConfirmRegistrationAsync(Mailed(server, "Code")).Await();
+                manager.AuthorizeAsync(new LoginParams { Login = "cloud@example.com", Password = Mailed(server, "Password") }).Await();
 
                 var main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
                 Main.main = main;

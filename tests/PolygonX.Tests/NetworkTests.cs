@@ -22,12 +22,12 @@ namespace PolygonX.Tests
         private List<Printer> Discover()
         {
             var found = new List<Printer>();
-            var done = new ManualResetEventSlim();
+            var done = new TaskCompletionSource<bool>();
             var listener = new UdpListener(new IPEndPoint(Utils.PrinterNet, 0), standIn.Key);
             listener.PrinterFound += (s, p) => { lock (found) found.Add(p); };
-            listener.Completed += (s, e) => done.Set();
+            listener.Completed += (s, e) => done.SetResult(true);
             Assert.True(listener.StartListen(300));
-            Assert.True(done.Wait(10000));
+            done.Task.Await();
             return found.GroupBy(p => p.MAC).Select(g => g.Last()).OrderBy(p => p.IP.ToString()).ToList();
         }
 

@@ -63,9 +63,9 @@ namespace PolygonX.Tests
         /// </summary>
         private void SignIn()
         {
-            manager.RegisterAsync(new RegistrationParams { EMail = "user@example.com", FullName = "Test User", Phone = "+7 900 000-00-00", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } }).Wait();
-            manager.ConfirmRegistrationAsync(Mailed("Code")).Wait();
-            manager.AuthorizeAsync(new LoginParams { Login = "user@example.com", Password = Mailed("Password") }).Wait();
+            manager.RegisterAsync(new RegistrationParams { EMail = "user@example.com", FullName = "Test User", Phone = "+7 900 000-00-00", Locale = "EN", Config = new PolygonXConfigDto { VP_X = true } }).Await();
+            manager.ConfirmRegistrationAsync(Mailed("Code")).Await();
+            manager.AuthorizeAsync(new LoginParams { Login = "user@example.com", Password = Mailed("Password") }).Await();
         }
 
         static STL LoadCube()

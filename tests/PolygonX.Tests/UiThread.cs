@@ -1,6 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: TestFramework("PolygonX.Tests.UiTestFramework", "PolygonX.Tests")]
 
 namespace System.Runtime.CompilerServices
 {
@@ -13,23 +22,75 @@ namespace System.Runtime.CompilerServices
 namespace PolygonX.Tests
 {
     /// <summary>
-    /// Mono posts every WinForms continuation (await in a form) to the first thread of the process
-    /// that made a control. The tests run on varying threads, so that first thread is one of the
-    /// test assembly's own that never stops pumping, whichever test makes a form first.
+    /// The one thread of the tests' windows, as a program has one: Mono's X11 driver reads the
+    /// display's events on whichever thread pumps, so a second pumping thread takes events that a
+    /// window's own thread waits for (a scroll's expose) and hangs it. Mono also posts every
+    /// WinForms continuation (await in a form) to the first thread that made a control; this thread
+    /// makes it first, keeps pumping, and runs every test (<see cref="UiTestFramework"/>).
     /// </summary>
     static class UiThread
     {
+        internal static Control Control { get; private set; }
+
         [ModuleInitializer]
         internal static void Start()
         {
             var ready = new ManualResetEventSlim();
             new Thread(() =>
             {
-                new Control().CreateControl();
+                Control = new Control();
+                Control.CreateControl();
                 ready.Set();
                 Application.Run();
             }) { IsBackground = true }.Start();
             ready.Wait();
+        }
+
+        /// <summary>
+        /// Waits for a task as a window's thread must: pumping, so that the continuations it posts
+        /// back to this thread run.
+        /// </summary>
+        internal static T Await<T>(this Task<T> task)
+        {
+            ((Task)task).Await();
+            return task.Result;
+        }
+
+        internal static void Await(this Task task)
+        {
+            for (var end = DateTime.Now.AddSeconds(60); !task.IsCompleted && DateTime.Now < end; Thread.Sleep(10))
+                Application.DoEvents();
+            if (!task.Wait(0))
+                throw new TimeoutException();
+        }
+    }
+
+    /// <summary>
+    /// xunit's own framework, with the test run started on <see cref="UiThread"/>: its awaits come
+    /// back there, so every test class is made, run and disposed on that thread.
+    /// </summary>
+    public class UiTestFramework : XunitTestFramework
+    {
+        public UiTestFramework(IMessageSink messageSink) : base(messageSink)
+        {
+        }
+
+        protected override ITestFrameworkExecutor CreateExecutor(AssemblyName assemblyName)
+        {
+            return new Executor(assemblyName, SourceInformationProvider, DiagnosticMessageSink);
+        }
+
+        private class Executor : XunitTestFrameworkExecutor
+        {
+            public Executor(AssemblyName assemblyName, ISourceInformationProvider sourceInformationProvider, IMessageSink diagnosticMessageSink)
+                : base(assemblyName, sourceInformationProvider, diagnosticMessageSink)
+            {
+            }
+
+            protected override void RunTestCases(IEnumerable<IXunitTestCase> testCases, IMessageSink executionMessageSink, ITestFrameworkExecutionOptions executionOptions)
+            {
+                UiThread.Control.BeginInvoke((Action)(() => base.RunTestCases(testCases, executionMessageSink, executionOptions)));
+            }
         }
     }
 }

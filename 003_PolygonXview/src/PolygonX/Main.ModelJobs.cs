@@ -166,7 +166,9 @@ namespace PolygonX
         private void ShowTransformationContainer(STLTransformationContainer form, STLSliceShadow shadow)
         {
             form.Location = new Point(Location.X + Padding.Left, Location.Y + left_panel.Location.Y);
-            form.Width = left_panel.Width;
+            // The scale and rotate panels span the window as the overlay below them does; the copy
+            // panel (Style 0) covers the model list.
+            form.Width = form.Style == 0 ? left_panel.Width : DisplayRectangle.Width;
             shadow.Width = DisplayRectangle.Width;
             shadow.Show(this);
             form.ShowDialog(this);
