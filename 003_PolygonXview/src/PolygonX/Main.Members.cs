@@ -400,7 +400,8 @@ namespace PolygonX
                 InstanceSlicingParams.Save(printer);
             };
             slicer.Location = new Point(Location.X + Padding.Left, Location.Y + left_panel.Location.Y);
-            slicer.Width = left_panel.Width;
+            // The panel spans the window, as the overlay below it does.
+            slicer.Width = DisplayRectangle.Width;
             shadow.Width = DisplayRectangle.Width;
             slicer.SetSliceMode();
             shadow.Show(this);
