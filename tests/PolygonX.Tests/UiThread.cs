@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -11,14 +10,6 @@ using Xunit.Sdk;
 
 [assembly: TestFramework("PolygonX.Tests.UiTestFramework", "PolygonX.Tests")]
 
-namespace System.Runtime.CompilerServices
-{
-    [AttributeUsage(AttributeTargets.Method)]
-    internal sealed class ModuleInitializerAttribute : Attribute
-    {
-    }
-}
-
 namespace PolygonX.Tests
 {
     /// <summary>
@@ -26,24 +17,36 @@ namespace PolygonX.Tests
     /// display's events on whichever thread pumps, so a second pumping thread takes events that a
     /// window's own thread waits for (a scroll's expose) and hangs it. Mono also posts every
     /// WinForms continuation (await in a form) to the first thread that made a control; this thread
-    /// makes it first, keeps pumping, and runs every test (<see cref="UiTestFramework"/>).
+    /// makes it first (started with the test framework, before any test), keeps pumping, and runs
+    /// every test (<see cref="UiTestFramework"/>).
     /// </summary>
     static class UiThread
     {
         internal static Control Control { get; private set; }
 
-        [ModuleInitializer]
         internal static void Start()
         {
+            if (Control != null)
+                return;
             var ready = new ManualResetEventSlim();
+            Exception failed = null;
             new Thread(() =>
             {
-                Control = new Control();
-                Control.CreateControl();
+                try
+                {
+                    Control = new Control();
+                    Control.CreateControl();
+                }
+                catch (Exception e)
+                {
+                    failed = e;
+                }
                 ready.Set();
-                Application.Run();
+                if (failed == null)
+                    Application.Run();
             }) { IsBackground = true }.Start();
-            ready.Wait();
+            if (!ready.Wait(60000) || failed != null)
+                throw new InvalidOperationException("The tests' window thread did not start.", failed);
         }
 
         /// <summary>
@@ -73,6 +76,7 @@ namespace PolygonX.Tests
     {
         public UiTestFramework(IMessageSink messageSink) : base(messageSink)
         {
+            UiThread.Start();
         }
 
         protected override ITestFrameworkExecutor CreateExecutor(AssemblyName assemblyName)
