@@ -424,10 +424,7 @@ namespace PolygonX
             if (stl == null)
                 return;
             history.Do(ModelsMemento());
-            STLSliceShadow shadow = new STLSliceShadow();
-            STLTransformationContainer form = new STLTransformationContainer(shadow);
-            form.SetScaleMode(stl, stlComposer1.cont.models.Count);
-            ShowTransformationContainer(form, shadow);
+            ShowTransformationContainer(form => form.SetScaleMode(stl, stlComposer1.cont.models.Count));
         }
 
         private void ShowRotateForm()
@@ -436,10 +433,7 @@ namespace PolygonX
             if (stl == null)
                 return;
             history.Do(ModelsMemento());
-            STLSliceShadow shadow = new STLSliceShadow();
-            STLTransformationContainer form = new STLTransformationContainer(shadow);
-            form.SetRotateMode(stl, stlComposer1.cont.models.Count);
-            ShowTransformationContainer(form, shadow);
+            ShowTransformationContainer(form => form.SetRotateMode(stl, stlComposer1.cont.models.Count));
         }
 
         /// <summary>
@@ -451,10 +445,7 @@ namespace PolygonX
             STL stl = stlComposer1.SelectedSTL;
             if (stl == null)
                 return;
-            STLSliceShadow shadow = new STLSliceShadow();
-            STLTransformationContainer form = new STLTransformationContainer(shadow);
-            form.SetCopyMode();
-            ShowTransformationContainer(form, shadow);
+            STLTransformationContainer form = ShowTransformationContainer(f => f.SetCopyMode());
             if (form.DialogResult != DialogResult.OK || form.GetCopies() <= 0)
                 return;
             history.Do(ModelsMemento());

@@ -163,8 +163,11 @@ namespace PolygonX
             }
         }
 
-        private void ShowTransformationContainer(STLTransformationContainer form, STLSliceShadow shadow)
+        private STLTransformationContainer ShowTransformationContainer(Action<STLTransformationContainer> setMode)
         {
+            STLSliceShadow shadow = new STLSliceShadow();
+            STLTransformationContainer form = new STLTransformationContainer(shadow);
+            setMode(form);
             form.Location = new Point(Location.X + Padding.Left, Location.Y + left_panel.Location.Y);
             // The scale and rotate panels span the window as the overlay below them does; the copy
             // panel (Style 0) covers the model list.
@@ -175,6 +178,7 @@ namespace PolygonX
             shadow.Close();
             Transformation = TransformationAxis.None;
             threedview.UpdateChanges();
+            return form;
         }
 
         /// <summary>
