@@ -57,6 +57,22 @@ namespace PolygonX
         }
 
         /// <summary>
+        /// Gives printer P its tile in the net panel, joined to the window's handlers.
+        /// </summary>
+        private void AddPrinterTile(Printer P)
+        {
+            PrinterNetControl npc = new PrinterNetControl(P, PNCMode);
+            P.PrinterGUI = npc;
+            languageChanged += npc.translate;
+            npc.Closing += Pnc_Closing;
+            npc.SelectedChanged += Pnc_SelectedChanged;
+            npc.LocalStorageSelected += netLayoutPanel_Click;
+            npc.ShowToolTip += Pnc_ShowToolTip;
+            npc.HideToolTip += Pnc_HideToolTip;
+            netLayoutPanel.Controls.Add(npc);
+        }
+
+        /// <summary>
         /// Each enabled printer has a tile, as the constructor gives them at start, and no other.
         /// </summary>
         private void UpdatePrinterTiles()
@@ -66,15 +82,7 @@ namespace PolygonX
             {
                 if (P.Enabled && P.PrinterGUI == null)
                 {
-                    PrinterNetControl npc = new PrinterNetControl(P, PNCMode);
-                    P.PrinterGUI = npc;
-                    languageChanged += npc.translate;
-                    npc.Closing += Pnc_Closing;
-                    npc.SelectedChanged += Pnc_SelectedChanged;
-                    npc.LocalStorageSelected += netLayoutPanel_Click;
-                    npc.ShowToolTip += Pnc_ShowToolTip;
-                    npc.HideToolTip += Pnc_HideToolTip;
-                    netLayoutPanel.Controls.Add(npc);
+                    AddPrinterTile(P);
                 }
                 else if (!P.Enabled && P.PrinterGUI != null)
                 {

@@ -413,15 +413,7 @@ namespace PolygonX
                 // Skips order entries whose MAC was not kept in NetPrintersList above.
                 if (!NetPrintersList.TryGetValue(mac_for_add.Value, out P) || !P.Enabled)
                     continue;
-                PrinterNetControl npc = new PrinterNetControl(P, PNCMode);
-                P.PrinterGUI = npc;
-                languageChanged += npc.translate;
-                npc.Closing += Pnc_Closing;
-                npc.SelectedChanged += Pnc_SelectedChanged;
-                npc.LocalStorageSelected += netLayoutPanel_Click;
-                npc.ShowToolTip += Pnc_ShowToolTip;
-                npc.HideToolTip += Pnc_HideToolTip;
-                netLayoutPanel.Controls.Add(npc);
+                AddPrinterTile(P);
             }
             SortingList.Clear();
 
