@@ -124,6 +124,7 @@ namespace PolygonX.view
         {
             if (stl == null)
                 return;
+            Main.main.history.Do(new STLTreeListView(this, Main.main.threedview).CreateMemento());
             cont.models.Remove(stl);
             modelsList.Nodes.Remove(stl.node);
             SelectModel(null);
@@ -239,7 +240,7 @@ namespace PolygonX.view
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                     return;
                 foreach (string file in dialog.FileNames)
-                    AddSTL(file);
+                    Main.main.LoadGCodeOrSTL(file, null);
             }
         }
     }

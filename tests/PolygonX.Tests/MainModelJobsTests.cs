@@ -85,6 +85,22 @@ namespace PolygonX.Tests
             return timer;
         }
 
+        /// <summary>
+        /// Answers Mono's own file dialog: the file's name, then its Open or Save button.
+        /// </summary>
+        private System.Windows.Forms.Timer AnswerFileDialog(string file)
+        {
+            return Answer(form =>
+            {
+                var owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as FileDialog;
+                if (owner == null)
+                    return;
+                Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+                ((ComboBox)field("fileNameComboBox")).Text = file;
+                ((Button)field("openSaveButton")).PerformClick();
+            });
+        }
+
         private static Button Find(Control owner, string name)
         {
             return (Button)owner.Controls.Find(name, true).Single();
@@ -150,6 +166,28 @@ namespace PolygonX.Tests
         }
 
         [Fact]
+        public void AddAndRemoveAreOneUndoStepEachAndAddIsARecentFile()
+        {
+            main.LoadGCodeOrSTL(Cube(), null);
+            string added = Cube();
+            var timer = AnswerFileDialog(added);
+            main.stlComposer1.buttonAdd.PerformClick();
+            timer.Stop();
+            Assert.Equal(2, main.stlComposer1.Models.Count());
+            Assert.Equal(added, main.fileHistory.Files[0]);
+
+            main.stlComposer1.buttonRemove.PerformClick();
+            Assert.Single(main.stlComposer1.Models);
+            MenuItem("undoToolStripMenuItem").PerformClick();
+            Assert.Equal(2, main.stlComposer1.Models.Count());
+            MenuItem("undoToolStripMenuItem").PerformClick();
+            Assert.Single(main.stlComposer1.Models);
+            MenuItem("redoToolStripMenuItem").PerformClick();
+            MenuItem("redoToolStripMenuItem").PerformClick();
+            Assert.Single(main.stlComposer1.Models);
+        }
+
+        [Fact]
         public void SlicingACubeOnTheEngineEndsWithTheTaskInTheEditor()
         {
             var manager = GlobalAccountManager.Instance;
@@ -181,13 +219,7 @@ namespace PolygonX.Tests
             string task = LoadTask();
             int lines = main.editor.getContentArray().Count;
             string saved = Path.Combine(data, "saved.plgx");
-            // The save dialog (Mono's own) takes the name and its Save button.
-            Func<string, object> dialog = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main.saveJobDialog);
-            var timer = Answer(form =>
-            {
-                ((ComboBox)dialog("fileNameComboBox")).Text = saved;
-                ((Button)dialog("openSaveButton")).PerformClick();
-            });
+            var timer = AnswerFileDialog(saved);
             main.saveButton.PerformClick();
             timer.Stop();
 

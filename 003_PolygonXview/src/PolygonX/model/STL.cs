@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
+using System.Runtime.InteropServices;
 using OpenTK.Graphics.OpenGL;
 using OpenTK;
 using System.Drawing.Text;
@@ -1121,12 +1122,14 @@ namespace PolygonX.model
             }
             else if (method == 1)
             {
-                GL.VertexPointer(3, VertexPointerType.Float, 0, meshArrays.points.ToArray());
+                // GL reads the client arrays at DrawElements: they stay pinned until then.
+                GCHandle[] pins = { GCHandle.Alloc(meshArrays.points.ToArray(), GCHandleType.Pinned), GCHandle.Alloc(meshArrays.normals.ToArray(), GCHandleType.Pinned), GCHandle.Alloc(meshArrays.glColors.ToArray(), GCHandleType.Pinned) };
+                GL.VertexPointer(3, VertexPointerType.Float, 0, pins[0].AddrOfPinnedObject());
                 GL.EnableClientState(ArrayCap.VertexArray);
-                GL.NormalPointer(NormalPointerType.Float, 0, meshArrays.normals.ToArray());
+                GL.NormalPointer(NormalPointerType.Float, 0, pins[1].AddrOfPinnedObject());
                 GL.EnableClientState(ArrayCap.NormalArray);
                 GL.ColorMaterial(MaterialFace.Front, ColorMaterialParameter.AmbientAndDiffuse);
-                GL.ColorPointer(4, ColorPointerType.UnsignedByte, 0, meshArrays.glColors.ToArray());
+                GL.ColorPointer(4, ColorPointerType.UnsignedByte, 0, pins[2].AddrOfPinnedObject());
                 GL.EnableClientState(ArrayCap.ColorArray);
                 GL.Enable(EnableCap.ColorMaterial);
 
@@ -1139,6 +1142,8 @@ namespace PolygonX.model
                 GL.DisableClientState(ArrayCap.ColorArray);
                 GL.DisableClientState(ArrayCap.VertexArray);
                 GL.DisableClientState(ArrayCap.NormalArray);
+                foreach (GCHandle pin in pins)
+                    pin.Free();
             }
             else if (method == 0)
             {
