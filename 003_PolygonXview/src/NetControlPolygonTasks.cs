@@ -70,7 +70,8 @@ namespace PolygonX.view
 
         /// <summary>
         /// Assumes that every job and list item has its date, size, printer type and nozzle rows as
-        /// its first four children, in that order. Recurses into every level, and each call pairs
+        /// its first four children, in that order; a row shows its label and the Value of its
+        /// second cell, as the narrow second column can't. Recurses into every level, and each call pairs
         /// its own SuspendUpdate and ResumeUpdate.
         /// </summary>
         public void TryToTranslate(TreeListViewNodeCollection nodes)
@@ -84,10 +85,10 @@ namespace PolygonX.view
                     if (nodeParams.NodeType == FileQueueNodeType.PrintListItemNode ||
                         nodeParams.NodeType == FileQueueNodeType.TaskFileNode)
                     {
-                        node.Nodes[0].SubItems[0].Text = String.Format("{0}", Trans.T("NODE_TEXT_DATETIME"));
-                        node.Nodes[1].SubItems[0].Text = String.Format("{0}", Trans.T("NODE_TEXT_SIZE"));
-                        node.Nodes[2].SubItems[0].Text = String.Format("{0}", Trans.T("NODE_TEXT_PRINTER_TYPE"));
-                        node.Nodes[3].SubItems[0].Text = String.Format("{0}", Trans.T("NODE_TEXT_NOZZLES"));
+                        node.Nodes[0].SubItems[0].Text = String.Format("{0}: {1}", Trans.T("NODE_TEXT_DATETIME"), node.Nodes[0].SubItems[1].Value);
+                        node.Nodes[1].SubItems[0].Text = String.Format("{0}: {1}", Trans.T("NODE_TEXT_SIZE"), node.Nodes[1].SubItems[1].Value);
+                        node.Nodes[2].SubItems[0].Text = String.Format("{0}: {1}", Trans.T("NODE_TEXT_PRINTER_TYPE"), node.Nodes[2].SubItems[1].Value);
+                        node.Nodes[3].SubItems[0].Text = String.Format("{0}: {1}", Trans.T("NODE_TEXT_NOZZLES"), node.Nodes[3].SubItems[1].Value);
                     }
                 }
                 if (node.Nodes.Count > 0) this.TryToTranslate(node.Nodes);
@@ -890,10 +891,10 @@ namespace PolygonX.view
             this.canExpand = false;
             if (e.Data.GetDataPresent(typeof(TreeListViewNode)))
             {
-                // In DragEventArgs.KeyState, bit 8 is the Ctrl key. Holding Ctrl reorders nodes
-                // when Move is allowed. A plain drag of a node copies it into a list or out to the
-                // root.
-                if ((e.KeyState & 8) == 8 && (e.AllowedEffect &  DragDropEffects.Move) == DragDropEffects.Move)
+                // In DragEventArgs.KeyState, bit 8 is the Ctrl key (Mono's X11 drag passes 0, so
+                // ModifierKeys is read too). Holding Ctrl reorders nodes when Move is allowed. A
+                // plain drag of a node copies it into a list or out to the root.
+                if (((e.KeyState & 8) == 8 || (ModifierKeys & Keys.Control) == Keys.Control) && (e.AllowedEffect &  DragDropEffects.Move) == DragDropEffects.Move)
                 {
                     e.Effect = DragDropEffects.Move;
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -6,6 +7,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using LidorSystems.IntegralUI.Lists;
 using PeldaVia.WebApi.WebApi.Registration.DataContracts;
 using PolygonX.model;
 using PolygonX.view;
@@ -128,6 +130,42 @@ namespace PolygonX.Tests
             return task;
         }
 
+        /// <summary>
+        /// A Designer Classic g-code of three layers ("M532 L&lt;n&gt;"), its stored print time 600 s.
+        /// </summary>
+        private static string ClassicGCode()
+        {
+            var text = new StringBuilder(";LINES_COUNT_SERVICE=1\n;TASK_TIME_POLYGON_0=600\n;LINES_COUNT_PARAMS=3\n;POLYGON_DESIGNER_CL\n;POLYGON_SOPLO1_TYPE=3\n;POLYGON_END_PARAMS\n");
+            for (int layer = 1; layer <= 3; layer++)
+                text.Append($"M532 L{layer}\nG0 X10 Y{10 * layer} Z{layer}\nG1 X30 Y{10 * layer} E{layer}\n");
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gcode");
+            File.WriteAllText(file, text.ToString());
+            return file;
+        }
+
+        private static TreeListViewNode QueueNode(Main window, string name)
+        {
+            return window.netControl.ncPolygonTasks.treeNetTaskQueue.Nodes.Cast<TreeListViewNode>().SingleOrDefault(n => ((FileQueueNodeParams)n.Tag).TaskName == name);
+        }
+
+        [Fact]
+        public void GCodeShowsOneLayerAndItsTimesInMinutesAndSeconds()
+        {
+            Trans.SelectLanguage(new Trans(Path.Combine(Main.polygonPath, "data", "translations")).translations["en.xml"]);
+            main.LoadGCodeOrSTL(ClassicGCode(), null);
+            Assert.True(WaitFor(() => main.editor.getContentArray().Count > 0));
+            Func<TreeNodeCollection, IEnumerable<string>> texts = null;
+            texts = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n.Text }.Concat(texts(n.Nodes)));
+            Assert.Contains("Quality «10 min 0 s»", texts(((TreeView)main.editor.Controls.Find("ParamsTree", true).Single()).Nodes));
+
+            main.editor.ShowMaxLayer = 2;
+            ((CheckBox)main.editor.Controls.Find("showMode", true).Single()).Checked = true;
+            Assert.Equal(2, main.jobVisual.MinLayer);
+            Assert.Equal(2, main.jobVisual.MaxLayer);
+            ((CheckBox)main.editor.Controls.Find("showMode", true).Single()).Checked = false;
+            Assert.True(main.jobVisual.MinLayer <= 1);
+        }
+
         [Fact]
         public void StlOpensIntoTheScene()
         {
@@ -247,8 +285,36 @@ namespace PolygonX.Tests
             Assert.Contains(File.ReadAllLines(order), l => l.EndsWith("|job"));
             main.Close();
             var restarted = new Main();
-            Assert.Contains(restarted.netControl.ncPolygonTasks.treeNetTaskQueue.Nodes.Cast<LidorSystems.IntegralUI.Lists.TreeListViewNode>(), n => ((FileQueueNodeParams)n.Tag).TaskName == "job");
+            // Date, size, printer type and nozzles, each labelled.
+            TreeListViewNode task = QueueNode(restarted, "job");
+            Assert.Equal(new[] { "NODE_TEXT_DATETIME", "NODE_TEXT_SIZE", "NODE_TEXT_PRINTER_TYPE", "NODE_TEXT_NOZZLES" }.Select(k => Trans.T(k) + ": "), task.Nodes.Cast<TreeListViewNode>().Select(r => r.SubItems[0].Text.Substring(0, r.SubItems[0].Text.IndexOf(": ") + 2)));
+            Assert.Equal(Trans.T("NODE_TEXT_PRINTER_TYPE") + ": " + PrinterIconControl.PrinterTypeString[(int)PrinterType.DesignerX2], task.Nodes[2].SubItems[0].Text);
             restarted.Dispose();
+        }
+
+        [Fact]
+        public void DeleteKeyRemovesTheSelectedTasksOfTheTaskBase()
+        {
+            var tree = main.netControl.ncPolygonTasks.treeNetTaskQueue;
+            int count = tree.Nodes.Count + 3;
+            foreach (string name in new[] { "one", "two", "three" })
+                Main.InsertFileNameToTreeListView(tree, new FileInfo(ClassicGCode()), name);
+            Assert.Equal(Trans.T("NODE_TEXT_NOZZLES") + ": " + Trans.T("CMBX_TASK_NOZZLE_0.40"), QueueNode(main, "one").Nodes[3].SubItems[0].Text);
+            // The window's key handling, as a key press reaches it.
+            Func<Keys, bool> press = keys => (bool)typeof(Main).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { new Message(), keys });
+
+            Assert.False(press(Keys.Control | Keys.A));
+            main.navigationPanel.SelectedMode = NavigationMode.nmNet;
+            Assert.True(press(Keys.Control | Keys.A));
+            Assert.Equal(count, tree.SelectedNodes.Count);
+            foreach (TreeListViewNode node in tree.Nodes)
+                node.Selected = node == QueueNode(main, "two");
+            // The confirmation's first button is Yes.
+            var timer = Answer(form => form.Controls.OfType<Button>().First().PerformClick());
+            Assert.True(press(Keys.Delete));
+            timer.Stop();
+            Assert.Null(QueueNode(main, "two"));
+            Assert.Equal(count - 1, tree.Nodes.Count);
         }
     }
 }

@@ -217,15 +217,20 @@ namespace PolygonX
             task.SubItems.Add(new TreeListViewSubItem(name));
             task.SubItems.Add(new TreeListViewSubItem(""));
             task.SubItems.Add(new TreeListViewSubItem(""));
-            foreach (string value in new[] { fi.LastWriteTime.ToString("g"), (fi.Length / 1024) + " KB", "", "" })
+            // The header's comment lines; its nozzle lines say how many nozzles the task uses.
+            List<string> header = File.ReadLines(fullName).TakeWhile(line => line.Length == 0 || line[0] == ';').ToList();
+            TaskParamsClass taskParams = SetContentThread.ReadTaskParams(header);
+            string printer = taskParams.PrinterType == PrinterType.None ? Trans.T("UNKNOWN_PRINTER_TYPE") : PrinterIconControl.PrinterTypeString[(int)taskParams.PrinterType];
+            string nozzles = string.Join(", ", taskParams.SoplosType.Take(header.Count(line => line.StartsWith(";POLYGON_SOPLO"))).Select(type => Trans.T(STLSliceClass.SoplosStrings[type])));
+            foreach (string value in new[] { fi.LastWriteTime.ToString("g"), (fi.Length / 1024) + " KB", printer, nozzles })
             {
                 TreeListViewNode row = new TreeListViewNode();
                 row.SubItems.Add(new TreeListViewSubItem(""));
-                row.SubItems.Add(new TreeListViewSubItem(value));
+                row.SubItems.Add(new TreeListViewSubItem { Value = value });
                 task.Nodes.Add(row);
             }
             node.Nodes.Add(task);
-            netControl.ncPolygonTasks.TryToTranslate(task.Nodes);
+            netControl.ncPolygonTasks.TryToTranslate(node.Nodes);
         }
 
         /// <summary>
@@ -301,6 +306,26 @@ namespace PolygonX
             history.Redo();
         }
 
+        /// <summary>
+        /// The task base's keys while it is shown: Delete removes the selected tasks, Ctrl+A
+        /// selects them all. While a name is being edited the key goes on to the editor.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            TreeListViewNode selected = netControl.ncPolygonTasks.treeNetTaskQueue.SelectedNode;
+            if (navigationPanel.SelectedMode == NavigationMode.nmNet && netControl.IsPolygonTasks && !(selected != null && selected.IsEditing))
+            {
+                if (keyData == Keys.Delete)
+                    return netControl.RemoveTasks() || base.ProcessCmdKey(ref msg, keyData);
+                if (keyData == (Keys.Control | Keys.A))
+                {
+                    netControl.SelectAll();
+                    return true;
+                }
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private void colorCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             Update3D();
@@ -353,11 +378,13 @@ namespace PolygonX
         }
 
         /// <summary>
-        /// The editor's shown layers changed: the preview draws up to its top layer.
+        /// The editor's shown layers changed: the preview draws up to its top layer, or that
+        /// layer alone in the editor's one-layer mode.
         /// </summary>
         public void JobPreview()
         {
             jobVisual.MaxLayer = editor.ShowMaxLayer;
+            jobVisual.MinLayer = editor.ShowMode == 1 ? editor.ShowMaxLayer : int.MinValue;
             if (slider.Maximum >= editor.ShowMaxLayer)
                 slider.Value = editor.ShowMaxLayer;
             threedview.UpdateChanges();

@@ -52,10 +52,12 @@ namespace PolygonX
             editor.TaskTime = pathTimeElapsed;
             editor.TaskParams = taskParams;
             pauseList = pauses;
+            // Shown first, so that the editor's controls have their handles before SetLines starts
+            // the time estimate, whose events are invoked on them.
+            SelectMode(NavigationMode.nmTask);
             editor.SetLines(lines);
             editor.MaxLayer = Math.Max(1, lines.Count > 0 ? lines[lines.Count - 1].layer : 1);
             editor.SetButtonsState(true);
-            SelectMode(NavigationMode.nmTask);
         }
 
         /// <summary>

@@ -58,6 +58,19 @@ namespace PolygonX.view.utils
         }
 
         /// <summary>
+        /// The parameters of a task file's header lines alone (the task base's printer type and
+        /// nozzle rows), read as a load reads them; IsBusy stays as it was.
+        /// </summary>
+        public static TaskParamsClass ReadTaskParams(List<string> header)
+        {
+            bool busy = IsBusy;
+            SetContentThread reader = new SetContentThread(null, null, null, Guid.Empty);
+            IsBusy = busy;
+            reader.ParseHeader(header);
+            return reader.pathTimeElapsed.TaskParams;
+        }
+
+        /// <summary>
         /// Receives the comment lines collected before the first movement command, up to and
         /// including ";POLYGON_END_PARAMS". A v2 header is made of counted blocks: each
         /// ";LINES_COUNT_*=" marker gives how many lines follow it. Without a

@@ -8,7 +8,7 @@ namespace PolygonX.model
 {
     /// <summary>
     /// The job preview's model: the toolpaths of a task as line segments, each coloured by its
-    /// kind (MotionColors) and drawn up to MaxLayer.
+    /// kind (MotionColors) and drawn from MinLayer up to MaxLayer.
     /// </summary>
     public class GCodeVisual : ThreeDModel
     {
@@ -21,6 +21,7 @@ namespace PolygonX.model
 
         public readonly List<Segment> segments = new List<Segment>();
         public int MaxLayer = int.MaxValue;
+        public int MinLayer = int.MinValue;
 
         public void AddSegment(Vector3 from, Vector3 to, VelraNixMotionTypes type, int layer)
         {
@@ -46,7 +47,7 @@ namespace PolygonX.model
             GL.Begin(PrimitiveType.Lines);
             foreach (Segment s in segments)
             {
-                if (s.layer > MaxLayer)
+                if (s.layer > MaxLayer || s.layer < MinLayer)
                     continue;
                 GL.Color4(colors[s.type]);
                 GL.Vertex3(s.from);
