@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
+using PolygonX.view.RenveraAccountManagement;
 using PolygonX.view.RenveraAccountManagement.Common;
 using PolygonX.view.utils;
 using PolygonX.view.VelraNixCommon;
@@ -68,6 +69,28 @@ namespace PolygonX.Tests
             main.Close();
             Application.DoEvents();
             Assert.True(main.IsDisposed);
+        }
+
+        /// <summary>
+        /// Each language of the Language menu gives the mode tabs its texts at once, and the
+        /// registration status panel has a text for each of its labels.
+        /// </summary>
+        [Fact]
+        public void LanguageMenuTranslatesTheModeTabsAndTheRegistrationStatus()
+        {
+            var main = new Main();
+            var modelTab = (Label)typeof(NavigationPanel).GetField("modelLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main.navigationPanel);
+            // The Language menu's items, as the program builds them from its translations.
+            var languages = new Trans(Path.Combine(Main.polygonPath, "data", "translations")).translations.Values.Select(t => new ToolStripMenuItem { Tag = t }).ToList();
+            Assert.Equal(2, languages.Count);
+            foreach (ToolStripItem language in languages)
+            {
+                typeof(Main).GetMethod("languageSelected", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { language, EventArgs.Empty });
+                Assert.Equal(((Translation)language.Tag).texts["NP_MODEL"], modelTab.Text);
+                using (var status = new OnlineRegStatusControl())
+                    Assert.All(status.Controls.OfType<Label>(), label => Assert.DoesNotMatch("^L_", label.Text));
+            }
+            main.Dispose();
         }
     }
 }

@@ -108,6 +108,7 @@ namespace PolygonX
             adhesionColor.Text = Trans.T("Адгезия");
             bridgesColor.Text = Trans.T("Мосты");
             seamColorCheckBox.Text = Trans.T("Шов");
+            navigationPanel.translate();
         }
 
         /// <summary>
@@ -629,7 +630,11 @@ namespace PolygonX
             using (ConfigurationForm form = new ConfigurationForm(ConfigFormMode.cfmPrinters, printerTypeCombo.Items.Cast<PrinterItem>().ToList(), NetPrintersList, NetPrintersListKey))
             {
                 form.UsedPrintersListChanged += UsedPrintersChanged;
-                form.ShowDialog(this);
+                if (form.ShowDialog(this) == DialogResult.Retry)
+                {
+                    Application.Restart();
+                    return;
+                }
             }
             SaveOptions();
             UpdatePrinterTiles();
@@ -724,16 +729,24 @@ namespace PolygonX
             editor.SaveToReg();
             SaveOptions();
             SaveAccount();
+            // Mono writes the registry to disk a while after a change; a restart reads it at once.
+            polygonRootKey.Flush();
             GlobalAccountManager.FreeInstance();
             GlobalSlicingManager.FreeInstance();
         }
 
         /// <summary>
-        /// Closing keeps what the next start reads; the new process starts with it.
+        /// Closing keeps what the next start reads; the new process starts with it. Asked from
+        /// the settings form, the restart waits until the form is closed (with Retry): under Mono
+        /// a quit asked inside the form's loop ends only that loop and leaves the process running.
         /// </summary>
         public void RestartApplication()
         {
-            Application.Restart();
+            ConfigurationForm form = Application.OpenForms.OfType<ConfigurationForm>().FirstOrDefault();
+            if (form != null)
+                form.DialogResult = DialogResult.Retry;
+            else
+                Application.Restart();
         }
 
         /// <summary>
