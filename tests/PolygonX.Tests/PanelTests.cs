@@ -164,9 +164,52 @@ namespace PolygonX.Tests
         [Fact]
         public void StartWaitsForASignedInAccount()
         {
-            Assert.False(Field<Button>(OpenPanel(PrinterType.DesignerX), "startSliceBtn").Enabled);
+            STLSlicerSettings panel = OpenPanel(PrinterType.DesignerX);
+            Assert.False(Field<Button>(panel, "startSliceBtn").Enabled);
+            // Ctrl+Enter's way in starts nothing either.
+            bool started = false;
+            panel.SliceStarting += (s, e) => started = true;
+            panel.SliceStart();
+            Assert.False(started);
             SignIn();
             Assert.True(Field<Button>(OpenPanel(PrinterType.DesignerX), "startSliceBtn").Enabled);
+        }
+
+        /// <summary>
+        /// A preset saved after an edit keeps the edited values, not those of the preset picked
+        /// before; a rename renames the preset it started on.
+        /// </summary>
+        [Fact]
+        public void PresetsKeepTheEditedValuesAndRenameTheChosenOne()
+        {
+            STLSlicerSettings panel = OpenPanel(PrinterType.DesignerX);
+            Field<CustomComboBoxBN>(panel, "settingsType").SelectedIndex = (int)PresetType.Pro;
+            ComboBox presetBox = Field<ComboBox>(panel, "presetBox");
+            MyTextBox infill = Field<MyTextBox>(Field<object>(panel, "printResolutionTab"), "infillDensity");
+            Action<string, string> menu = (item, name) =>
+            {
+                typeof(STLSlicerSettings).GetMethod(item, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, EventArgs.Empty });
+                presetBox.Text = name;
+                // A typed name that matches no item drops Mono's selection, with no event.
+                if (presetBox.FindStringExact(name) < 0)
+                    typeof(ComboBox).GetField("selected_index", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(presetBox, -1);
+                typeof(STLSlicerSettings).GetMethod("presetBox_KeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { presetBox, new KeyEventArgs(Keys.Return) });
+            };
+            Func<string, Preset> saved = name => presetBox.Items.OfType<Preset>().SingleOrDefault(p => p.Name == name);
+            Func<Preset, object> density = preset => preset.LocalPresetParams["infill_sparse_density"].Value;
+
+            infill.Value = 25;
+            menu("savePresetMenuItem_Click", "Fine");
+            infill.Value = 10;
+            menu("savePresetMenuItem_Click", "Draft");
+            Assert.Equal(10f, Convert.ToSingle(density(saved("Draft"))));
+            Assert.Equal(25f, Convert.ToSingle(density(saved("Fine"))));
+            Assert.Equal(10m, infill.Value);
+
+            presetBox.SelectedItem = saved("Fine");
+            menu("renamePresetMenuItem_Click", "Coarse");
+            Assert.Null(saved("Fine"));
+            Assert.Equal(25f, Convert.ToSingle(density(saved("Coarse"))));
         }
 
         [Fact]

@@ -294,7 +294,7 @@ namespace PolygonX.view.VelraNixCommon {
                         break;
                     case EditingState.Renaming:
                         {
-                            var renameItem = presetBox.SelectedItem as Preset;
+                            var renameItem = renamingPreset;
                             var existRenameItem = presetBox.Items.OfType<Preset>().Where(x => x.Name == presetBox.Text).SingleOrDefault();
                             if (existRenameItem == null) {
                                 renameItem.Name = presetBox.Text;
@@ -368,7 +368,14 @@ namespace PolygonX.view.VelraNixCommon {
             }
         }
 
+        /// <summary>
+        /// The preset being renamed: Mono's combo box drops its selection once the typed name
+        /// matches no item.
+        /// </summary>
+        private Preset renamingPreset;
+
         private void renamePresetMenuItem_Click(object sender, EventArgs e) {
+            renamingPreset = presetBox.SelectedItem as Preset;
             PresetsEditingState = EditingState.Renaming;
         }
 

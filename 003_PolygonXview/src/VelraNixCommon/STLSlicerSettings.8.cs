@@ -30,6 +30,9 @@ namespace PolygonX.view.VelraNixCommon
     {
         public void SliceStart()
         {
+            // Every way in (the Start button, Ctrl+Enter) may start only what the button may.
+            if (!startSliceBtn.Enabled)
+                return;
             SettingRegistry registry = new SettingRegistry();
             registry.Load(Path.Combine(Main.polygonPath, "Config"));
             string printerDef = SlicingUtils.PrintersList[printerType];

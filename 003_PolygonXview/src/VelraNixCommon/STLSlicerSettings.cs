@@ -101,7 +101,10 @@ namespace PolygonX.view.VelraNixCommon {
             presetBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             // When creating, the last selected preset's name is offered as the starting name and
             // selected whole, so typing replaces it; without one, the text already typed is kept.
+            // The name selects that preset's item, which must not apply it over the edited values.
+            presetBox.SelectedIndexChanged -= presetBox_SelectedIndexChanged;
             presetBox.Text = lastSelectedPreset != null ? lastSelectedPreset.Name : presetBox.Text;
+            presetBox.SelectedIndexChanged += presetBox_SelectedIndexChanged;
             presetBox.SelectAll();
             break;
           case PolygonX.view.utils.EditingState.Renaming:
