@@ -71,8 +71,8 @@ namespace PolygonX.view
         /// <summary>
         /// Assumes that every job and list item has its date, size, printer type and nozzle rows as
         /// its first four children, in that order; a row shows its label and the Value of its
-        /// second cell, as the narrow second column can't. Recurses into every level, and each call pairs
-        /// its own SuspendUpdate and ResumeUpdate.
+        /// second cell, as the narrow second column can't. Recurses into every level, and each
+        /// call pairs its own SuspendUpdate and ResumeUpdate.
         /// </summary>
         public void TryToTranslate(TreeListViewNodeCollection nodes)
         {
