@@ -124,7 +124,7 @@ namespace PolygonX.view
         {
             if (stl == null)
                 return;
-            Main.main.history.Do(new STLTreeListView(this, Main.main.threedview).CreateMemento());
+            Main.main.history.Do(Main.main.ModelsMemento());
             cont.models.Remove(stl);
             modelsList.Nodes.Remove(stl.node);
             SelectModel(null);

@@ -26,7 +26,7 @@ namespace PolygonX
         /// <summary>
         /// The model list's state now, for the undo history before a change.
         /// </summary>
-        private IUndoRedoMemento<STLTreeListView> ModelsMemento()
+        public IUndoRedoMemento<STLTreeListView> ModelsMemento()
         {
             return new STLTreeListView(stlComposer1, threedview).CreateMemento();
         }
