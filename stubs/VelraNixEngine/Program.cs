@@ -3,8 +3,8 @@
 // PolygonX). It connects to the address on its command line ("127.0.0.1:port") over the Arcus
 // protocol (004 LibArcus), receives one Slice, cuts every mesh at the middle of each layer
 // (layer_height_0, layer_height), chains the cut edges into closed outlines and writes them as
-// extruding G1 moves with the markers the program reads (;POLYGON.VER, ;TASK_TIME_POLYGON_i=,
-// ;EXTRUDER_i_FILLAMENT=, layer M532 L<n>, feature M1105 S<n>). It sends Progress/ProgressStage
+// extruding G1 moves with the markers the program reads (;POLYGON.VER, ;TASK_TIME_POLYGON_i=
+// in minutes, ;EXTRUDER_i_FILLAMENT=, layer M532 L<n>, feature M1105 S<n>). It sends Progress/ProgressStage
 // while working, a GCodeLayer per layer, then GCodePrefix, PrintTimeMaterialEstimates,
 // PrintTaskStats and SlicingFinished. No infill, skin, supports, retraction or line-width inset.
 using System;
@@ -218,7 +218,7 @@ namespace VelraNixEngine
             }
 
             send(new ProgressStage { Stage = ProgressStage.Types.ProgressStageType.Export });
-            int seconds = (int)Math.Round(printTime.Values.Sum() + travelTime);
+            int minutes = (int)Math.Round((printTime.Values.Sum() + travelTime) / 60);
             var prefix = new StringBuilder();
             // The model line opens the task's parameter block; machine_comment_0 names the printer.
             string model = Setting("machine_comment_0", null, -1);
@@ -229,9 +229,9 @@ namespace VelraNixEngine
             prefix.Append($";POLYGON_LAYER_HEIGHT={F(layerHeight)}\n");
             prefix.Append($";POLYGON_FIRST_LAYER_HEIGHT={F(firstHeight)}\n");
             prefix.Append(";POLYGON_END_PARAMS\n");
-            // One speed set only, so every print-mode slot carries the same estimate.
+            // One speed set only, so every print-mode slot carries the same estimate in minutes.
             for (int i = 0; i < 4; i++)
-                prefix.Append($";TASK_TIME_POLYGON_{i}={seconds}\n");
+                prefix.Append($";TASK_TIME_POLYGON_{i}={minutes}\n");
             foreach (var ext in extruders.Keys)
                 prefix.Append($";EXTRUDER_{ext}_FILLAMENT={(int)Math.Round(volume[ext])}\n");
             prefix.Append("G90\nM82\nG92 E0\n");

@@ -98,6 +98,7 @@ namespace PolygonX.Tests
             var text = Encoding.UTF8.GetString(result.SliceResult.GetFileData(Guid.NewGuid(), "", ";POLYGON_BUILD=1\n", "M2", true, false));
             var lines = text.Split('\n');
             Assert.StartsWith(";LINES_COUNT_SERVICE=", lines[0]);
+            // The cube prints for about five minutes, so its time in whole minutes is above 0.
             Assert.True(int.Parse(lines.First(l => l.StartsWith(";TASK_TIME_POLYGON_0=")).Split('=')[1]) > 0);
             Assert.True(int.Parse(lines.First(l => l.StartsWith(";FIL_LENGTH_POLYGON_0=")).Split('=')[1]) > 0);
             Assert.Contains(";POLYGON_BUILD=1", lines);

@@ -131,13 +131,15 @@ namespace PolygonX.Tests
         }
 
         /// <summary>
-        /// A Designer Classic g-code of three layers ("M532 L&lt;n&gt;"), its stored print time 600 s.
+        /// A Designer Classic g-code of three layers ("M532 L&lt;n&gt;"), the quality print time stored
+        /// as 90 min and the others left to its statistics line of 7500 s.
         /// </summary>
         private static string ClassicGCode()
         {
-            var text = new StringBuilder(";LINES_COUNT_SERVICE=1\n;TASK_TIME_POLYGON_0=600\n;LINES_COUNT_PARAMS=3\n;POLYGON_DESIGNER_CL\n;POLYGON_SOPLO1_TYPE=3\n;POLYGON_END_PARAMS\n");
+            var text = new StringBuilder(";LINES_COUNT_SERVICE=1\n;TASK_TIME_POLYGON_0=90\n;LINES_COUNT_PARAMS=3\n;POLYGON_DESIGNER_CL\n;POLYGON_SOPLO1_TYPE=3\n;POLYGON_END_PARAMS\n");
             for (int layer = 1; layer <= 3; layer++)
                 text.Append($"M532 L{layer}\nG0 X10 Y{10 * layer} Z{layer}\nG1 X30 Y{10 * layer} E{layer}\n");
+            text.Append("; Filament used per extruder:\n; Time > Jump Path:7500:0:0:0:0\n");
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gcode");
             File.WriteAllText(file, text.ToString());
             return file;
@@ -149,14 +151,16 @@ namespace PolygonX.Tests
         }
 
         [Fact]
-        public void GCodeShowsOneLayerAndItsTimesInMinutesAndSeconds()
+        public void GCodeShowsOneLayerAndItsTimesInHoursAndMinutes()
         {
             Trans.SelectLanguage(new Trans(Path.Combine(Main.polygonPath, "data", "translations")).translations["en.xml"]);
             main.LoadGCodeOrSTL(ClassicGCode(), null);
             Assert.True(WaitFor(() => main.editor.getContentArray().Count > 0));
             Func<TreeNodeCollection, IEnumerable<string>> texts = null;
             texts = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n.Text }.Concat(texts(n.Nodes)));
-            Assert.Contains("Quality «10 min 0 s»", texts(((TreeView)main.editor.Controls.Find("ParamsTree", true).Single()).Nodes));
+            var tree = texts(((TreeView)main.editor.Controls.Find("ParamsTree", true).Single()).Nodes).ToList();
+            Assert.Contains("Quality «1 h 30 min»", tree);
+            Assert.Contains("Standard «2 h 5 min»", tree);
 
             main.editor.ShowMaxLayer = 2;
             ((CheckBox)main.editor.Controls.Find("showMode", true).Single()).Checked = true;
