@@ -693,13 +693,14 @@ namespace PolygonX.view
                             int position = this.treeNetTaskQueue.GetDropPos(targetNode, screenPoint);
                             if (position >= 0)
                             {
+                                position = Math.Min(position, parentNode.Nodes.Count - 1);
                                 toPos = position;
                                 node.Remove();
                                 parentNode.Nodes.Insert(position, node);
                             }
                             else
                             {
-                                int position2 = targetNode.Index;
+                                int position2 = Math.Min(targetNode.Index, parentNode.Nodes.Count - 1);
                                 toPos = position2;
                                 node.Remove();
                                 parentNode.Nodes.Insert(position2, node);
@@ -1118,7 +1119,7 @@ namespace PolygonX.view
         /// </summary>
         public string KeyCodeToUnicode(Keys key)
         {
-            byte[] keyboardState = new byte[255];
+            byte[] keyboardState = new byte[256];
             bool keyboardStateStatus = GetKeyboardState(keyboardState);
 
             if (!keyboardStateStatus)
@@ -1126,7 +1127,7 @@ namespace PolygonX.view
                 return "";
             }
 
-            uint virtualKeyCode = (uint)key;
+            uint virtualKeyCode = (uint)(key & Keys.KeyCode);
             // Map type 0 converts a virtual-key code into a scan code.
             uint scanCode = MapVirtualKey(virtualKeyCode, 0);
             IntPtr inputLocaleIdentifier = GetKeyboardLayout(0);
