@@ -305,7 +305,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				printersFounded = true;
 				listFilaments.BeginUpdate();
 				ListViewItem lvi = new ListViewItem(new string[] { "", printer.Name });
-				lvi.Selected = printer.Enabled;
+				lvi.Checked = printer.Enabled;
 				lvi.Tag = printer;
 				listFilaments.Items.Add(lvi);
 				listFilaments.EndUpdate();
