@@ -78,6 +78,16 @@ namespace PolygonX.Tests
 
             AssertSame(preset, Assert.Single(loaded.GetPresetsByType(PresetType.Pro, true)));
             Assert.Empty(loaded.GetPresetsByType(PresetType.Pro, false));
+
+            // A presets file that cannot be read is not overwritten by the next save.
+            string file = Path.Combine(data, "presets", "presets.json");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "[{");
+            storage = PresetsStorage.ImportStorage(data);
+            storage.Add(preset);
+            PresetsStorage.ExportStorage(storage);
+            Assert.Equal("[{", File.ReadAllText(file));
+            Directory.Delete(data, true);
         }
 
         [Theory]

@@ -91,7 +91,7 @@ namespace PolygonX.view.Presets
                         using (StreamReader sr = new StreamReader(fs))
                         {
                             // If the JSON is literally null, storage becomes null and the next
-                            // line throws into the catch, so null is returned.
+                            // line throws into the catch, so an empty storage without a file is returned.
                             storage = JsonConvert.DeserializeObject<PresetsStorage>(sr.ReadToEnd());
                             storage.PresetsFile = proParamsSetConfigFile;
                         }
@@ -100,6 +100,8 @@ namespace PolygonX.view.Presets
             }
             catch (Exception)
             {
+                // no file path, so ExportStorage cannot overwrite the unread presets file
+                storage = new PresetsStorage();
             }
 
             return storage;
