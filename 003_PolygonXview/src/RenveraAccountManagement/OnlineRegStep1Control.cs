@@ -169,7 +169,10 @@ namespace PolygonX.view.RenveraAccountManagement
         {
             if (keyData == Keys.Return)
                 if (this.continueButton.Enabled)
+                {
                     this.continueButton.PerformClick();
+                    return true;
+                }
 
             return base.ProcessCmdKey(ref msg, keyData);
         }
