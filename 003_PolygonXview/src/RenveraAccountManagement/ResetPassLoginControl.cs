@@ -108,7 +108,10 @@ namespace PolygonX.view.RenveraAccountManagement
                 // The button is enabled only while some text is entered. Keys are ignored while
                 // inactive, so typing cannot re-enable the button during a pending request.
                 resetButton.Enabled = !String.IsNullOrEmpty(loginTB.TextString);
-                SetErrorState(false);
+                if (e.KeyCode != Keys.Return)
+                {
+                    SetErrorState(false);
+                }
             }
         }
 
