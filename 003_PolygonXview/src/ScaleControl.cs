@@ -210,7 +210,7 @@ namespace PolygonX.view
             // The matrix is rebuilt from the state captured in the constructor on every edit, so
             // successive edits replace each other instead of compounding. OpenTK multiplies row
             // vectors, so the steps apply left to right: original scale, rotation, original
-            // position, then the new factors about _initialPoint.
+            // position, then the new factors relative to the original scale about _initialPoint.
             _initialTrans = Matrix4.Identity;
             _initialTrans *= Matrix4.CreateScale(_initialScale);
             _initialTrans *= Matrix4.CreateFromQuaternion(_initialRotation);
@@ -219,7 +219,7 @@ namespace PolygonX.view
             // corner fixed; e.g. a corner at (10,20,0) with factor 2 stays at (10,20,0) while the
             // far sides move outward.
             _initialTrans *= Matrix4.CreateTranslation(-_initialPoint);
-            _initialTrans *= Matrix4.CreateScale(XScale, YScale, ZScale);
+            _initialTrans *= Matrix4.CreateScale(XScale / _initialScale.X, YScale / _initialScale.Y, ZScale / _initialScale.Z);
             _initialTrans *= Matrix4.CreateTranslation(_initialPoint);
 
             // Position is read back from the translation part so it matches the matrix before Land
@@ -485,7 +485,7 @@ namespace PolygonX.view
             _initialTrans *= Matrix4.CreateFromQuaternion(_initialRotation);
             _initialTrans *= Matrix4.CreateTranslation(_initialPosition);
             _initialTrans *= Matrix4.CreateTranslation(-_initialPoint);
-            _initialTrans *= Matrix4.CreateScale(XScale, YScale, ZScale);
+            _initialTrans *= Matrix4.CreateScale(XScale / _initialScale.X, YScale / _initialScale.Y, ZScale / _initialScale.Z);
             _initialTrans *= Matrix4.CreateTranslation(_initialPoint);
 
             Vector3 positionFromTrans = _initialTrans.ExtractTranslation();

@@ -188,16 +188,7 @@ namespace PolygonX.Tests
         {
             main.LoadGCodeOrSTL(Cube(), null);
             STL cube = main.stlComposer1.Models.Single();
-            var timer = Answer(form =>
-            {
-                var scale = form.Controls.Find("x_val", true).OfType<MyNumericUpDown>().SingleOrDefault();
-                if (scale == null)
-                    return;
-                scale.Value = 2;
-                Find(form, "startSliceBtn").PerformClick();
-            });
-            main.stlComposer1.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().Single(b => TransformationRequestType.Scale.Equals(b.Tag)).PerformClick();
-            timer.Stop();
+            Scale(2);
 
             cube = main.stlComposer1.Models.Single();
             Assert.Equal(40f, cube.xMax - cube.xMin, 3);
@@ -205,6 +196,26 @@ namespace PolygonX.Tests
             cube = main.stlComposer1.Models.Single();
             Assert.Equal(20f, cube.xMax - cube.xMin, 3);
             Assert.True(MenuItem("redoToolStripMenuItem").Enabled);
+
+            // A model scaled before: the factor the panel shows is the model's whole factor.
+            MenuItem("redoToolStripMenuItem").PerformClick();
+            Scale(3);
+            cube = main.stlComposer1.Models.Single();
+            Assert.Equal(60f, cube.xMax - cube.xMin, 3);
+        }
+
+        private void Scale(decimal factor)
+        {
+            var timer = Answer(form =>
+            {
+                var scale = form.Controls.Find("x_val", true).OfType<MyNumericUpDown>().SingleOrDefault();
+                if (scale == null)
+                    return;
+                scale.Value = factor;
+                Find(form, "startSliceBtn").PerformClick();
+            });
+            main.stlComposer1.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().Single(b => TransformationRequestType.Scale.Equals(b.Tag)).PerformClick();
+            timer.Stop();
         }
 
         [Fact]
