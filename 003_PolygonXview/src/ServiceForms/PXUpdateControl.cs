@@ -366,6 +366,10 @@ namespace PolygonX.view.ServiceForms
 
     private async void DownloadAndInstall(PublishFileHeaderDto releaseInfo)
     {
+      if (releaseInfo == null)
+      {
+        return;
+      }
       lastReleaseInfo = releaseInfo;
 
       UpdateMode = UpdateModeType.umProgress;
