@@ -750,13 +750,13 @@ namespace TaskBuilder.view.AccountManagement.Common
                 {
                     var subdir = new DirItem(pe.Id, pe.Name, profileType);
                     nodes.Add(subdir);
-                    GetProfilesTreeLevel(pe.Id, subdir.Nodes, profileType, folderSkip, fileSkip);
+                    GetProfilesTreeLevel(pe.Id, subdir.Nodes, profileType, 0, 0);
                 }
                 // A full page means more may follow. For example, with Take 20 and 45 folders,
                 // calls return 20, 20 and 5 folders at skips 0, 20 and 40. Exactly 20 folders
                 // costs one extra, empty call.
                 if (resp.Folders.Length == resp.Folders.Take)
-                    GetProfilesTreeLevel(id, nodes, profileType, folderSkip + resp.Folders.Length, fileSkip);
+                    GetProfilesTreeLevel(id, nodes, profileType, folderSkip + resp.Folders.Length, fileSkip + resp.Files.Length);
             }
             if (resp.Files.Length > 0)
             {
@@ -765,7 +765,7 @@ namespace TaskBuilder.view.AccountManagement.Common
                     var file = new FileItem(pe.Id, pe.Name, profileType);
                     nodes.Add(file);
                 }
-                if (resp.Files.Length == resp.Files.Take)
+                if (resp.Files.Length == resp.Files.Take && !(resp.Folders.Length > 0 && resp.Folders.Length == resp.Folders.Take))
                     GetProfilesTreeLevel(id, nodes, profileType, folderSkip, fileSkip + resp.Files.Length);
             }
         }
