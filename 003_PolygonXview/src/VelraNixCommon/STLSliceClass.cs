@@ -343,7 +343,7 @@ namespace PolygonX.view.VelraNixCommon
 
         /// <summary>
         /// Clearing the runner before writing the file lets a new slice start even when the write
-        /// fails; every exception here is swallowed.
+        /// fails; an exception here is logged, the progress display closed and an error shown.
         /// </summary>
         private void SlicerRunner_SlicingFinished(object sender, SlicingResult e)
         {

@@ -391,12 +391,12 @@ namespace TaskBuilder.view.VelraNixCommon {
                     if (e.ExitCode == 0) {
                         var taskFileData = e.SliceResult.GetFileData(lastSlicingParams.TaskId, lastSlicingParams.Icon, lastSlicingParams.Prefix, lastSlicingParams.Postfix, Utils.IsOneNozzlePrinter(lastSlicingParams.PrinterType), Utils.IsSeries2(lastSlicingParams.PrinterType));
                         taskFileDataLength = taskFileData.Length;
-                        sessionResult = SessionResultEnum.Done;
 
                         logger.Trace($"SlicerRunner_SlicingFinished taskFileName: {taskFileName}");
                         logger.Trace($"SlicerRunner_SlicingFinished taskFileDataLength: {taskFileDataLength}");
 
                         File.WriteAllBytes(taskFileName, taskFileData);
+                        sessionResult = SessionResultEnum.Done;
                         // The job may have changed while the engine was running, so the unsaved
                         // check is repeated on the UI thread before the new file replaces it.
                         Utils.InvokeIfRequired(Main.main, (c) => {
@@ -458,6 +458,11 @@ namespace TaskBuilder.view.VelraNixCommon {
                 } catch (Exception exc) {
                     logger.Trace($"SlicerRunner_SlicingFinished Exception: {exc.Message}");
                     logger.Error(exc);
+                    try {
+                        Main.main.Invoke(new InfoDispose(CloseInfoForm));
+                    } catch {
+                        logger.Debug("SlicerRunner_SlicingFinished main form disposed error");
+                    }
                 }
             }
             SendSlicingFinishedEvent(e, taskFileDataLength, sessionResult);
@@ -496,7 +501,7 @@ namespace TaskBuilder.view.VelraNixCommon {
 
             // Extruder 1 figures count only when more than one extruder was used. Missing stats
             // force the result to Error.
-            if (slicingResult.SliceResult.SliceTaskStats != null)
+            if (slicingResult.SliceResult?.SliceTaskStats != null)
             {
                 logger.Trace("OK ----------- OK ----------- OK");
                 GlobalAccountManager.Instance.AddCustomEvent(new EventType
