@@ -1513,7 +1513,7 @@ namespace PolygonX.view.VelraNixBasic
 
                 using (SolidBrush sb = new SolidBrush(label.ForeColor))
                 {
-                    e.Graphics.DrawString(toMeasure.Substring(0, chars), label.Font, sb, e.ClipRectangle, stringFormat);
+                    e.Graphics.DrawString(toMeasure.Substring(0, chars), label.Font, sb, new RectangleF(e.ClipRectangle.X, e.ClipRectangle.Y + y, e.ClipRectangle.Width, e.ClipRectangle.Height), stringFormat);
                 }
                 y += measured.Height;
                 start += chars;
