@@ -20,8 +20,13 @@ namespace PolygonX.view.VelraNixCommon {
         }
 
         public static void FreeInstance() {
-            _container.Dispose();
-            _container = null;
+            STLSliceClass container;
+            lock (_lock) {
+                container = _container;
+                _container = null;
+            }
+            if (container != null)
+                container.Dispose();
         }
     }
 }
