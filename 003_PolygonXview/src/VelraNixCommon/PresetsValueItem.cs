@@ -123,7 +123,8 @@ namespace PolygonX.view.VelraNixCommon
                 case PresetsValueItemType.itIntArray:
                     // "[1,2,3]" gives {1,2,3}. Unlike the scalar cases, a non-numeric element
                     // throws.
-                    int[] tmpArr = valueEncoded.Replace("[", string.Empty).Replace("]", string.Empty).Split(',').Select(n => Convert.ToInt32(n)).ToArray();
+                    string arrText = valueEncoded.Replace("[", string.Empty).Replace("]", string.Empty);
+                    int[] tmpArr = arrText.Length == 0 ? new int[0] : arrText.Split(',').Select(n => Convert.ToInt32(n)).ToArray();
                     Value = tmpArr;
                     break;
                 case PresetsValueItemType.itInteger:
