@@ -424,7 +424,16 @@ namespace PolygonX.view.VelraNixCommon
                     InfoDispose iinfo_d = new InfoDispose(CloseInfoForm);
                     Main.main.Invoke(iinfo_d);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    logger.Error(ex, "SlicerRunner_SlicingFinished error");
+                    try
+                    {
+                        Main.main.Invoke(new InfoDispose(CloseInfoForm));
+                        Utils.InvokeIfRequired(Main.main, c => MessageBox.Show(Trans.T("MB_FILE_SAVE_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error));
+                    }
+                    catch { }
+                }
             }
             logger.Debug("SlicerRunner_SlicingFinished Exit");
         }
