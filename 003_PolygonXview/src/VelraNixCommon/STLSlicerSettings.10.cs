@@ -191,8 +191,8 @@ namespace PolygonX.view.VelraNixCommon
             shortListParams.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
             shortListParams.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
             shortListParams.Controls.Add(simpleInfoNozzle2, 0, 1);
-            shortListParams.Controls.Add(simpleInfoInfill, 0, 1);
-            shortListParams.Controls.Add(simpleInfoLineWidth, 0, 1);
+            shortListParams.Controls.Add(simpleInfoInfill, 1, 1);
+            shortListParams.Controls.Add(simpleInfoLineWidth, 2, 1);
             shortListParams.Controls.Add(simpleInfoSupport, 2, 0);
             shortListParams.Controls.Add(simpleInfoLayerHeight, 1, 0);
             shortListParams.Controls.Add(simpleInfoNozzle1, 0, 0);
