@@ -295,7 +295,7 @@ namespace PolygonX.view.VelraNixCommon {
                     case EditingState.Renaming:
                         {
                             var renameItem = renamingPreset;
-                            var existRenameItem = presetBox.Items.OfType<Preset>().Where(x => x.Name == presetBox.Text).SingleOrDefault();
+                            var existRenameItem = presetBox.Items.OfType<Preset>().Where(x => x.Name == presetBox.Text && x != renameItem).SingleOrDefault();
                             if (existRenameItem == null) {
                                 renameItem.Name = presetBox.Text;
                                 PresetsStorage.ExportStorage(presetsStorage);
@@ -427,7 +427,7 @@ namespace PolygonX.view.VelraNixCommon {
 
                     // An import is refused if either its name or its Id already exists. The name
                     // is checked first.
-                    var existPreset = presetsStorage.Where(x => x.Name == preset.Name).SingleOrDefault();
+                    var existPreset = presetsStorage.Where(x => x.Name == preset.Name).FirstOrDefault();
                     if (existPreset != null) {
                         MessageBox.Show(string.Format(Trans.T("MB_PRESET_EXIST_NAME") + "\n\"{0}\"", existPreset.Name), Trans.T("MB_INFORMATION_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
