@@ -483,6 +483,7 @@ namespace PolygonX.view.VelraNixCommon
                                         {
                                             whereisFalse = 0;
                                             check = false;
+                                            break;
                                         }
                                         // Entry 0 is checked as a whole model; when it fits, the
                                         // model's individual meshes are skipped.
@@ -563,6 +564,7 @@ namespace PolygonX.view.VelraNixCommon
                                                 {
                                                     whereisFalse = 0;
                                                     check = false;
+                                                    break;
                                                 }
                                                 if (pair.Key == 0 && check)
                                                 {
@@ -625,6 +627,7 @@ namespace PolygonX.view.VelraNixCommon
                                                 {
                                                     whereisFalse = 0;
                                                     check = false;
+                                                    break;
                                                 }
                                                 if (pair.Key == 0 && check)
                                                 {
@@ -684,6 +687,7 @@ namespace PolygonX.view.VelraNixCommon
                                                 {
                                                     whereisFalse = 0;
                                                     check = false;
+                                                    break;
                                                 }
                                                 if (pair.Key == 0 && check)
                                                 {
