@@ -223,8 +223,8 @@ namespace PolygonX.view.VelraNixCommon
             if (!flag)
             {
               tag.extruder_map[0] = tag.extruder_map[1];
-              current.SubItems[1].Image = (Image) Resources.Nozzle1;
-              current.SubItems[1].Value = (object) 0;
+              current.SubItems[1].Image = current.Nodes[0].SubItems[1].Image;
+              current.SubItems[1].Value = current.Nodes[0].SubItems[1].Value;
             }
           }
         }
