@@ -135,6 +135,7 @@ namespace PolygonX.view.VelraNixCommon
                 lock (lockObject)
                 {
                     canceled = true;
+                    suspended = false;
                 }
             }            
         }
