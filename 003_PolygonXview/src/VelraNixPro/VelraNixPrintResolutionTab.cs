@@ -1491,9 +1491,9 @@ namespace PolygonX.view.VelraNixPro
         /// </summary>
         private void SetSecondWallsState()
         {
-            // Outside mixed mode a selected item is required here.
+            // With no selected item the first-wall controls stay disabled.
             bool allowWalls = (!wallPrintingOrder.IsMixedMode)
-                && ((wallPrintingOrder.SelectedItem as PresetsComboBoxItem).PatternName == "standart");
+                && ((wallPrintingOrder.SelectedItem as PresetsComboBoxItem)?.PatternName == "standart");
             bool allowSeamHide = (allowWalls)
                 && (local["travel_compensate_overlapping_walls_enabled"].Value != null) && ((bool)local["travel_compensate_overlapping_walls_enabled"].Value == false);
 
@@ -1662,8 +1662,8 @@ namespace PolygonX.view.VelraNixPro
             // nothing changes.
             if (sharpestkvp.Equals(default(KeyValuePair<int, PresetsComboBoxItem>)))
                 return;
-            // Needs a selected seam type.
-            if ((seamType.SelectedItem as PresetsComboBoxItem).PatternName == "back")
+            // With no seam type selected, the smooth entry is offered as for "back".
+            if (seamType.SelectedItem == null || (seamType.SelectedItem as PresetsComboBoxItem).PatternName == "back")
             {
                 if (!seamUsingCorners.Items.Contains((object)sharpestkvp.Value))
                     seamUsingCorners.Items.Add(sharpestkvp.Value);
