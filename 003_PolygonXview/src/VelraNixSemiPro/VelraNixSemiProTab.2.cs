@@ -141,8 +141,12 @@ namespace PolygonX.view.VelraNixSemiPro
                 // With alternate_extra_perimeter set, the shown count is one Increment higher than
                 // the stored one: stored 2 with Increment 1 shows 3. The flag is read only when
                 // the count itself is not null.
-                bool isAlternateExtraPerimeter = (bool)valuesDict["alternate_extra_perimeter"].Value;
-                perimsCount.Value = (decimal)((float)paramValue + (isAlternateExtraPerimeter ? (float)perimsCount.Increment : 0f));
+                object alternateExtraPerimeter = valuesDict["alternate_extra_perimeter"].Value;
+                perimsCount.IsMixedMode = (alternateExtraPerimeter == null);
+                if (alternateExtraPerimeter != null) {
+                    bool isAlternateExtraPerimeter = (bool)alternateExtraPerimeter;
+                    perimsCount.Value = (decimal)((float)paramValue + (isAlternateExtraPerimeter ? (float)perimsCount.Increment : 0f));
+                }
             }
             
             perimsCount.ValueChanged += perimsCount_ValueChanged;
