@@ -82,6 +82,9 @@ namespace PolygonX.view.VelraNixSemiPro
                     infillPattern.SelectedItem = infillPattern.Items.OfType<PresetsComboBoxItem>().Where(x => x.PatternName == "lines").FirstOrDefault();
                     infillPattern.SelectedIndexChanged += infillPattern_SelectedIndexChanged;
 
+                    LocalValueChanged?.Invoke(infillPattern.Tag, (infillPattern.SelectedItem as PresetsComboBoxItem).PatternName);
+                    StandardPresetChanged?.Invoke(this, EventArgs.Empty);
+
                     MessageBox.Show(Trans.T("MB_ONLY_LINES_INFILL"), Trans.T("MB_WARNING_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     return;
