@@ -147,9 +147,8 @@ namespace PolygonX.view.utils
 				case Keys.Up:
 				case Keys.Right:
 				case Keys.Down:
-					// 1 - value gives the other nozzle only while the two states' numeric values
-					// add up to 1.
-					State = (NozzleSelectorState)(1 - (int)State);
+					// Switches to the other nozzle; from nssMixed it goes to nssFirst.
+					State = State == NozzleSelectorState.nssFirst ? NozzleSelectorState.nssSecond : NozzleSelectorState.nssFirst;
 					break;
 			}
 		}
