@@ -163,14 +163,18 @@ namespace PolygonX.view.utils
             }
             set
             {
+                bool wasShown = showActivateState;
                 showActivateState = value;
                 if (showActivateState == false)
                 {
                     topPanel.Visible = false;
                     // Remembers the full height so a later true can restore it, for example 120
                     // shrinks to 102 and 120 is kept.
-                    originalHeight = Height;
-                    Height -= topPanel.Height;
+                    if (wasShown)
+                    {
+                        originalHeight = Height;
+                        Height -= topPanel.Height;
+                    }
                 }
                 else
                 {
