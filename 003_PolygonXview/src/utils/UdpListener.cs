@@ -247,6 +247,14 @@ namespace PolygonX.view.utils
 				// Completion always reports Cancelled. ThreadFinished is set even after an
 				// exception, so StopListen does not wait forever.
 				e.Cancel = true;
+				try
+				{
+					UDPSearcher.Close();
+				}
+				catch (Exception)
+				{
+					;
+				}
 				ThreadFinished.Set();
 			}
 		}
@@ -258,6 +266,11 @@ namespace PolygonX.view.utils
 
 		private void Thread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (sender != Thread)
+			{
+				OnCompleted();
+				return;
+			}
 			try
 			{
 				this.UDPSearcher.Close();
