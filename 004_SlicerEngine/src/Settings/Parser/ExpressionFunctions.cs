@@ -130,7 +130,7 @@ namespace Slicer.Engine.Settings.Parser
 
         public static bool any(List<bool> items)
         {
-            return items.First();
+            return items.Any(b => b);
         }
 
         // Setting lookups. ExpressionParser.EvaluateFunction hands these calls to the
