@@ -997,13 +997,21 @@ namespace Slicer.Engine.TimeEstimate
 			var td1 = (Vk - Vlin) / -Acc;
 
 
-			// Unlike CalcTimeXY, there is no guard here. With zero cruise steps, u_s divides by
-			// zero.
+			// As in CalcTimeXY, with no cruise steps u_s falls back to one step at SPM_Z steps
+			// per unit.
 			int N_RRR = Math.Abs(mps.N_Z);
 			var N_A = (int)(N_RRR * sa1 / l1);
 			var N_B = (int)(N_RRR * sd1 / l1);
 			var N_Ls = N_RRR - N_A - N_B;
-			float u_s = s_s * 1000000f / Vlin / N_Ls;
+			float u_s;
+			if (N_Ls > 0)
+			{
+				u_s = s_s * 1000000f / Vlin / N_Ls;
+			}
+			else
+			{
+				u_s = 1000000f / Vlin / eContext.SPM_Z;
+			}
 
 			float u1_za;
 			float F_d;
