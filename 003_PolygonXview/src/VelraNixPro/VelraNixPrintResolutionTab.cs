@@ -1553,8 +1553,7 @@ namespace PolygonX.view.VelraNixPro
             CheckInfillDensityState();
             CheckInfillConnectState();
             // At 100 % only lines, concentric, zigzag and lightning are accepted. Any other choice
-            // reverts to lines with the handler detached and shows a warning. Nothing is sent, not
-            // even StandardPresetChanged.
+            // reverts to lines with the handler detached, sends lines and shows a warning.
             if (infillDensity.Value == 100
                 && ((infillPattern.SelectedItem as PresetsComboBoxItem).PatternName != "lines")
                 && ((infillPattern.SelectedItem as PresetsComboBoxItem).PatternName != "concentric")
@@ -1566,6 +1565,8 @@ namespace PolygonX.view.VelraNixPro
                 .OfType<PresetsComboBoxItem>().
                 Where(x => x.PatternName == "lines").FirstOrDefault();
                 infillPattern.SelectedIndexChanged += new EventHandler(infillPattern_SelectedIndexChanged);
+                LocalValueChanged?.Invoke(infillPattern.Tag, (infillPattern.SelectedItem as PresetsComboBoxItem).PatternName);
+                StandardPresetChanged?.Invoke(this, System.EventArgs.Empty);
                 MessageBox.Show(Trans.T("MB_ONLY_LINES_INFILL"), Trans.T("MB_WARNING_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
