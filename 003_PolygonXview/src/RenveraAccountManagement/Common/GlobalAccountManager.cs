@@ -43,8 +43,13 @@ namespace PolygonX.view.RenveraAccountManagement.Common
         /// </summary>
         public static void FreeInstance()
         {
-            _container.Dispose();
-            _container = null;
+            AccountManager container;
+            lock (_lock)
+            {
+                container = _container;
+                _container = null;
+            }
+            container?.Dispose();
         }
 
         #region Private
