@@ -35,8 +35,8 @@ namespace PolygonX.view
         private float YScale;
         private float ZScale;
         /// <summary>
-        /// Current bounding-box extents in millimetres, shown in sh, g and v; they start as max
-        /// minus min of the model.
+        /// Current bounding-box extents in millimetres, shown in widthBox, depthBox and heightBox;
+        /// they start as max minus min of the model.
         /// </summary>
         private float XSize;
         private float YSize;
@@ -94,7 +94,7 @@ namespace PolygonX.view
             ZSize = dimension.z;
             SetScaleValues();
         }
-        private void customCheckBox1_CheckedChanged(object sender, EventArgs e)
+        private void proporCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             // When locking, all three factors take the X factor. These writes keep ValueChanged
             // attached, so a field whose value changes goes through the normal update path and
@@ -152,24 +152,24 @@ namespace PolygonX.view
             this.z_val.Value = (decimal)ZScale;
             this.z_val.ValueChanged += new System.EventHandler(x_val_ValueChanged);
             // dims
-            this.v.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-            this.v.Value = (decimal)ZSize;
-            this.v.ValueChanged += new System.EventHandler(sh_ValueChanged);
+            this.heightBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+            this.heightBox.Value = (decimal)ZSize;
+            this.heightBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
 
-            this.sh.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-            this.sh.Value = (decimal)XSize;
-            this.sh.ValueChanged += new System.EventHandler(sh_ValueChanged);
+            this.widthBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+            this.widthBox.Value = (decimal)XSize;
+            this.widthBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
 
-            this.g.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-            this.g.Value = (decimal)YSize;
-            this.g.ValueChanged += new System.EventHandler(sh_ValueChanged);
+            this.depthBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+            this.depthBox.Value = (decimal)YSize;
+            this.depthBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
         }
         #region WidhtChange
         private void x_val_Enter(object sender, EventArgs e)
         {
             // In proportional mode entering an X field leaves the highlight on all axes; the Y and
-            // Z handlers switch it regardless. These handlers also serve the size fields sh, g and
-            // v.
+            // Z handlers switch it regardless. These handlers also serve the size fields widthBox,
+            // depthBox and heightBox.
             if (!proporCheckBox.Checked)
             {
                 Main.Transformation = TransformationAxis.XAxis;
@@ -258,8 +258,8 @@ namespace PolygonX.view
         }
         /// <summary>
         /// Keeps the size and factor fields of one axis in step. size_change true means a
-        /// millimetre field (sh, g, v) was edited, false a factor field (x_val, y_val, z_val);
-        /// axis_type 0, 1, 2 is X, Y, Z. all_axis copies the edited factor to the other two axes.
+        /// millimetre field (widthBox, depthBox, heightBox) was edited, false a factor field (x_val,
+        /// y_val, z_val); axis_type 0, 1, 2 is X, Y, Z. all_axis copies the edited factor to the other two axes.
         /// </summary>
         private void UpdateScale_AND_Dimensions(bool size_change, bool all_axis, byte axis_type)
         {
@@ -272,23 +272,23 @@ namespace PolygonX.view
                         if (size_change)
                         {
                             // Устанавливают 0
-                            if (this.sh.Value == 0)
+                            if (this.widthBox.Value == 0)
                             {
                                 // A zero size or factor is refused by restoring the previous
                                 // value, since it would become a divisor in the next
                                 // recalculation. The return only leaves this method; the caller
                                 // still rebuilds the model with the unchanged factors.
-                                this.sh.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                                this.sh.Value = (decimal)XSize;
-                                this.sh.ValueChanged += new System.EventHandler(sh_ValueChanged);
+                                this.widthBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                                this.widthBox.Value = (decimal)XSize;
+                                this.widthBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
                                 return;
                             }
                             // Пересчитывают масштаб
-                            XScale = (float)(float)this.sh.Value * XScale / XSize;
+                            XScale = (float)this.widthBox.Value * XScale / XSize;
                             // The factor was just scaled by new size over old size; e.g. 50 mm at
                             // factor 1 typed as 100 mm gives factor 2. XSize is overwritten only
                             // now because that formula reads the old size.
-                            XSize = (float)(float)this.sh.Value;
+                            XSize = (float)this.widthBox.Value;
                             // Handlers are detached around each programmatic write so that setting
                             // the linked field does not re-enter this update and rebuild the model
                             // a second time.
@@ -307,14 +307,14 @@ namespace PolygonX.view
                                 return;
                             }
                             // Пересчитывают размер
-                            XSize = (float)(float)this.x_val.Value * (XSize / XScale);
+                            XSize = (float)this.x_val.Value * (XSize / XScale);
                             // XSize / XScale is the unscaled width, so it had to be read before
                             // XScale is replaced here; e.g. 50 mm at factor 1 set to 1.5 gives 75
                             // mm.
-                            XScale = (float)(float)this.x_val.Value;
-                            this.sh.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                            this.sh.Value = (decimal)XSize;
-                            this.sh.ValueChanged += new System.EventHandler(sh_ValueChanged);
+                            XScale = (float)this.x_val.Value;
+                            this.widthBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                            this.widthBox.Value = (decimal)XSize;
+                            this.widthBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
                         }
                         // Присваивают X коэффициент
                         this._stl.Scale.x = XScale;
@@ -327,12 +327,12 @@ namespace PolygonX.view
                             YSize = (YSize / this._stl.Scale.y) * this._stl.Scale.x;
                             ZSize = (ZSize / this._stl.Scale.z) * this._stl.Scale.x;
                             YScale = ZScale = this._stl.Scale.y = this._stl.Scale.z = this._stl.Scale.x;
-                            this.g.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                            this.g.Value = (decimal)YSize;
-                            this.g.ValueChanged += new System.EventHandler(sh_ValueChanged);
-                            this.v.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                            this.v.Value = (decimal)ZSize;
-                            this.v.ValueChanged += new System.EventHandler(sh_ValueChanged);
+                            this.depthBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                            this.depthBox.Value = (decimal)YSize;
+                            this.depthBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
+                            this.heightBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                            this.heightBox.Value = (decimal)ZSize;
+                            this.heightBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
                             this.y_val.ValueChanged -= new System.EventHandler(x_val_ValueChanged);
                             this.y_val.Value = (decimal)YScale;
                             this.y_val.ValueChanged += new System.EventHandler(x_val_ValueChanged);
@@ -347,15 +347,15 @@ namespace PolygonX.view
                     {
                         if (size_change)
                         {
-                            if (this.g.Value == 0)
+                            if (this.depthBox.Value == 0)
                             {
-                                this.g.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                                this.g.Value = (decimal)YSize;
-                                this.g.ValueChanged += new System.EventHandler(sh_ValueChanged);
+                                this.depthBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                                this.depthBox.Value = (decimal)YSize;
+                                this.depthBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
                                 return;
                             }
-                            YScale = (float)(float)this.g.Value * YScale / YSize;
-                            YSize = (float)(float)this.g.Value;
+                            YScale = (float)this.depthBox.Value * YScale / YSize;
+                            YSize = (float)this.depthBox.Value;
                             this.y_val.ValueChanged -= new System.EventHandler(x_val_ValueChanged);
                             this.y_val.Value = (decimal)YScale;
                             this.y_val.ValueChanged += new System.EventHandler(x_val_ValueChanged);
@@ -369,11 +369,11 @@ namespace PolygonX.view
                                 this.y_val.ValueChanged += new System.EventHandler(x_val_ValueChanged);
                                 return;
                             }
-                            YSize = (float)(float)this.y_val.Value * (YSize / YScale);
-                            YScale = (float)(float)this.y_val.Value;
-                            this.g.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                            this.g.Value = (decimal)YSize;
-                            this.g.ValueChanged += new System.EventHandler(sh_ValueChanged);
+                            YSize = (float)this.y_val.Value * (YSize / YScale);
+                            YScale = (float)this.y_val.Value;
+                            this.depthBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                            this.depthBox.Value = (decimal)YSize;
+                            this.depthBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
                         }
                         this._stl.Scale.y = YScale;
                         // Если выбран режим единственного масштабирования
@@ -384,12 +384,12 @@ namespace PolygonX.view
                             XSize = (XSize / this._stl.Scale.x) * this._stl.Scale.y;
                             ZSize = (ZSize / this._stl.Scale.z) * this._stl.Scale.y;
                             XScale = ZScale = this._stl.Scale.x = this._stl.Scale.z = this._stl.Scale.y;
-                            this.sh.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                            this.sh.Value = (decimal)XSize;
-                            this.sh.ValueChanged += new System.EventHandler(sh_ValueChanged);
-                            this.v.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                            this.v.Value = (decimal)ZSize;
-                            this.v.ValueChanged += new System.EventHandler(sh_ValueChanged);
+                            this.widthBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                            this.widthBox.Value = (decimal)XSize;
+                            this.widthBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
+                            this.heightBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                            this.heightBox.Value = (decimal)ZSize;
+                            this.heightBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
                             this.x_val.ValueChanged -= new System.EventHandler(x_val_ValueChanged);
                             this.x_val.Value = (decimal)XScale;
                             this.x_val.ValueChanged += new System.EventHandler(x_val_ValueChanged);
@@ -404,15 +404,15 @@ namespace PolygonX.view
                     {
                         if (size_change)
                         {
-                            if (this.v.Value == 0)
+                            if (this.heightBox.Value == 0)
                             {
-                                this.v.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                                this.v.Value = (decimal)ZSize;
-                                this.v.ValueChanged += new System.EventHandler(sh_ValueChanged);
+                                this.heightBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                                this.heightBox.Value = (decimal)ZSize;
+                                this.heightBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
                                 return;
                             }
-                            ZScale = (float)(float)this.v.Value * ZScale / ZSize;
-                            ZSize = (float)(float)this.v.Value;
+                            ZScale = (float)this.heightBox.Value * ZScale / ZSize;
+                            ZSize = (float)this.heightBox.Value;
                             this.z_val.ValueChanged -= new System.EventHandler(x_val_ValueChanged);
                             this.z_val.Value = (decimal)ZScale;
                             this.z_val.ValueChanged += new System.EventHandler(x_val_ValueChanged);
@@ -426,11 +426,11 @@ namespace PolygonX.view
                                 this.z_val.ValueChanged += new System.EventHandler(x_val_ValueChanged);
                                 return;
                             }
-                            ZSize = (float)(float)this.z_val.Value * (ZSize / ZScale);
-                            ZScale = (float)(float)this.z_val.Value;
-                            this.v.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                            this.v.Value = (decimal)ZSize;
-                            this.v.ValueChanged += new System.EventHandler(sh_ValueChanged);
+                            ZSize = (float)this.z_val.Value * (ZSize / ZScale);
+                            ZScale = (float)this.z_val.Value;
+                            this.heightBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                            this.heightBox.Value = (decimal)ZSize;
+                            this.heightBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
                         }
                         this._stl.Scale.z = ZScale;
                         // Если выбран режим единственного масштабирования
@@ -441,12 +441,12 @@ namespace PolygonX.view
                             YSize = (YSize / this._stl.Scale.y) * this._stl.Scale.z;
                             XSize = (XSize / this._stl.Scale.x) * this._stl.Scale.z;
                             YScale = XScale = this._stl.Scale.y = this._stl.Scale.x = this._stl.Scale.z;
-                            this.g.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                            this.g.Value = (decimal)YSize;
-                            this.g.ValueChanged += new System.EventHandler(sh_ValueChanged);
-                            this.sh.ValueChanged -= new System.EventHandler(sh_ValueChanged);
-                            this.sh.Value = (decimal)XSize;
-                            this.sh.ValueChanged += new System.EventHandler(sh_ValueChanged);
+                            this.depthBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                            this.depthBox.Value = (decimal)YSize;
+                            this.depthBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
+                            this.widthBox.ValueChanged -= new System.EventHandler(sizeBox_ValueChanged);
+                            this.widthBox.Value = (decimal)XSize;
+                            this.widthBox.ValueChanged += new System.EventHandler(sizeBox_ValueChanged);
                             this.y_val.ValueChanged -= new System.EventHandler(x_val_ValueChanged);
                             this.y_val.Value = (decimal)YScale;
                             this.y_val.ValueChanged += new System.EventHandler(x_val_ValueChanged);
@@ -459,22 +459,22 @@ namespace PolygonX.view
             }
         }
         // Изменения в dimеnling
-        private void sh_ValueChanged(object sender, EventArgs e)
+        private void sizeBox_ValueChanged(object sender, EventArgs e)
         {
             // Изменилась ширина
-            if ((sender as MyNumericUpDown).Name == "sh")
+            if ((sender as MyNumericUpDown).Name == "widthBox")
             {
-                // sh is width (X), g depth (Y) and v height (Z); like the factor handler, dispatch
+                // widthBox is X, depthBox Y and heightBox Z; like the factor handler, dispatch
                 // depends on these exact Names.
                 UpdateScale_AND_Dimensions(true, proporCheckBox.Checked, 0);
             }
             // Изменилась глубина
-            if ((sender as MyNumericUpDown).Name == "g")
+            if ((sender as MyNumericUpDown).Name == "depthBox")
             {
                 UpdateScale_AND_Dimensions(true, proporCheckBox.Checked, 1);
             }
             // Изменилась высота
-            if ((sender as MyNumericUpDown).Name == "v")
+            if ((sender as MyNumericUpDown).Name == "heightBox")
             {
                 UpdateScale_AND_Dimensions(true, proporCheckBox.Checked, 2);
             }
@@ -563,11 +563,11 @@ namespace PolygonX.view
             this.closeBtn = new PolygonX.view.utils.ButtonWithCustomAlignmentClass();
             this.startSliceBtn = new PolygonX.view.utils.ButtonWithCustomAlignmentClass();
             this.background3 = new PolygonX.view.utils.Background();
-            this.v = new PolygonX.view.utils.MyNumericUpDown();
+            this.heightBox = new PolygonX.view.utils.MyNumericUpDown();
             this.heightLabel = new System.Windows.Forms.Label();
-            this.g = new PolygonX.view.utils.MyNumericUpDown();
+            this.depthBox = new PolygonX.view.utils.MyNumericUpDown();
             this.deepLabel = new System.Windows.Forms.Label();
-            this.sh = new PolygonX.view.utils.MyNumericUpDown();
+            this.widthBox = new PolygonX.view.utils.MyNumericUpDown();
             this.widthLabel = new System.Windows.Forms.Label();
             this.pictureBox6 = new System.Windows.Forms.PictureBox();
             this.usingDimLabel = new System.Windows.Forms.Label();
@@ -673,11 +673,11 @@ namespace PolygonX.view
             // background3.WorkingArea
             // 
             this.background3.WorkingArea.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-            this.background3.WorkingArea.Controls.Add(this.v);
+            this.background3.WorkingArea.Controls.Add(this.heightBox);
             this.background3.WorkingArea.Controls.Add(this.heightLabel);
-            this.background3.WorkingArea.Controls.Add(this.g);
+            this.background3.WorkingArea.Controls.Add(this.depthBox);
             this.background3.WorkingArea.Controls.Add(this.deepLabel);
-            this.background3.WorkingArea.Controls.Add(this.sh);
+            this.background3.WorkingArea.Controls.Add(this.widthBox);
             this.background3.WorkingArea.Controls.Add(this.widthLabel);
             this.background3.WorkingArea.Controls.Add(this.pictureBox6);
             this.background3.WorkingArea.Controls.Add(this.usingDimLabel);
@@ -691,39 +691,39 @@ namespace PolygonX.view
             this.background3.WorkingArea.Size = new System.Drawing.Size(504, 116);
             this.background3.WorkingArea.TabIndex = 5;
             // 
-            // v
+            // heightBox
             // 
-            this.v.BackColor = System.Drawing.Color.Transparent;
-            this.v.DecimalPlaces = 4;
-            this.v.Font = new System.Drawing.Font("Trebuchet MS", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.v.Increment = new decimal(new int[] {
+            this.heightBox.BackColor = System.Drawing.Color.Transparent;
+            this.heightBox.DecimalPlaces = 4;
+            this.heightBox.Font = new System.Drawing.Font("Trebuchet MS", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.heightBox.Increment = new decimal(new int[] {
             1,
             0,
             0,
             131072});
-            this.v.Location = new System.Drawing.Point(352, 72);
-            this.v.Margin = new System.Windows.Forms.Padding(0);
-            this.v.Maximum = new decimal(new int[] {
+            this.heightBox.Location = new System.Drawing.Point(352, 72);
+            this.heightBox.Margin = new System.Windows.Forms.Padding(0);
+            this.heightBox.Maximum = new decimal(new int[] {
             1000,
             0,
             0,
             0});
-            this.v.Minimum = new decimal(new int[] {
+            this.heightBox.Minimum = new decimal(new int[] {
             0,
             0,
             0,
             0});
-            this.v.Name = "v";
-            this.v.Size = new System.Drawing.Size(114, 34);
-            this.v.TabIndex = 80;
-            this.v.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            this.v.Value = new decimal(new int[] {
+            this.heightBox.Name = "heightBox";
+            this.heightBox.Size = new System.Drawing.Size(114, 34);
+            this.heightBox.TabIndex = 80;
+            this.heightBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.heightBox.Value = new decimal(new int[] {
             100,
             0,
             0,
             0});
-            this.v.ValueChanged += new System.EventHandler(this.sh_ValueChanged);
-            this.v.Enter += new System.EventHandler(this.z_val_Enter);
+            this.heightBox.ValueChanged += new System.EventHandler(this.sizeBox_ValueChanged);
+            this.heightBox.Enter += new System.EventHandler(this.z_val_Enter);
             // 
             // heightLabel
             // 
@@ -737,39 +737,39 @@ namespace PolygonX.view
             this.heightLabel.TabIndex = 79;
             this.heightLabel.Text = "Высота (мм):";
             // 
-            // g
+            // depthBox
             // 
-            this.g.BackColor = System.Drawing.Color.Transparent;
-            this.g.DecimalPlaces = 4;
-            this.g.Font = new System.Drawing.Font("Trebuchet MS", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.g.Increment = new decimal(new int[] {
+            this.depthBox.BackColor = System.Drawing.Color.Transparent;
+            this.depthBox.DecimalPlaces = 4;
+            this.depthBox.Font = new System.Drawing.Font("Trebuchet MS", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.depthBox.Increment = new decimal(new int[] {
             1,
             0,
             0,
             131072});
-            this.g.Location = new System.Drawing.Point(195, 72);
-            this.g.Margin = new System.Windows.Forms.Padding(0);
-            this.g.Maximum = new decimal(new int[] {
+            this.depthBox.Location = new System.Drawing.Point(195, 72);
+            this.depthBox.Margin = new System.Windows.Forms.Padding(0);
+            this.depthBox.Maximum = new decimal(new int[] {
             1000,
             0,
             0,
             0});
-            this.g.Minimum = new decimal(new int[] {
+            this.depthBox.Minimum = new decimal(new int[] {
             0,
             0,
             0,
             0});
-            this.g.Name = "g";
-            this.g.Size = new System.Drawing.Size(114, 34);
-            this.g.TabIndex = 78;
-            this.g.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            this.g.Value = new decimal(new int[] {
+            this.depthBox.Name = "depthBox";
+            this.depthBox.Size = new System.Drawing.Size(114, 34);
+            this.depthBox.TabIndex = 78;
+            this.depthBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.depthBox.Value = new decimal(new int[] {
             100,
             0,
             0,
             0});
-            this.g.ValueChanged += new System.EventHandler(this.sh_ValueChanged);
-            this.g.Enter += new System.EventHandler(this.y_val_Enter);
+            this.depthBox.ValueChanged += new System.EventHandler(this.sizeBox_ValueChanged);
+            this.depthBox.Enter += new System.EventHandler(this.y_val_Enter);
             // 
             // deepLabel
             // 
@@ -783,39 +783,39 @@ namespace PolygonX.view
             this.deepLabel.TabIndex = 77;
             this.deepLabel.Text = "Глубина (мм):";
             // 
-            // sh
+            // widthBox
             // 
-            this.sh.BackColor = System.Drawing.Color.Transparent;
-            this.sh.DecimalPlaces = 4;
-            this.sh.Font = new System.Drawing.Font("Trebuchet MS", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.sh.Increment = new decimal(new int[] {
+            this.widthBox.BackColor = System.Drawing.Color.Transparent;
+            this.widthBox.DecimalPlaces = 4;
+            this.widthBox.Font = new System.Drawing.Font("Trebuchet MS", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.widthBox.Increment = new decimal(new int[] {
             1,
             0,
             0,
             131072});
-            this.sh.Location = new System.Drawing.Point(38, 72);
-            this.sh.Margin = new System.Windows.Forms.Padding(0);
-            this.sh.Maximum = new decimal(new int[] {
+            this.widthBox.Location = new System.Drawing.Point(38, 72);
+            this.widthBox.Margin = new System.Windows.Forms.Padding(0);
+            this.widthBox.Maximum = new decimal(new int[] {
             1000,
             0,
             0,
             0});
-            this.sh.Minimum = new decimal(new int[] {
+            this.widthBox.Minimum = new decimal(new int[] {
             0,
             0,
             0,
             0});
-            this.sh.Name = "sh";
-            this.sh.Size = new System.Drawing.Size(114, 34);
-            this.sh.TabIndex = 76;
-            this.sh.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            this.sh.Value = new decimal(new int[] {
+            this.widthBox.Name = "widthBox";
+            this.widthBox.Size = new System.Drawing.Size(114, 34);
+            this.widthBox.TabIndex = 76;
+            this.widthBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.widthBox.Value = new decimal(new int[] {
             100,
             0,
             0,
             0});
-            this.sh.ValueChanged += new System.EventHandler(this.sh_ValueChanged);
-            this.sh.Enter += new System.EventHandler(this.x_val_Enter);
+            this.widthBox.ValueChanged += new System.EventHandler(this.sizeBox_ValueChanged);
+            this.widthBox.Enter += new System.EventHandler(this.x_val_Enter);
             // 
             // widthLabel
             // 
@@ -1082,7 +1082,7 @@ namespace PolygonX.view
             this.proporCheckBox.TabIndex = 0;
             this.proporCheckBox.Text = "Пропорционально";
             this.proporCheckBox.UseVisualStyleBackColor = true;
-            this.proporCheckBox.CheckedChanged += new System.EventHandler(this.customCheckBox1_CheckedChanged);
+            this.proporCheckBox.CheckedChanged += new System.EventHandler(this.proporCheckBox_CheckedChanged);
             // 
             // ScaleControl
             // 
@@ -1123,11 +1123,11 @@ namespace PolygonX.view
         private utils.CustomCheckBox proporCheckBox;
         private IContainer components;
         private Label formCaptionLabel;
-        private utils.MyNumericUpDown v;
+        private utils.MyNumericUpDown heightBox;
         private Label heightLabel;
-        private utils.MyNumericUpDown g;
+        private utils.MyNumericUpDown depthBox;
         private Label deepLabel;
-        private utils.MyNumericUpDown sh;
+        private utils.MyNumericUpDown widthBox;
         private Label widthLabel;
         private PictureBox pictureBox1;
         private utils.MyNumericUpDown z_val;
