@@ -26,7 +26,7 @@ namespace PolygonX.view
         private CustomRadioButton XAxis;
         private Background background3;
         private ButtonWithCustomAlignmentClass closeBtn;
-        private ButtonWithCustomAlignmentClass startSliceBtn;
+        private ButtonWithCustomAlignmentClass acceptBtn;
         private Label formCaptionLabel;
         private CustomRadioButton ZAxis;
         private ButtonWithCustomAlignmentClass b315;
@@ -78,7 +78,7 @@ namespace PolygonX.view
             this.YAxis.Text = Trans.T("RB_ROTATE_Y");
             this.ZAxis.Text = Trans.T("RB_ROTATE_Z");
             this.closeBtn.Text = Trans.T("B_CLOSE");
-            this.startSliceBtn.Text = Trans.T("B_ACCEPT");
+            this.acceptBtn.Text = Trans.T("B_ACCEPT");
         }
 
         /// <summary>
@@ -286,12 +286,12 @@ namespace PolygonX.view
 
         private void startSliceBtn_MouseEnter(object sender, EventArgs e)
         {
-            this.startSliceBtn.BackgroundImage = (Image)Resources._24_knopka_podgotovit__navedenie;
+            this.acceptBtn.BackgroundImage = (Image)Resources._24_knopka_podgotovit__navedenie;
         }
 
         private void startSliceBtn_MouseLeave(object sender, EventArgs e)
         {
-            this.startSliceBtn.BackgroundImage = (Image)Resources._24_knopka_podgotovit_;
+            this.acceptBtn.BackgroundImage = (Image)Resources._24_knopka_podgotovit_;
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace PolygonX.view
             this.XAxis = new CustomRadioButton();
             this.axis_val = new MyNumericUpDown();
             this.closeBtn = new ButtonWithCustomAlignmentClass();
-            this.startSliceBtn = new ButtonWithCustomAlignmentClass();
+            this.acceptBtn = new ButtonWithCustomAlignmentClass();
             this.background3.WorkingArea.SuspendLayout();
             this.background3.SuspendLayout();
             this.SuspendLayout();
@@ -600,38 +600,38 @@ namespace PolygonX.view
             this.closeBtn.Click += new EventHandler(this.closeBtn_Click);
             this.closeBtn.MouseEnter += new EventHandler(this.closeBtn_MouseEnter);
             this.closeBtn.MouseLeave += new EventHandler(this.closeBtn_MouseLeave);
-            this.startSliceBtn.Active = false;
-            this.startSliceBtn.Anchor = AnchorStyles.None;
-            this.startSliceBtn.BackColor = Color.Transparent;
-            this.startSliceBtn.BackgroundImage = (Image)Resources._24_knopka_podgotovit_;
-            this.startSliceBtn.BackgroundImageLayout = ImageLayout.None;
-            this.startSliceBtn.DialogResult = DialogResult.OK;
-            this.startSliceBtn.FlatAppearance.BorderSize = 0;
-            this.startSliceBtn.FlatAppearance.MouseDownBackColor = Color.Transparent;
-            this.startSliceBtn.FlatAppearance.MouseOverBackColor = Color.Transparent;
-            this.startSliceBtn.FlatStyle = FlatStyle.Flat;
-            this.startSliceBtn.Font = new Font("Trebuchet MS", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)204);
-            this.startSliceBtn.ForeColor = Color.White;
-            this.startSliceBtn.ImageAlign = ContentAlignment.MiddleLeft;
-            this.startSliceBtn.Location = new Point(778, 145);
-            this.startSliceBtn.Margin = new Padding(0);
-            this.startSliceBtn.Name = "startSliceBtn";
-            this.startSliceBtn.Padding = new Padding(3, 0, 0, 0);
-            this.startSliceBtn.Size = new Size(226, 51);
-            this.startSliceBtn.TabIndex = 17;
-            this.startSliceBtn.Text = "Применить";
-            this.startSliceBtn.TextAndImageAlign = ContentAlignment.MiddleCenter;
-            this.startSliceBtn.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.startSliceBtn.TransparentImage = (Image)null;
-            this.startSliceBtn.UseVisualStyleBackColor = false;
-            this.startSliceBtn.Click += new EventHandler(this.startSliceBtn_Click);
-            this.startSliceBtn.MouseEnter += new EventHandler(this.startSliceBtn_MouseEnter);
-            this.startSliceBtn.MouseLeave += new EventHandler(this.startSliceBtn_MouseLeave);
+            this.acceptBtn.Active = false;
+            this.acceptBtn.Anchor = AnchorStyles.None;
+            this.acceptBtn.BackColor = Color.Transparent;
+            this.acceptBtn.BackgroundImage = (Image)Resources._24_knopka_podgotovit_;
+            this.acceptBtn.BackgroundImageLayout = ImageLayout.None;
+            this.acceptBtn.DialogResult = DialogResult.OK;
+            this.acceptBtn.FlatAppearance.BorderSize = 0;
+            this.acceptBtn.FlatAppearance.MouseDownBackColor = Color.Transparent;
+            this.acceptBtn.FlatAppearance.MouseOverBackColor = Color.Transparent;
+            this.acceptBtn.FlatStyle = FlatStyle.Flat;
+            this.acceptBtn.Font = new Font("Trebuchet MS", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)204);
+            this.acceptBtn.ForeColor = Color.White;
+            this.acceptBtn.ImageAlign = ContentAlignment.MiddleLeft;
+            this.acceptBtn.Location = new Point(778, 145);
+            this.acceptBtn.Margin = new Padding(0);
+            this.acceptBtn.Name = "acceptBtn";
+            this.acceptBtn.Padding = new Padding(3, 0, 0, 0);
+            this.acceptBtn.Size = new Size(226, 51);
+            this.acceptBtn.TabIndex = 17;
+            this.acceptBtn.Text = "Применить";
+            this.acceptBtn.TextAndImageAlign = ContentAlignment.MiddleCenter;
+            this.acceptBtn.TextImageRelation = TextImageRelation.ImageBeforeText;
+            this.acceptBtn.TransparentImage = (Image)null;
+            this.acceptBtn.UseVisualStyleBackColor = false;
+            this.acceptBtn.Click += new EventHandler(this.startSliceBtn_Click);
+            this.acceptBtn.MouseEnter += new EventHandler(this.startSliceBtn_MouseEnter);
+            this.acceptBtn.MouseLeave += new EventHandler(this.startSliceBtn_MouseLeave);
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.Transparent;
             this.Controls.Add((Control)this.background3);
             this.Controls.Add((Control)this.closeBtn);
-            this.Controls.Add((Control)this.startSliceBtn);
+            this.Controls.Add((Control)this.acceptBtn);
             this.Controls.Add((Control)this.formCaptionLabel);
             this.Name = "RotateControl";
             this.Size = new Size(1180, 420);

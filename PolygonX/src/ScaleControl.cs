@@ -127,7 +127,7 @@ namespace PolygonX.view
                 this.deepLabel.Text = Trans.T("L_SCALE_DEEP");
                 this.heightLabel.Text = Trans.T("L_SCALE_HEIGHT");
                 this.closeBtn.Text = Trans.T("B_CLOSE");
-                this.startSliceBtn.Text = Trans.T("B_ACCEPT");
+                this.acceptBtn.Text = Trans.T("B_ACCEPT");
             }
         }
         /// <summary>
@@ -533,12 +533,12 @@ namespace PolygonX.view
         }
         private void startSliceBtn_MouseEnter(object sender, EventArgs e)
         {
-            startSliceBtn.BackgroundImage = PolygonX.Properties.Resources._24_knopka_podgotovit__navedenie;
+            acceptBtn.BackgroundImage = PolygonX.Properties.Resources._24_knopka_podgotovit__navedenie;
         }
 
         private void startSliceBtn_MouseLeave(object sender, EventArgs e)
         {
-            startSliceBtn.BackgroundImage = PolygonX.Properties.Resources._24_knopka_podgotovit_;
+            acceptBtn.BackgroundImage = PolygonX.Properties.Resources._24_knopka_podgotovit_;
         }
         #endregion
         /// <summary> 
@@ -561,7 +561,7 @@ namespace PolygonX.view
         {
             this.formCaptionLabel = new System.Windows.Forms.Label();
             this.closeBtn = new PolygonX.view.utils.ButtonWithCustomAlignmentClass();
-            this.startSliceBtn = new PolygonX.view.utils.ButtonWithCustomAlignmentClass();
+            this.acceptBtn = new PolygonX.view.utils.ButtonWithCustomAlignmentClass();
             this.background3 = new PolygonX.view.utils.Background();
             this.heightBox = new PolygonX.view.utils.MyNumericUpDown();
             this.heightLabel = new System.Windows.Forms.Label();
@@ -631,35 +631,35 @@ namespace PolygonX.view
             this.closeBtn.MouseEnter += new System.EventHandler(this.closeBtn_MouseEnter);
             this.closeBtn.MouseLeave += new System.EventHandler(this.closeBtn_MouseLeave);
             // 
-            // startSliceBtn
+            // acceptBtn
             // 
-            this.startSliceBtn.Active = false;
-            this.startSliceBtn.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.startSliceBtn.BackColor = System.Drawing.Color.Transparent;
-            this.startSliceBtn.BackgroundImage = global::PolygonX.Properties.Resources._24_knopka_podgotovit_;
-            this.startSliceBtn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.startSliceBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.startSliceBtn.FlatAppearance.BorderSize = 0;
-            this.startSliceBtn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
-            this.startSliceBtn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
-            this.startSliceBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.startSliceBtn.Font = new System.Drawing.Font("Trebuchet MS", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.startSliceBtn.ForeColor = System.Drawing.Color.White;
-            this.startSliceBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.startSliceBtn.Location = new System.Drawing.Point(871, 300);
-            this.startSliceBtn.Margin = new System.Windows.Forms.Padding(0);
-            this.startSliceBtn.Name = "startSliceBtn";
-            this.startSliceBtn.Padding = new System.Windows.Forms.Padding(3, 0, 0, 0);
-            this.startSliceBtn.Size = new System.Drawing.Size(226, 51);
-            this.startSliceBtn.TabIndex = 11;
-            this.startSliceBtn.Text = "Применить";
-            this.startSliceBtn.TextAndImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.startSliceBtn.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.startSliceBtn.TransparentImage = null;
-            this.startSliceBtn.UseVisualStyleBackColor = false;
-            this.startSliceBtn.Click += new System.EventHandler(this.startSliceBtn_Click);
-            this.startSliceBtn.MouseEnter += new System.EventHandler(this.startSliceBtn_MouseEnter);
-            this.startSliceBtn.MouseLeave += new System.EventHandler(this.startSliceBtn_MouseLeave);
+            this.acceptBtn.Active = false;
+            this.acceptBtn.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.acceptBtn.BackColor = System.Drawing.Color.Transparent;
+            this.acceptBtn.BackgroundImage = global::PolygonX.Properties.Resources._24_knopka_podgotovit_;
+            this.acceptBtn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.acceptBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.acceptBtn.FlatAppearance.BorderSize = 0;
+            this.acceptBtn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.acceptBtn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.acceptBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.acceptBtn.Font = new System.Drawing.Font("Trebuchet MS", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.acceptBtn.ForeColor = System.Drawing.Color.White;
+            this.acceptBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.acceptBtn.Location = new System.Drawing.Point(871, 300);
+            this.acceptBtn.Margin = new System.Windows.Forms.Padding(0);
+            this.acceptBtn.Name = "acceptBtn";
+            this.acceptBtn.Padding = new System.Windows.Forms.Padding(3, 0, 0, 0);
+            this.acceptBtn.Size = new System.Drawing.Size(226, 51);
+            this.acceptBtn.TabIndex = 11;
+            this.acceptBtn.Text = "Применить";
+            this.acceptBtn.TextAndImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.acceptBtn.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.acceptBtn.TransparentImage = null;
+            this.acceptBtn.UseVisualStyleBackColor = false;
+            this.acceptBtn.Click += new System.EventHandler(this.startSliceBtn_Click);
+            this.acceptBtn.MouseEnter += new System.EventHandler(this.startSliceBtn_MouseEnter);
+            this.acceptBtn.MouseLeave += new System.EventHandler(this.startSliceBtn_MouseLeave);
             // 
             // background3
             // 
@@ -1093,7 +1093,7 @@ namespace PolygonX.view
             this.Controls.Add(this.background3);
             this.Controls.Add(this.formCaptionLabel);
             this.Controls.Add(this.closeBtn);
-            this.Controls.Add(this.startSliceBtn);
+            this.Controls.Add(this.acceptBtn);
             this.Name = "ScaleControl";
             this.Size = new System.Drawing.Size(1180, 420);
             this.background3.WorkingArea.ResumeLayout(false);
@@ -1112,7 +1112,7 @@ namespace PolygonX.view
 
         }
 
-        private utils.ButtonWithCustomAlignmentClass startSliceBtn;
+        private utils.ButtonWithCustomAlignmentClass acceptBtn;
         private utils.ButtonWithCustomAlignmentClass closeBtn;
         private utils.Background background3;
         private Label usingDimLabel;

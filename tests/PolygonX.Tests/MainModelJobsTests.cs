@@ -212,7 +212,7 @@ namespace PolygonX.Tests
                 if (scale == null)
                     return;
                 scale.Value = factor;
-                Find(form, "startSliceBtn").PerformClick();
+                Find(form, "acceptBtn").PerformClick();
             });
             main.stlComposer1.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().Single(b => TransformationRequestType.Scale.Equals(b.Tag)).PerformClick();
             timer.Stop();
