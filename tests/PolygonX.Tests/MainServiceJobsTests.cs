@@ -125,9 +125,9 @@ namespace PolygonX.Tests
                         Resume(loop);
                         search.PerformClick();
                         Assert.True(loop.RunUntil(() => main.NetPrintersList.Count == 1 && search.Enabled));
-                        var list = Find<ListView>(page, "listFilaments");
+                        var list = Find<ListView>(page, "printersList");
                         Rectangle row = list.Items[0].Bounds;
-                        typeof(NetworkSettingsUC).GetMethod("listFilaments_MouseDown", Members)
+                        typeof(NetworkSettingsUC).GetMethod("printersList_MouseDown", Members)
                             .Invoke(page, new object[] { list, new MouseEventArgs(MouseButtons.Left, 1, row.X + 10, row.Y + row.Height / 2, 0) });
                         Call(form, "closeBtn_Click");
                     });

@@ -36,7 +36,7 @@ namespace PolygonX.Tests
                     form.Controls.Add(page);
                     form.Show();
                     var search = (Button)page.Controls.Find("printerSearchButton", true).Single();
-                    var list = (ListView)page.Controls.Find("listFilaments", true).Single();
+                    var list = (ListView)page.Controls.Find("printersList", true).Single();
                     // After the controls, which install Mono's own context.
                     using (var loop = new TestLoop())
                     {
@@ -45,10 +45,10 @@ namespace PolygonX.Tests
                     }
                     // The first printer is selected and its details are shown.
                     Assert.Equal(standIn.PrinterIP(1), page.Controls.Find("IPLabel", true).Single().Text);
-                    Assert.Equal("0.4", page.Controls.Find("soplo1Size", true).Single().Text);
+                    Assert.Equal("0.4", page.Controls.Find("nozzle1SizeLabel", true).Single().Text);
                     // A click in the first column of Beta's row enables Beta.
                     ListViewItem beta = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "Beta");
-                    typeof(NetworkSettingsUC).GetMethod("listFilaments_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    typeof(NetworkSettingsUC).GetMethod("printersList_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(page, new object[] { list, new MouseEventArgs(MouseButtons.Left, 1, beta.Bounds.X + 10, beta.Bounds.Y + beta.Bounds.Height / 2, 0) });
                     // What the form's close button does.
                     page.SaveNetworkSettings();

@@ -35,26 +35,26 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.delimeter1 = new PolygonX.view.utils.PanelWithDoubleBuffer();
 			this.printersInNetLabel = new System.Windows.Forms.Label();
 			this.printerSearchButton = new PolygonX.view.utils.ButtonWithCustomAlignmentClass();
-			this.listFilaments = new ListViewNF();
+			this.printersList = new ListViewNF();
 			this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
 			this.removeButton = new PolygonX.view.utils.ButtonWithCustomAlignmentClass();
 			this.addButton = new PolygonX.view.utils.ButtonWithCustomAlignmentClass();
 			this.fil1Panel = new PolygonX.view.utils.PanelWithDoubleBuffer();
 			this.filament1 = new System.Windows.Forms.Label();
-			this.soplo1Size = new System.Windows.Forms.Label();
+			this.nozzle1SizeLabel = new System.Windows.Forms.Label();
 			this.panelWithDoubleBuffer5 = new PolygonX.view.utils.PanelWithDoubleBuffer();
 			this.panelWithDoubleBuffer6 = new PolygonX.view.utils.PanelWithDoubleBuffer();
 			this.fil2Panel = new PolygonX.view.utils.PanelWithDoubleBuffer();
-			this.soplo2Size = new System.Windows.Forms.Label();
+			this.nozzle2SizeLabel = new System.Windows.Forms.Label();
 			this.filament2 = new System.Windows.Forms.Label();
 			this.panelWithDoubleBuffer7 = new PolygonX.view.utils.PanelWithDoubleBuffer();
 			this.panelWithDoubleBuffer8 = new PolygonX.view.utils.PanelWithDoubleBuffer();
 			this.trickImageList = new System.Windows.Forms.ImageList(this.components);
 			this.mainTimer = new System.Windows.Forms.Timer(this.components);
 			this.netPrinterToolTip = new System.Windows.Forms.ToolTip(this.components);
-			this.searchButton = new PolygonX.view.utils.ButtonWithCustomAlignmentClass();
-			this.searchTimer = new System.Windows.Forms.Timer(this.components);
+			this.locateButton = new PolygonX.view.utils.ButtonWithCustomAlignmentClass();
+			this.locateBlinkTimer = new System.Windows.Forms.Timer(this.components);
 			this.printerNetParamsPanel = new PolygonX.view.utils.Background();
 			this.serialLabel = new System.Windows.Forms.Label();
 			this.versionLabel = new System.Windows.Forms.Label();
@@ -64,7 +64,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.typeLabel = new System.Windows.Forms.Label();
 			this.fixedTypeLabel = new System.Windows.Forms.Label();
 			this.StatusBox = new PolygonX.view.utils.NetPrinterStatusBox();
-			this.nameLabel = new PolygonX.view.utils.MyTextBox();
+			this.nameTextBox = new PolygonX.view.utils.MyTextBox();
 			this.fixedSerialLabel = new System.Windows.Forms.Label();
 			this.fixedVersionLabel = new System.Windows.Forms.Label();
 			this.fixedConnTypeLabel = new System.Windows.Forms.Label();
@@ -89,10 +89,10 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.mainTimer.Interval = 500;
 			this.mainTimer.Tick += new System.EventHandler(this.mainTimer_Tick);
 			// 
-			// searchTimer
+			// locateBlinkTimer
 			// 
-			this.searchTimer.Interval = 500;
-			this.searchTimer.Tick += new System.EventHandler(this.searchTimer_Tick);
+			this.locateBlinkTimer.Interval = 500;
+			this.locateBlinkTimer.Tick += new System.EventHandler(this.locateBlinkTimer_Tick);
 			// 
 			// printerNetParamsPanel
 			// 
@@ -114,7 +114,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.printerNetParamsPanel.WorkingArea.Controls.Add(this.typeLabel);
 			this.printerNetParamsPanel.WorkingArea.Controls.Add(this.fixedTypeLabel);
 			this.printerNetParamsPanel.WorkingArea.Controls.Add(this.StatusBox);
-			this.printerNetParamsPanel.WorkingArea.Controls.Add(this.nameLabel);
+			this.printerNetParamsPanel.WorkingArea.Controls.Add(this.nameTextBox);
 			this.printerNetParamsPanel.WorkingArea.Controls.Add(this.fixedSerialLabel);
 			this.printerNetParamsPanel.WorkingArea.Controls.Add(this.fixedVersionLabel);
 			this.printerNetParamsPanel.WorkingArea.Controls.Add(this.fixedConnTypeLabel);
@@ -215,48 +215,48 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.StatusBox.TabIndex = 0;
 			this.StatusBox.Type = PolygonX.view.utils.PrinterType.DesignerX;
 			// 
-			// nameLabel
+			// nameTextBox
 			// 
-			this.nameLabel.BackColor = System.Drawing.Color.Transparent;
-			this.nameLabel.DecimalPlaces = 0;
-			this.nameLabel.ErrorState = false;
-			this.nameLabel.FixedColor = System.Drawing.Color.Gray;
-			this.nameLabel.FixedFont = new System.Drawing.Font("Trebuchet MS", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(204)));
-			this.nameLabel.FixedText = "";
-			this.nameLabel.Font = new System.Drawing.Font("Trebuchet MS", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(204)));
-			this.nameLabel.Increment = new decimal(new int[] {
+			this.nameTextBox.BackColor = System.Drawing.Color.Transparent;
+			this.nameTextBox.DecimalPlaces = 0;
+			this.nameTextBox.ErrorState = false;
+			this.nameTextBox.FixedColor = System.Drawing.Color.Gray;
+			this.nameTextBox.FixedFont = new System.Drawing.Font("Trebuchet MS", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(204)));
+			this.nameTextBox.FixedText = "";
+			this.nameTextBox.Font = new System.Drawing.Font("Trebuchet MS", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(204)));
+			this.nameTextBox.Increment = new decimal(new int[] {
             1,
             0,
             0,
             0});
-			this.nameLabel.IsMixedMode = false;
-			this.nameLabel.IsValueBox = false;
-			this.nameLabel.Location = new System.Drawing.Point(15, 87);
-			this.nameLabel.Mask = "";
-			this.nameLabel.Maximum = new decimal(new int[] {
+			this.nameTextBox.IsMixedMode = false;
+			this.nameTextBox.IsValueBox = false;
+			this.nameTextBox.Location = new System.Drawing.Point(15, 87);
+			this.nameTextBox.Mask = "";
+			this.nameTextBox.Maximum = new decimal(new int[] {
             400,
             0,
             0,
             0});
-			this.nameLabel.MaximumSize = new System.Drawing.Size(0, 34);
-			this.nameLabel.Minimum = new decimal(new int[] {
+			this.nameTextBox.MaximumSize = new System.Drawing.Size(0, 34);
+			this.nameTextBox.Minimum = new decimal(new int[] {
             0,
             0,
             0,
             0});
-			this.nameLabel.MinimumSize = new System.Drawing.Size(0, 34);
-			this.nameLabel.Name = "nameLabel";
-			this.nameLabel.Size = new System.Drawing.Size(203, 34);
-			this.nameLabel.TabIndex = 5;
-			this.nameLabel.TextString = "";
-			this.nameLabel.UseFocusFrame = true;
-			this.nameLabel.Value = new decimal(new int[] {
+			this.nameTextBox.MinimumSize = new System.Drawing.Size(0, 34);
+			this.nameTextBox.Name = "nameTextBox";
+			this.nameTextBox.Size = new System.Drawing.Size(203, 34);
+			this.nameTextBox.TabIndex = 5;
+			this.nameTextBox.TextString = "";
+			this.nameTextBox.UseFocusFrame = true;
+			this.nameTextBox.Value = new decimal(new int[] {
             200,
             0,
             0,
             0});
-			this.nameLabel.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nameLabel_KeyUp);
-			this.nameLabel.Validated += new System.EventHandler(this.nameLabel_Validated);
+			this.nameTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nameTextBox_KeyUp);
+			this.nameTextBox.Validated += new System.EventHandler(this.nameTextBox_Validated);
 			// 
 			// fixedSerialLabel
 			// 
@@ -313,35 +313,35 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.fixedNameLabel.TabIndex = 4;
 			this.fixedNameLabel.Text = "Имя:";
 			// 
-			// searchButton
+			// locateButton
 			// 
-			this.searchButton.Active = false;
-			this.searchButton.Anchor = System.Windows.Forms.AnchorStyles.Top;
-			this.searchButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-			this.searchButton.BackgroundImage = global::PolygonX.Properties.Resources.indicator2;
-			this.searchButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.searchButton.Enabled = false;
-			this.searchButton.FlatAppearance.BorderSize = 0;
-			this.searchButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
-			this.searchButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
-			this.searchButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.searchButton.Font = new System.Drawing.Font("Trebuchet MS", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.searchButton.ForeColor = System.Drawing.Color.White;
-			this.searchButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.searchButton.Location = new System.Drawing.Point(477, 340);
-			this.searchButton.Margin = new System.Windows.Forms.Padding(0);
-			this.searchButton.Name = "searchButton";
-			this.searchButton.Padding = new System.Windows.Forms.Padding(3, 0, 0, 0);
-			this.searchButton.Size = new System.Drawing.Size(51, 51);
-			this.searchButton.TabIndex = 4;
-			this.searchButton.TextAndImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.searchButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.searchButton.TransparentImage = null;
-			this.searchButton.UseVisualStyleBackColor = false;
-			this.searchButton.EnabledChanged += new System.EventHandler(this.searchButton_EnabledChanged);
-			this.searchButton.Click += new System.EventHandler(this.searchButton_Click);
-			this.searchButton.MouseEnter += new System.EventHandler(this.searchButton_MouseEnter);
-			this.searchButton.MouseLeave += new System.EventHandler(this.searchButton_MouseLeave);
+			this.locateButton.Active = false;
+			this.locateButton.Anchor = System.Windows.Forms.AnchorStyles.Top;
+			this.locateButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
+			this.locateButton.BackgroundImage = global::PolygonX.Properties.Resources.indicator2;
+			this.locateButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+			this.locateButton.Enabled = false;
+			this.locateButton.FlatAppearance.BorderSize = 0;
+			this.locateButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+			this.locateButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+			this.locateButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.locateButton.Font = new System.Drawing.Font("Trebuchet MS", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.locateButton.ForeColor = System.Drawing.Color.White;
+			this.locateButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.locateButton.Location = new System.Drawing.Point(477, 340);
+			this.locateButton.Margin = new System.Windows.Forms.Padding(0);
+			this.locateButton.Name = "locateButton";
+			this.locateButton.Padding = new System.Windows.Forms.Padding(3, 0, 0, 0);
+			this.locateButton.Size = new System.Drawing.Size(51, 51);
+			this.locateButton.TabIndex = 4;
+			this.locateButton.TextAndImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.locateButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+			this.locateButton.TransparentImage = null;
+			this.locateButton.UseVisualStyleBackColor = false;
+			this.locateButton.EnabledChanged += new System.EventHandler(this.locateButton_EnabledChanged);
+			this.locateButton.Click += new System.EventHandler(this.locateButton_Click);
+			this.locateButton.MouseEnter += new System.EventHandler(this.locateButton_MouseEnter);
+			this.locateButton.MouseLeave += new System.EventHandler(this.locateButton_MouseLeave);
 			// 
 			// netPrintersPanel
 			// 
@@ -359,7 +359,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.netPrintersPanel.WorkingArea.Controls.Add(this.delimeter1);
 			this.netPrintersPanel.WorkingArea.Controls.Add(this.printersInNetLabel);
 			this.netPrintersPanel.WorkingArea.Controls.Add(this.printerSearchButton);
-			this.netPrintersPanel.WorkingArea.Controls.Add(this.listFilaments);
+			this.netPrintersPanel.WorkingArea.Controls.Add(this.printersList);
 			this.netPrintersPanel.WorkingArea.Controls.Add(this.removeButton);
 			this.netPrintersPanel.WorkingArea.Controls.Add(this.addButton);
 			// 
@@ -429,36 +429,36 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.printerSearchButton.MouseEnter += new System.EventHandler(this.printerSearchButton_MouseEnter);
 			this.printerSearchButton.MouseLeave += new System.EventHandler(this.printerSearchButton_MouseLeave);
 			// 
-			// listFilaments
+			// printersList
 			// 
-			this.listFilaments.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.printersList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.listFilaments.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-			this.listFilaments.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.listFilaments.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+			this.printersList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
+			this.printersList.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			this.printersList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader1,
             this.columnHeader2});
-			this.listFilaments.Font = new System.Drawing.Font("Trebuchet MS", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(204)));
-			this.listFilaments.FullRowSelect = true;
-			this.listFilaments.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
-			this.listFilaments.HideSelection = false;
-			this.listFilaments.Location = new System.Drawing.Point(0, 33);
-			this.listFilaments.MultiSelect = false;
-			this.listFilaments.Name = "listFilaments";
-			this.listFilaments.OwnerDraw = true;
-			this.listFilaments.ShowGroups = false;
-			this.listFilaments.Size = new System.Drawing.Size(239, 410);
-			this.listFilaments.TabIndex = 3;
-			this.listFilaments.UseCompatibleStateImageBehavior = false;
-			this.listFilaments.View = System.Windows.Forms.View.Details;
-			this.listFilaments.DrawItem += new System.Windows.Forms.DrawListViewItemEventHandler(this.listFilaments_DrawItem);
-			this.listFilaments.DrawSubItem += new System.Windows.Forms.DrawListViewSubItemEventHandler(this.listFilaments_DrawSubItem);
-			this.listFilaments.SelectedIndexChanged += new System.EventHandler(this.listFilaments_SelectedIndexChanged);
-			this.listFilaments.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listFilaments_MouseDown);
-			this.listFilaments.MouseLeave += new System.EventHandler(this.listFilaments_MouseLeave);
-			this.listFilaments.MouseMove += new System.Windows.Forms.MouseEventHandler(this.listFilaments_MouseMove);
-			this.listFilaments.Resize += new System.EventHandler(this.listFilaments_Resize);
+			this.printersList.Font = new System.Drawing.Font("Trebuchet MS", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(204)));
+			this.printersList.FullRowSelect = true;
+			this.printersList.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
+			this.printersList.HideSelection = false;
+			this.printersList.Location = new System.Drawing.Point(0, 33);
+			this.printersList.MultiSelect = false;
+			this.printersList.Name = "printersList";
+			this.printersList.OwnerDraw = true;
+			this.printersList.ShowGroups = false;
+			this.printersList.Size = new System.Drawing.Size(239, 410);
+			this.printersList.TabIndex = 3;
+			this.printersList.UseCompatibleStateImageBehavior = false;
+			this.printersList.View = System.Windows.Forms.View.Details;
+			this.printersList.DrawItem += new System.Windows.Forms.DrawListViewItemEventHandler(this.printersList_DrawItem);
+			this.printersList.DrawSubItem += new System.Windows.Forms.DrawListViewSubItemEventHandler(this.printersList_DrawSubItem);
+			this.printersList.SelectedIndexChanged += new System.EventHandler(this.printersList_SelectedIndexChanged);
+			this.printersList.MouseDown += new System.Windows.Forms.MouseEventHandler(this.printersList_MouseDown);
+			this.printersList.MouseLeave += new System.EventHandler(this.printersList_MouseLeave);
+			this.printersList.MouseMove += new System.Windows.Forms.MouseEventHandler(this.printersList_MouseMove);
+			this.printersList.Resize += new System.EventHandler(this.printersList_Resize);
 			// 
 			// columnHeader1
 			// 
@@ -531,7 +531,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.fil1Panel.BackColor = System.Drawing.Color.Transparent;
 			this.fil1Panel.BackgroundImage = global::PolygonX.Properties.Resources._15_okno_printera_plastik;
 			this.fil1Panel.Controls.Add(this.filament1);
-			this.fil1Panel.Controls.Add(this.soplo1Size);
+			this.fil1Panel.Controls.Add(this.nozzle1SizeLabel);
 			this.fil1Panel.Controls.Add(this.panelWithDoubleBuffer5);
 			this.fil1Panel.Controls.Add(this.panelWithDoubleBuffer6);
 			this.fil1Panel.DoubleBuffer = true;
@@ -554,15 +554,15 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.filament1.TabIndex = 1;
 			this.filament1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// soplo1Size
+			// nozzle1SizeLabel
 			// 
-			this.soplo1Size.AutoSize = true;
-			this.soplo1Size.Font = new System.Drawing.Font("Trebuchet MS", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.soplo1Size.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(38)))), ((int)(((byte)(38)))), ((int)(((byte)(38)))));
-			this.soplo1Size.Location = new System.Drawing.Point(4, 25);
-			this.soplo1Size.Name = "soplo1Size";
-			this.soplo1Size.Size = new System.Drawing.Size(0, 16);
-			this.soplo1Size.TabIndex = 3;
+			this.nozzle1SizeLabel.AutoSize = true;
+			this.nozzle1SizeLabel.Font = new System.Drawing.Font("Trebuchet MS", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.nozzle1SizeLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(38)))), ((int)(((byte)(38)))), ((int)(((byte)(38)))));
+			this.nozzle1SizeLabel.Location = new System.Drawing.Point(4, 25);
+			this.nozzle1SizeLabel.Name = "nozzle1SizeLabel";
+			this.nozzle1SizeLabel.Size = new System.Drawing.Size(0, 16);
+			this.nozzle1SizeLabel.TabIndex = 3;
 			// 
 			// panelWithDoubleBuffer5
 			// 
@@ -595,7 +595,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.fil2Panel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.fil2Panel.BackColor = System.Drawing.Color.Transparent;
 			this.fil2Panel.BackgroundImage = global::PolygonX.Properties.Resources._15_okno_printera_plastik;
-			this.fil2Panel.Controls.Add(this.soplo2Size);
+			this.fil2Panel.Controls.Add(this.nozzle2SizeLabel);
 			this.fil2Panel.Controls.Add(this.filament2);
 			this.fil2Panel.Controls.Add(this.panelWithDoubleBuffer7);
 			this.fil2Panel.Controls.Add(this.panelWithDoubleBuffer8);
@@ -609,15 +609,15 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.fil2Panel.TabIndex = 3;
 			this.fil2Panel.Visible = false;
 			// 
-			// soplo2Size
+			// nozzle2SizeLabel
 			// 
-			this.soplo2Size.AutoSize = true;
-			this.soplo2Size.Font = new System.Drawing.Font("Trebuchet MS", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.soplo2Size.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(38)))), ((int)(((byte)(38)))), ((int)(((byte)(38)))));
-			this.soplo2Size.Location = new System.Drawing.Point(4, 25);
-			this.soplo2Size.Name = "soplo2Size";
-			this.soplo2Size.Size = new System.Drawing.Size(0, 16);
-			this.soplo2Size.TabIndex = 3;
+			this.nozzle2SizeLabel.AutoSize = true;
+			this.nozzle2SizeLabel.Font = new System.Drawing.Font("Trebuchet MS", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.nozzle2SizeLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(38)))), ((int)(((byte)(38)))), ((int)(((byte)(38)))));
+			this.nozzle2SizeLabel.Location = new System.Drawing.Point(4, 25);
+			this.nozzle2SizeLabel.Name = "nozzle2SizeLabel";
+			this.nozzle2SizeLabel.Size = new System.Drawing.Size(0, 16);
+			this.nozzle2SizeLabel.TabIndex = 3;
 			// 
 			// filament2
 			// 
@@ -661,7 +661,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BackColor = System.Drawing.Color.White;
 			this.Controls.Add(this.printerNetParamsPanel);
-			this.Controls.Add(this.searchButton);
+			this.Controls.Add(this.locateButton);
 			this.Controls.Add(this.fil2Panel);
 			this.Controls.Add(this.fil1Panel);
 			this.Controls.Add(this.netPrintersPanel);
@@ -689,31 +689,31 @@ namespace PolygonX.view.PersonalizationAndNetwork
 
 		private PolygonX.view.utils.Background netPrintersPanel;
 		private ButtonWithCustomAlignmentClass printerSearchButton;
-		private ListViewNF listFilaments;
+		private ListViewNF printersList;
 		private System.Windows.Forms.ColumnHeader columnHeader1;
 		private System.Windows.Forms.ColumnHeader columnHeader2;
 		private ButtonWithCustomAlignmentClass removeButton;
 		private ButtonWithCustomAlignmentClass addButton;
 		private PanelWithDoubleBuffer fil1Panel;
 		private PanelWithDoubleBuffer fil2Panel;
-		private System.Windows.Forms.Label soplo1Size;
+		private System.Windows.Forms.Label nozzle1SizeLabel;
 		private PanelWithDoubleBuffer panelWithDoubleBuffer5;
 		private PanelWithDoubleBuffer panelWithDoubleBuffer6;
 		private System.Windows.Forms.Label filament1;
-		private System.Windows.Forms.Label soplo2Size;
+		private System.Windows.Forms.Label nozzle2SizeLabel;
 		private System.Windows.Forms.Label filament2;
 		private PanelWithDoubleBuffer panelWithDoubleBuffer7;
 		private PanelWithDoubleBuffer panelWithDoubleBuffer8;
 		private System.Windows.Forms.ImageList trickImageList;
 		private System.Windows.Forms.Timer mainTimer;
 		private System.Windows.Forms.ToolTip netPrinterToolTip;
-		private ButtonWithCustomAlignmentClass searchButton;
-		private System.Windows.Forms.Timer searchTimer;
+		private ButtonWithCustomAlignmentClass locateButton;
+		private System.Windows.Forms.Timer locateBlinkTimer;
 		private Background printerNetParamsPanel;
 		private System.Windows.Forms.Label typeLabel;
 		private System.Windows.Forms.Label fixedTypeLabel;
 		private NetPrinterStatusBox StatusBox;
-		private MyTextBox nameLabel;
+		private MyTextBox nameTextBox;
 		private System.Windows.Forms.Label fixedSerialLabel;
 		private System.Windows.Forms.Label fixedVersionLabel;
 		private System.Windows.Forms.Label fixedConnTypeLabel;

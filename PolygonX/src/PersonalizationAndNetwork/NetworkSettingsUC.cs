@@ -26,21 +26,21 @@ namespace PolygonX.view.PersonalizationAndNetwork
 					gUIEnable = value;
 					if (gUIEnable)
 					{
-						listFilaments.Enabled = true;
+						printersList.Enabled = true;
 						addButton.Enabled = true;
 						removeButton.Enabled = true;
-						searchButton.Enabled = true;
+						locateButton.Enabled = true;
 						printerSearchButton.Enabled = true;
-						nameLabel.Enabled = true;
+						nameTextBox.Enabled = true;
 					}
 					else
 					{
-						listFilaments.Enabled = false;
+						printersList.Enabled = false;
 						addButton.Enabled = false;
 						removeButton.Enabled = false;
-						searchButton.Enabled = false;
+						locateButton.Enabled = false;
 						printerSearchButton.Enabled = false;
-						nameLabel.Enabled = false;
+						nameTextBox.Enabled = false;
 					}
 				}
 			}
@@ -73,9 +73,9 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		{
 			InitializeComponent();
 
-			nameLabel.TextChanged += nameLabel_TextChanged;
+			nameTextBox.TextChanged += nameTextBox_TextChanged;
 
-			SetHeight(listFilaments, 25);
+			SetHeight(printersList, 25);
 
 			sf = new StringFormat();
 			sf.Alignment = StringAlignment.Near;
@@ -90,18 +90,18 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			// Clear() also removes the designer's columns, so the three columns are rebuilt here.
 			// With a 239-px list and a 17-px scrollbar, the name column is 239 - 40 - 17 = 182 px
 			// wide.
-			listFilaments.BeginUpdate();
-			listFilaments.Clear();
-			listFilaments.OwnerDraw = true;
+			printersList.BeginUpdate();
+			printersList.Clear();
+			printersList.OwnerDraw = true;
 			ColumnHeader ch_checkbox = new ColumnHeader();
 			ch_checkbox.Width = 40;
-			listFilaments.Columns.Add(ch_checkbox);
+			printersList.Columns.Add(ch_checkbox);
 			ColumnHeader chName = new ColumnHeader();
-			chName.Width = listFilaments.Width - ch_checkbox.Width - SystemInformation.VerticalScrollBarWidth;
-			listFilaments.Columns.Add(chName);
+			chName.Width = printersList.Width - ch_checkbox.Width - SystemInformation.VerticalScrollBarWidth;
+			printersList.Columns.Add(chName);
 			ColumnHeader ch_scroll = new ColumnHeader();
 			ch_scroll.Width = SystemInformation.VerticalScrollBarWidth;
-			listFilaments.Columns.Add(ch_scroll);
+			printersList.Columns.Add(ch_scroll);
 			netPrintersList = list;
 			netPrintersListKey = key;
 			foreach (KeyValuePair<string, Printer> kvp in netPrintersList)
@@ -109,9 +109,9 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				ListViewItem lvi = new ListViewItem(new string[] { "", kvp.Value.Name });
 				lvi.Checked = kvp.Value.Enabled;
 				lvi.Tag = kvp.Value;
-				listFilaments.Items.Add(lvi);
+				printersList.Items.Add(lvi);
 			}
-			listFilaments.EndUpdate();
+			printersList.EndUpdate();
 
 			HandleDestroyed += NetworkSettingsUC_HandleDestroyed;
 			translate();
@@ -128,8 +128,8 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				{
 					Task<bool> res = currentPrinter.Search(false);
 					await res;
-					searchTimer.Stop();
-					searchButton.BackgroundImage = Properties.Resources.indicator;
+					locateBlinkTimer.Stop();
+					locateButton.BackgroundImage = Properties.Resources.indicator;
 					currentPrinter = null;
 				}
 			}
@@ -146,7 +146,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			fixedConnTypeLabel.Text = Trans.T("L_NET_PRINTER_CONN_TYPE");
 			fixedTypeLabel.Text = Trans.T("L_NET_PRINTER_TYPE");
 
-			netPrinterToolTip.SetToolTip(searchButton, Trans.T("TT_NET_PRINTER_SEARCH"));
+			netPrinterToolTip.SetToolTip(locateButton, Trans.T("TT_NET_PRINTER_SEARCH"));
 		}
 		/// <summary>
 		/// The list's row height follows the height of its small image list. A 1-px-wide list of
@@ -170,7 +170,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				netPrintersListKey.DeleteSubKeyTree(key, false);
 			}
 			//Заполнение списка
-			foreach (ListViewItem lvi in listFilaments.Items)
+			foreach (ListViewItem lvi in printersList.Items)
 			{
 				Printer np = lvi.Tag as Printer;
 				np.Enabled = lvi.Checked;
@@ -277,14 +277,14 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				GUIEnable = true;
 				// Re-running the selection handler refreshes the details of the printer that is
 				// already selected, which may have been updated by CopyFrom.
-				if (listFilaments.SelectedItems.Count > 0)
+				if (printersList.SelectedItems.Count > 0)
 				{
-					listFilaments_SelectedIndexChanged(listFilaments, null);
+					printersList_SelectedIndexChanged(printersList, null);
 				}
-				else if (listFilaments.Items.Count > 0)
+				else if (printersList.Items.Count > 0)
 				{
-					listFilaments.Items[0].Selected = true;
-					listFilaments.Items[0].EnsureVisible();
+					printersList.Items[0].Selected = true;
+					printersList.Items[0].EnsureVisible();
 				}
 				if (!printersFounded)
 				{
@@ -303,12 +303,12 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			if (!netPrintersList.ContainsKey(printer.MAC))
 			{
 				printersFounded = true;
-				listFilaments.BeginUpdate();
+				printersList.BeginUpdate();
 				ListViewItem lvi = new ListViewItem(new string[] { "", printer.Name });
 				lvi.Checked = printer.Enabled;
 				lvi.Tag = printer;
-				listFilaments.Items.Add(lvi);
-				listFilaments.EndUpdate();
+				printersList.Items.Add(lvi);
+				printersList.EndUpdate();
 				netPrintersList.Add(printer.MAC, printer);
 			}
 			else
@@ -319,7 +319,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				printer = null;
 			}
 		}
-		private void listFilaments_DrawItem(object sender, DrawListViewItemEventArgs e)
+		private void printersList_DrawItem(object sender, DrawListViewItemEventArgs e)
 		{
 			e.DrawBackground();
 			if (e.Item.Selected)
@@ -330,7 +330,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				e.Graphics.FillRectangle(br, e.Item.Bounds);
 			}
 		}
-		private void listFilaments_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
+		private void printersList_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
 		{
 			int offset = 3;
 			if (e.ColumnIndex == 0)
@@ -367,9 +367,9 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		/// selected (between a deselect and the next select), nothing is reset, so switching
 		/// printers does not blank the panel first.
 		/// </summary>
-		private async void listFilaments_SelectedIndexChanged(object sender, EventArgs e)
+		private async void printersList_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if ((listFilaments.SelectedItems.Count == 0) && (listFilaments.Items.Count == 0))
+			if ((printersList.SelectedItems.Count == 0) && (printersList.Items.Count == 0))
 			{
 				if (currentPrinter != null && currentPrinter.Searching)
 				{
@@ -382,8 +382,8 @@ namespace PolygonX.view.PersonalizationAndNetwork
 						{
 							MessageBox.Show(Trans.T("MB_NET_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 						}
-						searchTimer.Stop();
-						searchButton.BackgroundImage = Properties.Resources.indicator;
+						locateBlinkTimer.Stop();
+						locateButton.BackgroundImage = Properties.Resources.indicator;
 						currentPrinter = null;
 					}
 					GUIEnable = true;
@@ -393,24 +393,24 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				IPLabel.Text = string.Empty;
 				serialLabel.Text = string.Empty;
 				versionLabel.Text = string.Empty;
-				searchButton.Enabled = false;
+				locateButton.Enabled = false;
 				// The handler is detached so that setting the text from code does not mark the
 				// name as changed.
-				nameLabel.TextChanged -= nameLabel_TextChanged;
-				nameLabel.TextString = string.Empty;
-				nameLabel.TextChanged += nameLabel_TextChanged;
+				nameTextBox.TextChanged -= nameTextBox_TextChanged;
+				nameTextBox.TextString = string.Empty;
+				nameTextBox.TextChanged += nameTextBox_TextChanged;
 				connTypeLabel.Text = string.Empty;
 
-				soplo1Size.Text = string.Empty;
-				soplo2Size.Text = string.Empty;
+				nozzle1SizeLabel.Text = string.Empty;
+				nozzle2SizeLabel.Text = string.Empty;
 				filament1.Text = string.Empty;
 				filament2.Text = string.Empty;
 			}
 			else
 			{
-				if (listFilaments.SelectedItems.Count > 0)
+				if (printersList.SelectedItems.Count > 0)
 				{
-					Printer netPrinter = listFilaments.SelectedItems[0].Tag as Printer;
+					Printer netPrinter = printersList.SelectedItems[0].Tag as Printer;
 					// A printer still signalling its location is told to stop before another
 					// printer is shown.
 					if (currentPrinter != null && currentPrinter.Searching)
@@ -424,8 +424,8 @@ namespace PolygonX.view.PersonalizationAndNetwork
 							{
 								MessageBox.Show(Trans.T("MB_NET_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
-							searchTimer.Stop();
-							searchButton.BackgroundImage = Properties.Resources.indicator;
+							locateBlinkTimer.Stop();
+							locateButton.BackgroundImage = Properties.Resources.indicator;
 							currentPrinter = netPrinter;
 						}
 						GUIEnable = true;
@@ -436,11 +436,11 @@ namespace PolygonX.view.PersonalizationAndNetwork
 					IPLabel.Text = netPrinter.IP.ToString();
 					serialLabel.Text = netPrinter.Serial == string.Empty ? Trans.T("L_NET_PRINTER_NO_SERIAL") : netPrinter.Serial;
 					versionLabel.Text = netPrinter.FirmwareVersion;
-					searchButton.Enabled = true;
-					listFilaments.SelectedItems[0].SubItems[1].Text = netPrinter.Name;
-					nameLabel.TextChanged -= nameLabel_TextChanged;
-					nameLabel.TextString = netPrinter.Name;
-					nameLabel.TextChanged += nameLabel_TextChanged;
+					locateButton.Enabled = true;
+					printersList.SelectedItems[0].SubItems[1].Text = netPrinter.Name;
+					nameTextBox.TextChanged -= nameTextBox_TextChanged;
+					nameTextBox.TextString = netPrinter.Name;
+					nameTextBox.TextChanged += nameTextBox_TextChanged;
 					connTypeLabel.Text = "Ethernet";
 
 					// Only these printer types show the second nozzle and material panel.
@@ -458,19 +458,19 @@ namespace PolygonX.view.PersonalizationAndNetwork
 					// Main.main.provider for the decimal separator. 0 shows nothing.
 					if (netPrinter.Nozzle1Type == 0)
 					{
-						soplo1Size.Text = string.Empty;
+						nozzle1SizeLabel.Text = string.Empty;
 					}
 					else
 					{
-						soplo1Size.Text = string.Format(Main.main.provider, "{0}", (netPrinter.Nozzle1Type / 100.0));
+						nozzle1SizeLabel.Text = string.Format(Main.main.provider, "{0}", (netPrinter.Nozzle1Type / 100.0));
 					}
 					if (netPrinter.Nozzle2Type == 0)
 					{
-						soplo2Size.Text = string.Empty;
+						nozzle2SizeLabel.Text = string.Empty;
 					}
 					else
 					{
-						soplo2Size.Text = string.Format(Main.main.provider, "{0}", (netPrinter.Nozzle2Type / 100.0));
+						nozzle2SizeLabel.Text = string.Format(Main.main.provider, "{0}", (netPrinter.Nozzle2Type / 100.0));
 					}
 
 					filament1.Text = netPrinter.Profile1Name;
@@ -485,17 +485,17 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		/// horizontal scroll, and it is restored when the scrollbar goes away. The column-count
 		/// checks keep this to one removal or one addition.
 		/// </summary>
-		private void listFilaments_Resize(object sender, EventArgs e)
+		private void printersList_Resize(object sender, EventArgs e)
 		{
-			if ((listFilaments.Width > listFilaments.ClientSize.Width) && (listFilaments.Columns.Count == 3))
+			if ((printersList.Width > printersList.ClientSize.Width) && (printersList.Columns.Count == 3))
 			{
-				listFilaments.Columns.RemoveAt(2);
+				printersList.Columns.RemoveAt(2);
 			}
-			else if ((listFilaments.Width == listFilaments.ClientSize.Width) && (listFilaments.Columns.Count == 2))
+			else if ((printersList.Width == printersList.ClientSize.Width) && (printersList.Columns.Count == 2))
 			{
 				ColumnHeader ch = new ColumnHeader();
 				ch.Width = SystemInformation.VerticalScrollBarWidth;
-				listFilaments.Columns.Add(ch);
+				printersList.Columns.Add(ch);
 			}
 		}
 
@@ -505,11 +505,11 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		/// </summary>
 		private void removeButton_Click(object sender, EventArgs e)
 		{
-			if (listFilaments.SelectedItems.Count == 0)
+			if (printersList.SelectedItems.Count == 0)
 			{
 				return;
 			}
-			Printer p = listFilaments.SelectedItems[0].Tag as Printer;
+			Printer p = printersList.SelectedItems[0].Tag as Printer;
 			if (p.PrinterGUI != null)
 			{
 				p.PrinterGUI.Dispose();
@@ -517,10 +517,10 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			netPrintersList.Remove(p.MAC);
 			p.Dispose();
 			p = null;
-			listFilaments.BeginUpdate();
-			int index = listFilaments.SelectedItems[0].Index;
-			listFilaments.Items.RemoveAt(index);
-			if (listFilaments.Items.Count > 0)
+			printersList.BeginUpdate();
+			int index = printersList.SelectedItems[0].Index;
+			printersList.Items.RemoveAt(index);
+			if (printersList.Items.Count > 0)
 			{
 				// The item above the removed one is selected. When the first item is removed, the
 				// new first item is selected.
@@ -528,8 +528,8 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				{
 					index--;
 				}
-				listFilaments.Items[index].Selected = true;
-				listFilaments.Items[index].EnsureVisible();
+				printersList.Items[index].Selected = true;
+				printersList.Items[index].EnsureVisible();
 			}
 			else
 			{
@@ -538,31 +538,31 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				IPLabel.Text = string.Empty;
 				serialLabel.Text = string.Empty;
 				versionLabel.Text = string.Empty;
-				searchButton.Enabled = false;
-				nameLabel.TextChanged -= nameLabel_TextChanged;
-				nameLabel.TextString = string.Empty;
-				nameLabel.TextChanged += nameLabel_TextChanged;
+				locateButton.Enabled = false;
+				nameTextBox.TextChanged -= nameTextBox_TextChanged;
+				nameTextBox.TextString = string.Empty;
+				nameTextBox.TextChanged += nameTextBox_TextChanged;
 				connTypeLabel.Text = string.Empty;
 
-				soplo1Size.Text = string.Empty;
-				soplo2Size.Text = string.Empty;
+				nozzle1SizeLabel.Text = string.Empty;
+				nozzle2SizeLabel.Text = string.Empty;
 				filament1.Text = string.Empty;
 				filament2.Text = string.Empty;
 			}
-			listFilaments.EndUpdate();
+			printersList.EndUpdate();
 		}
 		/// <summary>
 		/// Names are capped at 16 characters. The handler is detached while truncating, so it does
 		/// not re-enter itself.
 		/// </summary>
-		private void nameLabel_TextChanged(object sender, EventArgs e)
+		private void nameTextBox_TextChanged(object sender, EventArgs e)
 		{
-			string nl = nameLabel.TextString;
+			string nl = nameTextBox.TextString;
 			if (nl.Length > 16)
 			{
-				nameLabel.TextChanged -= nameLabel_TextChanged;
-				nameLabel.TextString = nameLabel.TextString.Substring(0, 16);
-				nameLabel.TextChanged += nameLabel_TextChanged;
+				nameTextBox.TextChanged -= nameTextBox_TextChanged;
+				nameTextBox.TextString = nameTextBox.TextString.Substring(0, 16);
+				nameTextBox.TextChanged += nameTextBox_TextChanged;
 			}
 			nameChanged = true;
 		}
@@ -572,24 +572,24 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		/// later Validated or Enter tries again. An empty name reverts to the stored one without a
 		/// network call.
 		/// </summary>
-		private async void nameLabel_Validated(object sender, EventArgs e)
+		private async void nameTextBox_Validated(object sender, EventArgs e)
 		{
 			if (nameChanged)
 			{
-				if (listFilaments.SelectedItems.Count == 0)
+				if (printersList.SelectedItems.Count == 0)
 				{
 					return;
 				}
-				var lvi = listFilaments.SelectedItems[0];
+				var lvi = printersList.SelectedItems[0];
 				Printer printer = lvi.Tag as Printer;
-				if (nameLabel.TextString.Length > 0)
+				if (nameTextBox.TextString.Length > 0)
 				{
 					GUIEnable = false;
 					using (new HourGlass())
 					{
 						// The name is captured before the await so that the result is compared
 						// with what was actually sent.
-						var nameToSet = nameLabel.TextString;
+						var nameToSet = nameTextBox.TextString;
 						var result = printer.ChangeName(nameToSet);
 						await result;
 						if (result.Result)
@@ -604,11 +604,11 @@ namespace PolygonX.view.PersonalizationAndNetwork
 							MessageBox.Show(Trans.T("MB_NET_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 							// The name is restored only if the field still shows the rejected
 							// text.
-							if (nameLabel.TextString == nameToSet)
+							if (nameTextBox.TextString == nameToSet)
 							{
-								nameLabel.TextChanged -= nameLabel_TextChanged;
-								nameLabel.TextString = printer.Name;
-								nameLabel.TextChanged += nameLabel_TextChanged;
+								nameTextBox.TextChanged -= nameTextBox_TextChanged;
+								nameTextBox.TextString = printer.Name;
+								nameTextBox.TextChanged += nameTextBox_TextChanged;
 							}
 						}
 					}
@@ -616,34 +616,34 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				}
 				else
 				{
-					nameLabel.TextChanged -= nameLabel_TextChanged;
-					nameLabel.TextString = printer.Name;
-					nameLabel.TextChanged += nameLabel_TextChanged;
+					nameTextBox.TextChanged -= nameTextBox_TextChanged;
+					nameTextBox.TextString = printer.Name;
+					nameTextBox.TextChanged += nameTextBox_TextChanged;
 				}
 			}
 		}
 
-		private async void nameLabel_KeyUp(object sender, KeyEventArgs e)
+		private async void nameTextBox_KeyUp(object sender, KeyEventArgs e)
 		{
 			if ((e.KeyCode == Keys.Return) && nameChanged)
 			{
-				if (listFilaments.SelectedItems.Count == 0)
+				if (printersList.SelectedItems.Count == 0)
 				{
 					return;
 				}
-				var lvi = listFilaments.SelectedItems[0];
+				var lvi = printersList.SelectedItems[0];
 				Printer printer = lvi.Tag as Printer;
-				if (nameLabel.TextString.Length > 0)
+				if (nameTextBox.TextString.Length > 0)
 				{
 					GUIEnable = false;
 					using (new HourGlass())
 					{
-						var result = printer.ChangeName(nameLabel.TextString);
+						var result = printer.ChangeName(nameTextBox.TextString);
 						await result;
 						if (result.Result)
 						{
 							nameChanged = false;
-							printer.Name = nameLabel.TextString;
+							printer.Name = nameTextBox.TextString;
 							lvi.SubItems[1].Text = printer.Name;
 							if (printer.PrinterGUI != null)
 							{
@@ -656,18 +656,18 @@ namespace PolygonX.view.PersonalizationAndNetwork
 						else
 						{
 							MessageBox.Show(Trans.T("MB_NET_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-							nameLabel.TextChanged -= nameLabel_TextChanged;
-							nameLabel.TextString = printer.Name;
-							nameLabel.TextChanged += nameLabel_TextChanged;
+							nameTextBox.TextChanged -= nameTextBox_TextChanged;
+							nameTextBox.TextString = printer.Name;
+							nameTextBox.TextChanged += nameTextBox_TextChanged;
 						}
 					}
 					GUIEnable = true;
 				}
 				else
 				{
-					nameLabel.TextChanged -= nameLabel_TextChanged;
-					nameLabel.TextString = printer.Name;
-					nameLabel.TextChanged += nameLabel_TextChanged;
+					nameTextBox.TextChanged -= nameTextBox_TextChanged;
+					nameTextBox.TextString = printer.Name;
+					nameTextBox.TextChanged += nameTextBox_TextChanged;
 				}
 			}
 		}
@@ -676,9 +676,9 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		/// The list draws its own check images, so a click in column 0 toggles Checked here.
 		/// DrawSubItem reads that state, and SaveNetworkSettings stores it.
 		/// </summary>
-		private void listFilaments_MouseDown(object sender, MouseEventArgs e)
+		private void printersList_MouseDown(object sender, MouseEventArgs e)
 		{
-			ListViewHitTestInfo info = listFilaments.HitTest(e.X, e.Y);
+			ListViewHitTestInfo info = printersList.HitTest(e.X, e.Y);
 			if (info != null && info.Item != null && info.SubItem != null)
 			{
 				int SubItemIndex = info.Item.SubItems.IndexOf(info.SubItem);
@@ -689,9 +689,9 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			}
 		}
 
-		private void listFilaments_MouseMove(object sender, MouseEventArgs e)
+		private void printersList_MouseMove(object sender, MouseEventArgs e)
 		{
-			ListViewHitTestInfo info = listFilaments.HitTest(e.X, e.Y);
+			ListViewHitTestInfo info = printersList.HitTest(e.X, e.Y);
 
 			// MouseMove messages that arrive without the pointer moving are ignored, so a pending
 			// tooltip is not reset.
@@ -714,14 +714,14 @@ namespace PolygonX.view.PersonalizationAndNetwork
 					else
 					{
 						mainTimer.Stop();
-						netPrinterToolTip.SetToolTip(listFilaments, string.Empty);
+						netPrinterToolTip.SetToolTip(printersList, string.Empty);
 						selectedSubItem = null;
 					}
 				}
 				else
 				{
 					mainTimer.Stop();
-					netPrinterToolTip.SetToolTip(listFilaments, string.Empty);
+					netPrinterToolTip.SetToolTip(printersList, string.Empty);
 					selectedSubItem = null;
 				}
 			}
@@ -733,12 +733,12 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		/// </summary>
 		private void NetworkSettingsUC_MouseMove(object sender, MouseEventArgs e)
 		{
-			if (listFilaments != null)
+			if (printersList != null)
 			{
-				if (!listFilaments.Bounds.Contains(e.X, e.Y))
+				if (!printersList.Bounds.Contains(e.X, e.Y))
 				{
 					mainTimer.Stop();
-					netPrinterToolTip.SetToolTip(listFilaments, string.Empty);
+					netPrinterToolTip.SetToolTip(printersList, string.Empty);
 					selectedSubItem = null;
 				}
 			}
@@ -751,35 +751,35 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		private void mainTimer_Tick(object sender, EventArgs e)
 		{
 			mainTimer.Stop();
-			netPrinterToolTip.Show(toolTipText, listFilaments, toolTipLocation);
+			netPrinterToolTip.Show(toolTipText, printersList, toolTipLocation);
 		}
-		private void searchButton_MouseEnter(object sender, EventArgs e)
+		private void locateButton_MouseEnter(object sender, EventArgs e)
 		{
 			// The hover image is not shown while the button blinks.
-			if (!searchTimer.Enabled)
+			if (!locateBlinkTimer.Enabled)
 			{
-				searchButton.BackgroundImage = Properties.Resources.indicator1;
+				locateButton.BackgroundImage = Properties.Resources.indicator1;
 			}
 		}
 
-		private void searchButton_MouseLeave(object sender, EventArgs e)
+		private void locateButton_MouseLeave(object sender, EventArgs e)
 		{
 			// A disabled button keeps the image set by EnabledChanged.
-			if (!searchTimer.Enabled && searchButton.Enabled)
+			if (!locateBlinkTimer.Enabled && locateButton.Enabled)
 			{
-				searchButton.BackgroundImage = Properties.Resources.indicator;
+				locateButton.BackgroundImage = Properties.Resources.indicator;
 			}
 		}
 
-		private void searchButton_EnabledChanged(object sender, EventArgs e)
+		private void locateButton_EnabledChanged(object sender, EventArgs e)
 		{
-			if (searchButton.Enabled)
+			if (locateButton.Enabled)
 			{
-				searchButton.BackgroundImage = Properties.Resources.indicator;
+				locateButton.BackgroundImage = Properties.Resources.indicator;
 			}
 			else
 			{
-				searchButton.BackgroundImage = Properties.Resources.indicator2;
+				locateButton.BackgroundImage = Properties.Resources.indicator2;
 			}
 		}
 
@@ -789,13 +789,13 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		/// stops on its own. Search(false) is sent only from here, from a selection change, or when
 		/// the handle is destroyed.
 		/// </summary>
-		private async void searchButton_Click(object sender, EventArgs e)
+		private async void locateButton_Click(object sender, EventArgs e)
 		{
-			if (listFilaments.SelectedItems.Count == 0)
+			if (printersList.SelectedItems.Count == 0)
 			{
 				return;
 			}
-			var lvi = listFilaments.SelectedItems[0];
+			var lvi = printersList.SelectedItems[0];
 			Printer printer = lvi.Tag as Printer;
 			if (!printer.Searching)
 			{
@@ -807,7 +807,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 					if (result.Result)
 					{
 						tick_cnt = 20;
-						searchTimer.Start();
+						locateBlinkTimer.Start();
 						currentPrinter = printer;
 					}
 					else
@@ -828,35 +828,35 @@ namespace PolygonX.view.PersonalizationAndNetwork
 					{
 						MessageBox.Show(Trans.T("MB_NET_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
-					searchTimer.Stop();
-					searchButton.BackgroundImage = Properties.Resources.indicator;
+					locateBlinkTimer.Stop();
+					locateButton.BackgroundImage = Properties.Resources.indicator;
 					currentPrinter = printer;
 				}
 				GUIEnable = true;
 			}
 		}
 
-		private void searchTimer_Tick(object sender, EventArgs e)
+		private void locateBlinkTimer_Tick(object sender, EventArgs e)
 		{
 			tick = !tick;
-			if (searchButton.Enabled)
+			if (locateButton.Enabled)
 			{
 				if (tick)
 				{
-					searchButton.BackgroundImage = Properties.Resources.indicator3;
+					locateButton.BackgroundImage = Properties.Resources.indicator3;
 				}
 				else
 				{
-					searchButton.BackgroundImage = Properties.Resources.indicator;
+					locateButton.BackgroundImage = Properties.Resources.indicator;
 				}
 			}
 			tick_cnt--;
 			if (tick_cnt < 0)
 			{
-				searchTimer.Stop();
-				if (searchButton.Enabled)
+				locateBlinkTimer.Stop();
+				if (locateButton.Enabled)
 				{
-					searchButton.BackgroundImage = Properties.Resources.indicator;
+					locateButton.BackgroundImage = Properties.Resources.indicator;
 				}
 			}
 		}
@@ -869,10 +869,10 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		/// </summary>
 		private void NetworkSettingsUC_Load(object sender, EventArgs e)
 		{
-			if (listFilaments.Items.Count > 0)
+			if (printersList.Items.Count > 0)
 			{
-				listFilaments.Items[0].Selected = true;
-				listFilaments.Items[0].EnsureVisible();
+				printersList.Items[0].Selected = true;
+				printersList.Items[0].EnsureVisible();
 			}
 		}
 
@@ -882,10 +882,10 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		private string toolTipText;
 		private System.Windows.Forms.ListViewItem.ListViewSubItem selectedSubItem;
 
-		private void listFilaments_MouseLeave(object sender, EventArgs e)
+		private void printersList_MouseLeave(object sender, EventArgs e)
 		{
 			mainTimer.Stop();
-			netPrinterToolTip.SetToolTip(listFilaments, string.Empty);
+			netPrinterToolTip.SetToolTip(printersList, string.Empty);
 			selectedSubItem = null;
 		}
 	}
