@@ -48,7 +48,7 @@ namespace PrinterStandIn
         public string Serial;
         public byte[] Mac;
         public byte HwMain;
-        public bool Searching;
+        public bool Locating;
         public NetPrinterStatus Status = NetPrinterStatus.npsWaitNewTask;
         public StandInTask Current;
         public uint PauseReason;
@@ -127,8 +127,8 @@ namespace PrinterStandIn
                     break;
                 case Utils.PCODE_START_SEARCH:
                 case Utils.PCODE_STOP_SEARCH:
-                    Searching = code == Utils.PCODE_START_SEARCH;
-                    Console.WriteLine($"{IP}: locate {(Searching ? "on" : "off")}");
+                    Locating = code == Utils.PCODE_START_SEARCH;
+                    Console.WriteLine($"{IP}: locate {(Locating ? "on" : "off")}");
                     break;
                 case Utils.PCODE_GET_FREE_SPACE_ON_USB_DRIVE:
                     w.U64(FreeSpace);

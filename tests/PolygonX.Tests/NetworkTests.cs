@@ -62,9 +62,9 @@ namespace PolygonX.Tests
             Printer alpha = Alpha();
 
             Assert.True(await alpha.ChangeName("Ёлка"));
-            Assert.True(await alpha.Search(true));
+            Assert.True(await alpha.Locate(true));
 
-            Assert.True(alpha.Searching);
+            Assert.True(alpha.Locating);
             Assert.Contains("Ёлка", Discover().Select(p => p.Name));
             Assert.True(SpinWait.SpinUntil(() => standIn.Output.Contains(standIn.PrinterIP(1) + ": locate on"), 5000));
         }

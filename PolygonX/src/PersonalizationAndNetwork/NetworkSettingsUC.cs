@@ -122,11 +122,11 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		/// </summary>
 		private async void NetworkSettingsUC_HandleDestroyed(object sender, EventArgs e)
 		{
-			if (currentPrinter != null && currentPrinter.Searching)
+			if (currentPrinter != null && currentPrinter.Locating)
 			{
 				using (HourGlass hg = new HourGlass())
 				{
-					Task<bool> res = currentPrinter.Search(false);
+					Task<bool> res = currentPrinter.Locate(false);
 					await res;
 					locateBlinkTimer.Stop();
 					locateButton.BackgroundImage = Properties.Resources.indicator;
@@ -371,12 +371,12 @@ namespace PolygonX.view.PersonalizationAndNetwork
 		{
 			if ((printersList.SelectedItems.Count == 0) && (printersList.Items.Count == 0))
 			{
-				if (currentPrinter != null && currentPrinter.Searching)
+				if (currentPrinter != null && currentPrinter.Locating)
 				{
 					GUIEnable = false;
 					using (HourGlass hg = new HourGlass())
 					{
-						var result = currentPrinter.Search(false);
+						var result = currentPrinter.Locate(false);
 						await result;
 						if (!result.Result)
 						{
@@ -413,12 +413,12 @@ namespace PolygonX.view.PersonalizationAndNetwork
 					Printer netPrinter = printersList.SelectedItems[0].Tag as Printer;
 					// A printer still signalling its location is told to stop before another
 					// printer is shown.
-					if (currentPrinter != null && currentPrinter.Searching)
+					if (currentPrinter != null && currentPrinter.Locating)
 					{
 						GUIEnable = false;
 						using (HourGlass hg = new HourGlass())
 						{
-							var result = currentPrinter.Search(false);
+							var result = currentPrinter.Locate(false);
 							await result;
 							if (!result.Result)
 							{
@@ -797,12 +797,12 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			}
 			var lvi = printersList.SelectedItems[0];
 			Printer printer = lvi.Tag as Printer;
-			if (!printer.Searching)
+			if (!printer.Locating)
 			{
 				GUIEnable = false;
 				using (new HourGlass())
 				{
-					var result = printer.Search(true);
+					var result = printer.Locate(true);
 					await result;
 					if (result.Result)
 					{
@@ -822,7 +822,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 				GUIEnable = false;
 				using (new HourGlass())
 				{
-					var result = printer.Search(false);
+					var result = printer.Locate(false);
 					await result;
 					if (!result.Result)
 					{

@@ -59,7 +59,7 @@ namespace PolygonX.view.utils
         public byte Nozzle2Type = 0;
         public string Profile2Name = string.Empty;
 
-        public bool Searching = false;
+        public bool Locating = false;
 
         private bool disposed;
 
@@ -905,7 +905,7 @@ namespace PolygonX.view.utils
             return answer;
         }
 
-        public async Task<bool> Search(bool startSearch)
+        public async Task<bool> Locate(bool startLocate)
         {
             bool answer = false;
 
@@ -919,7 +919,7 @@ namespace PolygonX.view.utils
                 sendBuff[0] = 0x01;
                 sendBuff[1] = 0x00; //command rev
 
-                if (startSearch)
+                if (startLocate)
                     sendBuff[2] = Utils.PCODE_START_SEARCH;
                 else
                     sendBuff[2] = Utils.PCODE_STOP_SEARCH;
@@ -952,10 +952,10 @@ namespace PolygonX.view.utils
                 tcpSemaphoreSlim.Release();
             }
 
-            // Searching changes only after the printer has confirmed the request. On failure the
+            // Locating changes only after the printer has confirmed the request. On failure the
             // previous value is kept.
             if (answer)
-                this.Searching = startSearch;
+                this.Locating = startLocate;
 
             return answer;
         }
