@@ -121,25 +121,25 @@ namespace PolygonX.view.VelraNixCommon
             settingsType.SelectedItem = SlicingUtils.SettingsTypeList.SingleOrDefault(x => x.Value.Value == (int)paramsSetType).Value;
             settingsType.SelectedIndexChanged += settingsType_SelectedIndexChanged;
 
-            soplo1Combo.Items.Clear();
+            nozzle1Combo.Items.Clear();
             foreach (var kvp in SlicingUtils.NozzlesList)
             {
-                soplo1Combo.Items.Add(kvp.Value);
+                nozzle1Combo.Items.Add(kvp.Value);
             }
 
             if (isMultiNozzleType)
             {
-                soplo2Combo.Items.Clear();
+                nozzle2Combo.Items.Clear();
                 foreach (var kvp in SlicingUtils.NozzlesList)
                 {
-                    soplo2Combo.Items.Add(kvp.Value);
+                    nozzle2Combo.Items.Add(kvp.Value);
                 }
 
             }
             else
             {
-                soplo2Label.Visible = false;
-                soplo2Combo.Visible = false;
+                nozzle2Label.Visible = false;
+                nozzle2Combo.Visible = false;
             }
             
             /*TABS INIT*/
@@ -345,21 +345,21 @@ namespace PolygonX.view.VelraNixCommon
 
             // If the nozzle size has no matching combo item, the combo stays unselected.
             // SetAutoPresetDisabledArea then leaves the quality bar range unchanged.
-            var soplo1IndexObject = soplo1Combo.Items.OfType<PresetsComboBoxItem>().Where(x => x.Value == (int)GlobalNozzleSizes[0]).SingleOrDefault();
+            var soplo1IndexObject = nozzle1Combo.Items.OfType<PresetsComboBoxItem>().Where(x => x.Value == (int)GlobalNozzleSizes[0]).SingleOrDefault();
             if (soplo1IndexObject != null)
             {
-                soplo1Combo.SelectedIndexChanged -= soplo1Combo_SelectedIndexChanged;
-                soplo1Combo.SelectedItem = soplo1IndexObject;
-                soplo1Combo.SelectedIndexChanged += soplo1Combo_SelectedIndexChanged;
+                nozzle1Combo.SelectedIndexChanged -= nozzle1Combo_SelectedIndexChanged;
+                nozzle1Combo.SelectedItem = soplo1IndexObject;
+                nozzle1Combo.SelectedIndexChanged += nozzle1Combo_SelectedIndexChanged;
             }
             if (isMultiNozzleType)
             {
-                var soplo2IndexObject = soplo2Combo.Items.OfType<PresetsComboBoxItem>().Where(x => x.Value == (int)GlobalNozzleSizes[1]).SingleOrDefault();
+                var soplo2IndexObject = nozzle2Combo.Items.OfType<PresetsComboBoxItem>().Where(x => x.Value == (int)GlobalNozzleSizes[1]).SingleOrDefault();
                 if (soplo2IndexObject != null)
                 {
-                    soplo2Combo.SelectedIndexChanged -= soplo2Combo_SelectedIndexChanged;
-                    soplo2Combo.SelectedItem = soplo2IndexObject;
-                    soplo2Combo.SelectedIndexChanged += soplo2Combo_SelectedIndexChanged;
+                    nozzle2Combo.SelectedIndexChanged -= nozzle2Combo_SelectedIndexChanged;
+                    nozzle2Combo.SelectedItem = soplo2IndexObject;
+                    nozzle2Combo.SelectedIndexChanged += nozzle2Combo_SelectedIndexChanged;
                 }
             }
 
@@ -606,9 +606,9 @@ namespace PolygonX.view.VelraNixCommon
         /// </summary>
         private void SetAutoPresetDisabledArea()
         {
-            var soplo1Object = soplo1Combo.SelectedItem as PresetsComboBoxItem;
+            var soplo1Object = nozzle1Combo.SelectedItem as PresetsComboBoxItem;
             // A single-nozzle printer uses nozzle 1 for both table indices.
-            var soplo2Object = isMultiNozzleType ? soplo2Combo.SelectedItem as PresetsComboBoxItem : soplo1Object;
+            var soplo2Object = isMultiNozzleType ? nozzle2Combo.SelectedItem as PresetsComboBoxItem : soplo1Object;
 
             // Nothing changes unless a nozzle item is selected in each combo that is in use.
             if (soplo1Object != null && soplo2Object != null)

@@ -435,10 +435,10 @@ namespace PolygonX.view.VelraNixCommon
             closeBtn.BackgroundImage = Properties.Resources.FormCloseButton;
         }
 
-        private void soplo1Combo_SelectedIndexChanged(object sender, EventArgs e)
+        private void nozzle1Combo_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The combo item Value must hold a NozzleType; slot 0 is the first nozzle.
-            GlobalNozzleSizes[0] = (NozzleType)(soplo1Combo.SelectedItem as PresetsComboBoxItem).Value;
+            GlobalNozzleSizes[0] = (NozzleType)(nozzle1Combo.SelectedItem as PresetsComboBoxItem).Value;
 
             PresetType presetType = (PresetType)(settingsType.SelectedItem as PresetsComboBoxItem).Value;
 
@@ -465,11 +465,11 @@ namespace PolygonX.view.VelraNixCommon
             }
         }
 
-        private void soplo2Combo_SelectedIndexChanged(object sender, EventArgs e)
+        private void nozzle2Combo_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Slot 1 of GlobalNozzleSizes is the second nozzle; otherwise the same as the first
             // nozzle handler.
-            GlobalNozzleSizes[1] = (NozzleType)(soplo2Combo.SelectedItem as PresetsComboBoxItem).Value;
+            GlobalNozzleSizes[1] = (NozzleType)(nozzle2Combo.SelectedItem as PresetsComboBoxItem).Value;
 
             PresetType presetType = (PresetType)(settingsType.SelectedItem as PresetsComboBoxItem).Value;
 

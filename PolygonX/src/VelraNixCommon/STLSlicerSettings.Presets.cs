@@ -116,23 +116,23 @@ namespace PolygonX.view.VelraNixCommon {
             lastSelectedPreset = presetBox.SelectedItem as Preset;
 
             #region Nozzle sizes
-            var item1 = soplo1Combo.Items.OfType<PresetsComboBoxItem>().Where(x => x.Value == (int)GlobalNozzleSizes[0]).SingleOrDefault();
+            var item1 = nozzle1Combo.Items.OfType<PresetsComboBoxItem>().Where(x => x.Value == (int)GlobalNozzleSizes[0]).SingleOrDefault();
             if (item1 != null) {
                 // The handler is detached so that showing the preset's nozzle does not run the
                 // nozzle change logic again.
-                soplo1Combo.SelectedIndexChanged -= soplo1Combo_SelectedIndexChanged;
-                soplo1Combo.SelectedItem = item1;
-                soplo1Combo.SelectedIndexChanged += soplo1Combo_SelectedIndexChanged;
+                nozzle1Combo.SelectedIndexChanged -= nozzle1Combo_SelectedIndexChanged;
+                nozzle1Combo.SelectedItem = item1;
+                nozzle1Combo.SelectedIndexChanged += nozzle1Combo_SelectedIndexChanged;
             }
 
             // The second nozzle is synced only on dual-nozzle setups, where GlobalNozzleSizes is
             // expected to hold two entries.
             if (isMultiNozzleType) {
-                var item2 = soplo2Combo.Items.OfType<PresetsComboBoxItem>().Where(x => x.Value == (int)GlobalNozzleSizes[1]).SingleOrDefault();
+                var item2 = nozzle2Combo.Items.OfType<PresetsComboBoxItem>().Where(x => x.Value == (int)GlobalNozzleSizes[1]).SingleOrDefault();
                 if (item2 != null) {
-                    soplo2Combo.SelectedIndexChanged -= soplo2Combo_SelectedIndexChanged;
-                    soplo2Combo.SelectedItem = item2;
-                    soplo2Combo.SelectedIndexChanged += soplo2Combo_SelectedIndexChanged;
+                    nozzle2Combo.SelectedIndexChanged -= nozzle2Combo_SelectedIndexChanged;
+                    nozzle2Combo.SelectedItem = item2;
+                    nozzle2Combo.SelectedIndexChanged += nozzle2Combo_SelectedIndexChanged;
                 }
             }
             #endregion
@@ -206,12 +206,12 @@ namespace PolygonX.view.VelraNixCommon {
             // Dual-nozzle setups store two nozzle types, single-nozzle setups store one.
             if (isMultiNozzleType) {
                 nozzleTypes = new NozzleType[2];
-                nozzleTypes[0] = (NozzleType)(soplo1Combo.SelectedItem as PresetsComboBoxItem).Value;
-                nozzleTypes[1] = (NozzleType)(soplo2Combo.SelectedItem as PresetsComboBoxItem).Value;
+                nozzleTypes[0] = (NozzleType)(nozzle1Combo.SelectedItem as PresetsComboBoxItem).Value;
+                nozzleTypes[1] = (NozzleType)(nozzle2Combo.SelectedItem as PresetsComboBoxItem).Value;
             }
             else {
                 nozzleTypes = new NozzleType[1];
-                nozzleTypes[0] = (NozzleType)(soplo1Combo.SelectedItem as PresetsComboBoxItem).Value;
+                nozzleTypes[0] = (NozzleType)(nozzle1Combo.SelectedItem as PresetsComboBoxItem).Value;
             }
 
             newPreset.Nozzles = nozzleTypes;

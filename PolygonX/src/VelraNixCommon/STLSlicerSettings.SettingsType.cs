@@ -156,21 +156,21 @@ namespace PolygonX.view.VelraNixCommon
       }
       // If no item matches the nozzle size, the combo keeps its old selection. The handler is
       // detached so this sync does not fire it.
-      PresetsComboBoxItem presetsComboBoxItem1 = this.soplo1Combo.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => (NozzleType) x.Value == this.GlobalNozzleSizes[0])).SingleOrDefault<PresetsComboBoxItem>();
+      PresetsComboBoxItem presetsComboBoxItem1 = this.nozzle1Combo.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => (NozzleType) x.Value == this.GlobalNozzleSizes[0])).SingleOrDefault<PresetsComboBoxItem>();
       if (presetsComboBoxItem1 != null)
       {
-        this.soplo1Combo.SelectedIndexChanged -= new EventHandler(this.soplo1Combo_SelectedIndexChanged);
-        this.soplo1Combo.SelectedItem = (object) presetsComboBoxItem1;
-        this.soplo1Combo.SelectedIndexChanged += new EventHandler(this.soplo1Combo_SelectedIndexChanged);
+        this.nozzle1Combo.SelectedIndexChanged -= new EventHandler(this.nozzle1Combo_SelectedIndexChanged);
+        this.nozzle1Combo.SelectedItem = (object) presetsComboBoxItem1;
+        this.nozzle1Combo.SelectedIndexChanged += new EventHandler(this.nozzle1Combo_SelectedIndexChanged);
       }
       if (this.isMultiNozzleType)
       {
-        PresetsComboBoxItem presetsComboBoxItem2 = this.soplo2Combo.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => (NozzleType) x.Value == this.GlobalNozzleSizes[1])).SingleOrDefault<PresetsComboBoxItem>();
+        PresetsComboBoxItem presetsComboBoxItem2 = this.nozzle2Combo.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => (NozzleType) x.Value == this.GlobalNozzleSizes[1])).SingleOrDefault<PresetsComboBoxItem>();
         if (presetsComboBoxItem2 != null)
         {
-          this.soplo2Combo.SelectedIndexChanged -= new EventHandler(this.soplo2Combo_SelectedIndexChanged);
-          this.soplo2Combo.SelectedItem = (object) presetsComboBoxItem2;
-          this.soplo2Combo.SelectedIndexChanged += new EventHandler(this.soplo2Combo_SelectedIndexChanged);
+          this.nozzle2Combo.SelectedIndexChanged -= new EventHandler(this.nozzle2Combo_SelectedIndexChanged);
+          this.nozzle2Combo.SelectedItem = (object) presetsComboBoxItem2;
+          this.nozzle2Combo.SelectedIndexChanged += new EventHandler(this.nozzle2Combo_SelectedIndexChanged);
         }
       }
       this.rootOverrideParams = new Dictionary<string, PresetsValueItem>();

@@ -44,11 +44,11 @@ namespace PolygonX.view.VelraNixCommon
             };
 
 
-            PresetsComboBoxItem sop1item = this.soplo1Combo.SelectedItem as PresetsComboBoxItem;
+            PresetsComboBoxItem sop1item = this.nozzle1Combo.SelectedItem as PresetsComboBoxItem;
             string soplo1 = sop1item == null ? null : sop1item.PatternName;
 
 
-            PresetsComboBoxItem sop2item = this.soplo2Combo.SelectedItem as PresetsComboBoxItem;
+            PresetsComboBoxItem sop2item = this.nozzle2Combo.SelectedItem as PresetsComboBoxItem;
             string soplo2 = sop2item == null ? null : sop2item.PatternName;
 
             SettingContext context = registry.CreateSettingContext(printerDef, new string[] {soplo1, soplo2}, qualityDef, additionalOverrides);
