@@ -44,7 +44,7 @@ namespace PolygonX
         /// Puts the task's lines into the editor and the job preview once SetContentThread has
         /// read them (on the main window's thread).
         /// </summary>
-        private void SetContentThreadCallback(List<GCodeShort> lines, List<uint> pauses, PathTimeElapsedClass pathTimeElapsed, RecTaskParams taskParams, LoadGCodeStatus warning, bool isKiss)
+        private void SetContentThreadCallback(List<GCodeShort> lines, List<uint> pauses, PathTimeElapsedClass pathTimeElapsed, RecTaskParams taskParams, LoadGCodeStatus warning, bool headerParsed)
         {
             navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.PLG_FILE_READ);
             if (warning == LoadGCodeStatus.isOutOfMemory)

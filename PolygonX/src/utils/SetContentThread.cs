@@ -25,7 +25,7 @@ namespace PolygonX.view.utils
         /// </summary>
         public static bool IsBusy;
         private string name;
-        private bool _isKiss;
+        private bool _headerParsed;
         private LoadGCodeStatus _warning;
         private List<GCodeShort> lines;
         private List<uint> pauseList;
@@ -53,7 +53,7 @@ namespace PolygonX.view.utils
             this.taskParams.UseRecParams = false;
             this.taskParams.NewParamsType = false;
             this.taskParams.Guid = guid;
-            this._isKiss        = false;
+            this._headerParsed  = false;
             IsBusy              = true;
         }
 
@@ -1098,14 +1098,14 @@ namespace PolygonX.view.utils
                             }
                         }
                     }
-                    else if (_isKiss == false)
+                    else if (_headerParsed == false)
                     {
                         if (clicLine)
                         {
                             first_sec.Add(line);
                             if (line.Contains(";POLYGON_END_PARAMS"))
                             {
-                                _isKiss = true;
+                                _headerParsed = true;
                                 // Parses the header while the file is still being read, so the
                                 // VelraNixStyle flag it may set applies to the trailing comments
                                 // read afterwards. A file without this end marker never has its
@@ -1164,7 +1164,7 @@ namespace PolygonX.view.utils
                 // on the UI thread, no results are delivered.
                 if (this._callback != null && Main.main.InvokeRequired)
                 {
-                    Main.main.Invoke(this._callback, new Object[] { lines, pauseList, pathTimeElapsed, taskParams, this._warning, this._isKiss });
+                    Main.main.Invoke(this._callback, new Object[] { lines, pauseList, pathTimeElapsed, taskParams, this._warning, this._headerParsed });
                 }
                 // The list already passed to the callback stays with the receiver. Only this
                 // instance's reference is dropped.

@@ -29,7 +29,7 @@ namespace PolygonX.view.utils
     /// <summary>
     /// Receives what SetContentThread read from a task file.
     /// </summary>
-    public delegate void SetContentThreadCallback(List<GCodeShort> lines, List<uint> pauseList, PathTimeElapsedClass pathTimeElapsed, RecTaskParams taskParams, LoadGCodeStatus warning, bool isKiss);
+    public delegate void SetContentThreadCallback(List<GCodeShort> lines, List<uint> pauseList, PathTimeElapsedClass pathTimeElapsed, RecTaskParams taskParams, LoadGCodeStatus warning, bool headerParsed);
 
     public delegate void SetProgressInfoDelegate(NavigationMode mode, int value, ProgressID id, string uuid);
 
