@@ -505,55 +505,55 @@ namespace PolygonX.view
             zHop.FixedText = Trans.T("L_TASK_LENGTH_UNIT");
 
             toolTip1.SetToolTip(saveButton, Trans.T("TT_PROFILE_SAVE"));
-            Tooltip2.SetToolTipAll(toolTip1, importButton, Trans.T("TT_PROFILE_IMPORT"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, importButton, Trans.T("TT_PROFILE_IMPORT"));
             toolTip1.SetToolTip(localProfiles, Trans.T("TT_PROFILE_LOCAL_DB"));
             toolTip1.SetToolTip(remoteDatabaseProfiles, Trans.T("TT_PROFILE_REMOTE_DB"));
 
             // Each tooltip goes on both the field and its label, so hovering either one shows the
             // same hint.
-            Tooltip2.SetToolTipAll(toolTip1, extrT, Trans.T("TT_PROFILE_ET"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, extrT, Trans.T("TT_PROFILE_ET"));
             toolTip1.SetToolTip(tempNozzleLabel, Trans.T("TT_PROFILE_ET"));
-            Tooltip2.SetToolTipAll(toolTip1, radMaxT, Trans.T("TT_PROFILE_RMT"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, radMaxT, Trans.T("TT_PROFILE_RMT"));
             toolTip1.SetToolTip(tempPikRadLabel, Trans.T("TT_PROFILE_RMT"));
-            Tooltip2.SetToolTipAll(toolTip1, bedT, Trans.T("TT_PROFILE_BT"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, bedT, Trans.T("TT_PROFILE_BT"));
             toolTip1.SetToolTip(tempBedLabel, Trans.T("TT_PROFILE_BT"));
-            Tooltip2.SetToolTipAll(toolTip1, extrT_FL, Trans.T("TT_PROFILE_TEMP_NOZZLE_FL"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, extrT_FL, Trans.T("TT_PROFILE_TEMP_NOZZLE_FL"));
             toolTip1.SetToolTip(tempNozzleLabel_FL, Trans.T("TT_PROFILE_TEMP_NOZZLE_FL"));
-            Tooltip2.SetToolTipAll(toolTip1, bedT_FL, Trans.T("TT_PROFILE_TEMP_BED_FL"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, bedT_FL, Trans.T("TT_PROFILE_TEMP_BED_FL"));
             toolTip1.SetToolTip(tempBedLabel_FL, Trans.T("TT_PROFILE_TEMP_BED_FL"));
-            Tooltip2.SetToolTipAll(toolTip1, extractSpeed, Trans.T("TT_PROFILE_EXTRACT_S"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, extractSpeed, Trans.T("TT_PROFILE_EXTRACT_S"));
             toolTip1.SetToolTip(unloadSpeedLabel, Trans.T("TT_PROFILE_EXTRACT_S"));
-            Tooltip2.SetToolTipAll(toolTip1, extractT, Trans.T("TT_PROFILE_EXTRACT_T"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, extractT, Trans.T("TT_PROFILE_EXTRACT_T"));
             toolTip1.SetToolTip(unloadTempLabel, Trans.T("TT_PROFILE_EXTRACT_T"));
             toolTip1.SetToolTip(solubleCheckBox, Trans.T("TT_PROFILE_SOLUBLE"));
 
-            Tooltip2.SetToolTipAll(toolTip1, coolModelK, Trans.T("TT_PROFILE_COOL_MODEL"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, coolModelK, Trans.T("TT_PROFILE_COOL_MODEL"));
             toolTip1.SetToolTip(coolModelLabel, Trans.T("TT_PROFILE_COOL_MODEL"));
-            Tooltip2.SetToolTipAll(toolTip1, coolBoxK, Trans.T("TT_PROFILE_COOL_CHAMBER"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, coolBoxK, Trans.T("TT_PROFILE_COOL_CHAMBER"));
             toolTip1.SetToolTip(coolChamberLabel, Trans.T("TT_PROFILE_COOL_CHAMBER"));
-            Tooltip2.SetToolTipAll(toolTip1, circBoxK, Trans.T("TT_PROFILE_CIRC_CHAMBER"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, circBoxK, Trans.T("TT_PROFILE_CIRC_CHAMBER"));
             toolTip1.SetToolTip(coolCircChamberLabel, Trans.T("TT_PROFILE_CIRC_CHAMBER"));
-            Tooltip2.SetToolTipAll(toolTip1, minLayerTime, Trans.T("TT_PROFILE_COOL_MIN_TIME"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, minLayerTime, Trans.T("TT_PROFILE_COOL_MIN_TIME"));
             toolTip1.SetToolTip(coolMinLayerTimeLabel, Trans.T("TT_PROFILE_COOL_MIN_TIME"));
-            Tooltip2.SetToolTipAll(toolTip1, coolTime, Trans.T("TT_PROFILE_COOL_TIME"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, coolTime, Trans.T("TT_PROFILE_COOL_TIME"));
             toolTip1.SetToolTip(coolTimeToCoolLabel, Trans.T("TT_PROFILE_COOL_TIME"));
-            Tooltip2.SetToolTipAll(toolTip1, coolTemp, Trans.T("TT_PROFILE_COOL_TEMP"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, coolTemp, Trans.T("TT_PROFILE_COOL_TEMP"));
             toolTip1.SetToolTip(coolStateTempLabel, Trans.T("TT_PROFILE_COOL_TEMP"));
 
-            Tooltip2.SetToolTipAll(toolTip1, purgeLen, Trans.T("TT_PROFILE_PURGE_LEN"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, purgeLen, Trans.T("TT_PROFILE_PURGE_LEN"));
             toolTip1.SetToolTip(purgeLengthLabel, Trans.T("TT_PROFILE_PURGE_LEN"));
-            Tooltip2.SetToolTipAll(toolTip1, retractLen, Trans.T("TT_PROFILE_RETR_LEN"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, retractLen, Trans.T("TT_PROFILE_RETR_LEN"));
             toolTip1.SetToolTip(retractLengthLabel, Trans.T("TT_PROFILE_RETR_LEN"));
-            Tooltip2.SetToolTipAll(toolTip1, retractSpeed, Trans.T("TT_PROFILE_RETR_SPEED"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, retractSpeed, Trans.T("TT_PROFILE_RETR_SPEED"));
             toolTip1.SetToolTip(retractSpeedLabel, Trans.T("TT_PROFILE_RETR_SPEED"));
-            Tooltip2.SetToolTipAll(toolTip1, unretractLen, Trans.T("TT_PROFILE_ADD_UNRETR_LEN"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, unretractLen, Trans.T("TT_PROFILE_ADD_UNRETR_LEN"));
             toolTip1.SetToolTip(addRetractLengthLabel, Trans.T("TT_PROFILE_ADD_UNRETR_LEN"));
 
-            Tooltip2.SetToolTipAll(toolTip1, flowrateK, Trans.T("TT_PROFILE_FLOWRATE"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, flowrateK, Trans.T("TT_PROFILE_FLOWRATE"));
             toolTip1.SetToolTip(flowrateLabel, Trans.T("TT_PROFILE_FLOWRATE"));
-            Tooltip2.SetToolTipAll(toolTip1, firstLayerK, Trans.T("TT_PROFILE_FIRST_LAYER_K"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, firstLayerK, Trans.T("TT_PROFILE_FIRST_LAYER_K"));
             toolTip1.SetToolTip(firstLayerKoeffLabel, Trans.T("TT_PROFILE_FIRST_LAYER_K"));
-            Tooltip2.SetToolTipAll(toolTip1, zHop, Trans.T("TT_PROFILE_Z_HOP"));
+            ToolTipExtensions.SetToolTipAll(toolTip1, zHop, Trans.T("TT_PROFILE_Z_HOP"));
             toolTip1.SetToolTip(zHopLabel, Trans.T("TT_PROFILE_Z_HOP"));
         }
 

@@ -205,8 +205,8 @@ namespace PolygonX.view
             Size size = TextRenderer.MeasureText(taskNameControl.TextString, taskNameControl.Font);
             // The tooltip with the full name is shown only when the text plus a 10 px margin is
             // wider than the box. Otherwise it is cleared.
-            if (taskNameControl.ClientSize.Width < size.Width + 10) { Tooltip2.SetToolTipAll(toolTip1, taskNameControl, taskNameControl.TextString); }
-            else { Tooltip2.SetToolTipAll(toolTip1, taskNameControl, string.Empty); }
+            if (taskNameControl.ClientSize.Width < size.Width + 10) { ToolTipExtensions.SetToolTipAll(toolTip1, taskNameControl, taskNameControl.TextString); }
+            else { ToolTipExtensions.SetToolTipAll(toolTip1, taskNameControl, string.Empty); }
         }
 
         public void SaveTask()

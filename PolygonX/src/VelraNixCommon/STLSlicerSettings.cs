@@ -200,8 +200,8 @@ namespace PolygonX.view.VelraNixCommon {
       parentToolTip.SetToolTip(presetButton, Trans.T("TT_VELRANIX_TASK_PRESET"));
       parentToolTip.SetToolTip(qualityLabel, Trans.T("TT_VELRANIX_TASK_QUALITY"));
       // The quality bar is made of several child controls, so its tooltip is set on all of them
-      // through Tooltip2 rather than once through parentToolTip.
-      Tooltip2.SetToolTipAll(parentToolTip, qualityBar, Trans.T("TT_VELRANIX_TASK_QUALITY"));
+      // through ToolTipExtensions rather than once through parentToolTip.
+      ToolTipExtensions.SetToolTipAll(parentToolTip, qualityBar, Trans.T("TT_VELRANIX_TASK_QUALITY"));
       parentToolTip.SetToolTip(currentQualityLabel, Trans.T("TT_VELRANIX_TASK_QUALITY"));
       parentToolTip.SetToolTip(printResolutionTabButton, Trans.T("TT_VELRANIX_PRINT_RESOLUTION"));
       parentToolTip.SetToolTip(supportTabButton, Trans.T("TT_VELRANIX_SUPPORT"));

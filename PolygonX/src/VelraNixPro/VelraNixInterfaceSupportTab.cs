@@ -141,57 +141,57 @@ namespace PolygonX.view.VelraNixPro {
             iSupportText.Text = Trans.T("L_VELRANIX_ISUPPORT_TEXT");
 
             iSupportToolTip.SetToolTip(supportRoofEnable, Trans.T("TT_VELRANIX_ISUPPORT_ROOF_ENABLE"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportRoofExtruderNozzle, Trans.T("TT_VELRANIX_SUPPORT_ROOF_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportRoofExtruderNozzle, Trans.T("TT_VELRANIX_SUPPORT_ROOF_NOZZLE"));
             iSupportToolTip.SetToolTip(supportRoofLineWidthLabel, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportRoofLineWidth, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportRoofLineWidth, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
             iSupportToolTip.SetToolTip(supportRoofHeightLabel, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportRoofHeight, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportRoofHeight, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
             iSupportToolTip.SetToolTip(supportRoofWallCountLabel, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportRoofWallCount, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportRoofWallCount, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
             iSupportToolTip.SetToolTip(supportRoofPatternLabel, Trans.T("TT_VELRANIX_ISUPPORT_PATTERN"));
             iSupportToolTip.SetToolTip(supportRoofPattern, Trans.T("TT_VELRANIX_ISUPPORT_PATTERN"));
 
             iSupportToolTip.SetToolTip(supportUnderRoofEnable, Trans.T("TT_VELRANIX_ISUPPORT_UNDER_ROOF_ENABLE"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportUnderRoofExtruderNozzle, Trans.T("TT_VELRANIX_SUPPORT_UNDER_ROOF_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportUnderRoofExtruderNozzle, Trans.T("TT_VELRANIX_SUPPORT_UNDER_ROOF_NOZZLE"));
             iSupportToolTip.SetToolTip(supportUnderRoofLineWidthLabel, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportUnderRoofLineWidth, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportUnderRoofLineWidth, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
             iSupportToolTip.SetToolTip(supportUnderRoofHeightLabel, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportUnderRoofHeight, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportUnderRoofHeight, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
             iSupportToolTip.SetToolTip(supportUnderRoofWallCountLabel, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportUnderRoofWallCount, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportUnderRoofWallCount, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
             iSupportToolTip.SetToolTip(supportUnderRoofPatternLabel, Trans.T("TT_VELRANIX_ISUPPORT_PATTERN"));
             iSupportToolTip.SetToolTip(supportUnderRoofPattern, Trans.T("TT_VELRANIX_ISUPPORT_PATTERN"));
 
             iSupportToolTip.SetToolTip(supportAboveBottomEnable, Trans.T("TT_VELRANIX_ISUPPORT_ABOVE_BOTTOM_ENABLE"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportAboveBottomExtruderNozzle, Trans.T("TT_VELRANIX_SUPPORT_ABOVE_BOTTOM_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportAboveBottomExtruderNozzle, Trans.T("TT_VELRANIX_SUPPORT_ABOVE_BOTTOM_NOZZLE"));
             iSupportToolTip.SetToolTip(supportAboveBottomLineWidthLabel, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportAboveBottomLineWidth, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportAboveBottomLineWidth, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
             iSupportToolTip.SetToolTip(supportAboveBottomHeightLabel, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportAboveBottomHeight, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportAboveBottomHeight, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
             iSupportToolTip.SetToolTip(supportAboveBottomWallCountLabel, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportAboveBottomWallCount, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportAboveBottomWallCount, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
             iSupportToolTip.SetToolTip(supportAboveBottomPatternLabel, Trans.T("TT_VELRANIX_ISUPPORT_PATTERN"));
             iSupportToolTip.SetToolTip(supportAboveBottomPattern, Trans.T("TT_VELRANIX_ISUPPORT_PATTERN"));
 
             iSupportToolTip.SetToolTip(supportBottomEnable, Trans.T("TT_VELRANIX_ISUPPORT_BOTTOM_ENABLE"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportBottomExtruderNozzle, Trans.T("TT_VELRANIX_SUPPORT_BOTTOM_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportBottomExtruderNozzle, Trans.T("TT_VELRANIX_SUPPORT_BOTTOM_NOZZLE"));
             iSupportToolTip.SetToolTip(supportBottomLineWidthLabel, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportBottomLineWidth, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportBottomLineWidth, Trans.T("TT_VELRANIX_ISUPPORT_LINE_WIDTH"));
             iSupportToolTip.SetToolTip(supportBottomHeightLabel, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportBottomHeight, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportBottomHeight, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT"));
             iSupportToolTip.SetToolTip(supportBottomWallCountLabel, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportBottomWallCount, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportBottomWallCount, Trans.T("TT_VELRANIX_ISUPPORT_WALL_COUNT"));
             iSupportToolTip.SetToolTip(supportBottomPatternLabel, Trans.T("TT_VELRANIX_ISUPPORT_PATTERN"));
             iSupportToolTip.SetToolTip(supportBottomPattern, Trans.T("TT_VELRANIX_ISUPPORT_PATTERN"));
 
             iSupportToolTip.SetToolTip(supportRoofOffsetLabel, Trans.T("TT_VELRANIX_ISUPPORT_ROOF_OFFSET"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportRoofOffset, Trans.T("TT_VELRANIX_ISUPPORT_ROOF_OFFSET"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportRoofOffset, Trans.T("TT_VELRANIX_ISUPPORT_ROOF_OFFSET"));
             iSupportToolTip.SetToolTip(supportBottomOffsetLabel, Trans.T("TT_VELRANIX_ISUPPORT_BOTTOM_OFFSET"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportBottomOffset, Trans.T("TT_VELRANIX_ISUPPORT_BOTTOM_OFFSET"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportBottomOffset, Trans.T("TT_VELRANIX_ISUPPORT_BOTTOM_OFFSET"));
             iSupportToolTip.SetToolTip(supportRoofDensityLabel, Trans.T("TT_VELRANIX_ISUPPORT_ROOF_DENSITY"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportRoofDensity, Trans.T("TT_VELRANIX_ISUPPORT_ROOF_DENSITY"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportRoofDensity, Trans.T("TT_VELRANIX_ISUPPORT_ROOF_DENSITY"));
             iSupportToolTip.SetToolTip(supportBottomDensityLabel, Trans.T("TT_VELRANIX_ISUPPORT_BOTTOM_DENSITY"));
-            Tooltip2.SetToolTipAll(iSupportToolTip, supportBottomDensity, Trans.T("TT_VELRANIX_ISUPPORT_BOTTOM_DENSITY"));
+            ToolTipExtensions.SetToolTipAll(iSupportToolTip, supportBottomDensity, Trans.T("TT_VELRANIX_ISUPPORT_BOTTOM_DENSITY"));
         }
 
         /// <summary>

@@ -104,34 +104,34 @@ namespace PolygonX.view.VelraNixPro
             ironingOnlyHighestLayer.Text = Trans.T("CHBX_VELRANIX_IRONING_ONLY_HIGHEST_LAYER");
 
             otherToolTip.SetToolTip(adhesionEnable, Trans.T("TT_VELRANIX_ADHESION_ENABLE"));
-            Tooltip2.SetToolTipAll(otherToolTip, adhesionExtruderNozzle, Trans.T("TT_VELRANIX_ADHESION_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, adhesionExtruderNozzle, Trans.T("TT_VELRANIX_ADHESION_NOZZLE"));
             otherToolTip.SetToolTip(adhesionTypeLabel, Trans.T("TT_VELRANIX_ADHESION_TYPE"));
             otherToolTip.SetToolTip(adhesionType, Trans.T("TT_VELRANIX_ADHESION_TYPE"));
             otherToolTip.SetToolTip(raftSurfaceLineWidthLabel, Trans.T("TT_VELRANIX_RAFT_LINE_WIDTH"));
-            Tooltip2.SetToolTipAll(otherToolTip, raftSurfaceLineWidth, Trans.T("TT_VELRANIX_RAFT_LINE_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, raftSurfaceLineWidth, Trans.T("TT_VELRANIX_RAFT_LINE_WIDTH"));
             otherToolTip.SetToolTip(raftMarginLabel, Trans.T("TT_VELRANIX_RAFT_MARGIN"));
-            Tooltip2.SetToolTipAll(otherToolTip, raftMargin, Trans.T("TT_VELRANIX_RAFT_MARGIN"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, raftMargin, Trans.T("TT_VELRANIX_RAFT_MARGIN"));
             otherToolTip.SetToolTip(raftAirgapLabel, Trans.T("TT_VELRANIX_RAFT_AIRGAP"));
-            Tooltip2.SetToolTipAll(otherToolTip, raftAirgap, Trans.T("TT_VELRANIX_RAFT_AIRGAP"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, raftAirgap, Trans.T("TT_VELRANIX_RAFT_AIRGAP"));
             otherToolTip.SetToolTip(raftZOverlapLabel, Trans.T("TT_VELRANIX_RAFT_Z_OVERLAP"));
-            Tooltip2.SetToolTipAll(otherToolTip, raftZOverlap, Trans.T("TT_VELRANIX_RAFT_Z_OVERLAP"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, raftZOverlap, Trans.T("TT_VELRANIX_RAFT_Z_OVERLAP"));
             otherToolTip.SetToolTip(skirtBrimLineWidthLabel, Trans.T("TT_VELRANIX_SKIRT_BRIM_LINE_WIDTH"));
-            Tooltip2.SetToolTipAll(otherToolTip, skirtBrimLineWidth, Trans.T("TT_VELRANIX_SKIRT_BRIM_LINE_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, skirtBrimLineWidth, Trans.T("TT_VELRANIX_SKIRT_BRIM_LINE_WIDTH"));
             otherToolTip.SetToolTip(skirtGapLabel, Trans.T("TT_VELRANIX_SKIRT_GAP"));
-            Tooltip2.SetToolTipAll(otherToolTip, skirtGap, Trans.T("TT_VELRANIX_SKIRT_GAP"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, skirtGap, Trans.T("TT_VELRANIX_SKIRT_GAP"));
             otherToolTip.SetToolTip(brimWidthLabel, Trans.T("TT_VELRANIX_BRIM_WIDTH"));
-            Tooltip2.SetToolTipAll(otherToolTip, brimWidth, Trans.T("TT_VELRANIX_BRIM_WIDTH"));
-            Tooltip2.SetToolTipAll(otherToolTip, brimOutsideOnly, Trans.T("TT_VELRANIX_BRIM_OUTSIDE_ONLY"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, brimWidth, Trans.T("TT_VELRANIX_BRIM_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, brimOutsideOnly, Trans.T("TT_VELRANIX_BRIM_OUTSIDE_ONLY"));
 
             otherToolTip.SetToolTip(ironingEnable, Trans.T("TT_VELRANIX_IRONING"));
             otherToolTip.SetToolTip(ironingInsetLabel, Trans.T("TT_VELRANIX_IRONING_INSET"));
-            Tooltip2.SetToolTipAll(otherToolTip, ironingInset, Trans.T("TT_VELRANIX_IRONING_INSET"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, ironingInset, Trans.T("TT_VELRANIX_IRONING_INSET"));
             otherToolTip.SetToolTip(ironingPatternLabel, Trans.T("TT_VELRANIX_IRONING_PATTERN"));
             otherToolTip.SetToolTip(ironingPattern, Trans.T("TT_VELRANIX_IRONING_PATTERN"));
             otherToolTip.SetToolTip(ironingFlowLabel, Trans.T("TT_VELRANIX_IRONING_FLOW"));
-            Tooltip2.SetToolTipAll(otherToolTip, ironingFlow, Trans.T("TT_VELRANIX_IRONING_FLOW"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, ironingFlow, Trans.T("TT_VELRANIX_IRONING_FLOW"));
             otherToolTip.SetToolTip(ironingLineSpacingLabel, Trans.T("TT_VELRANIX_IRONING_LINE_SPACING"));
-            Tooltip2.SetToolTipAll(otherToolTip, ironingLineSpacing, Trans.T("TT_VELRANIX_IRONING_LINE_SPACING"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, ironingLineSpacing, Trans.T("TT_VELRANIX_IRONING_LINE_SPACING"));
             otherToolTip.SetToolTip(ironingOnlyHighestLayer, Trans.T("TT_VELRANIX_IRONING_ONLY_HIGHEST_LAYER"));
 
             otherToolTip.SetToolTip(magicSpiralize, Trans.T("TT_VELRANIX_VASE_MODE"));
@@ -139,9 +139,9 @@ namespace PolygonX.view.VelraNixPro
             otherToolTip.SetToolTip(moldEnabled, Trans.T("TT_VELRANIX_MOLD_MODE"));
             otherToolTip.SetToolTip(draftShieldEnabled, Trans.T("TT_VELRANIX_DRAFT_SHIELD_MODE"));
             otherToolTip.SetToolTip(draftShieldDistLabel, Trans.T("TT_VELRANIX_DRAFT_SHIELD_DIST"));
-            Tooltip2.SetToolTipAll(otherToolTip, draftShieldDist, Trans.T("TT_VELRANIX_DRAFT_SHIELD_DIST"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, draftShieldDist, Trans.T("TT_VELRANIX_DRAFT_SHIELD_DIST"));
             otherToolTip.SetToolTip(draftShieldHeightLabel, Trans.T("TT_VELRANIX_DRAFT_SHIELD_HEIGHT"));
-            Tooltip2.SetToolTipAll(otherToolTip, draftShieldHeight, Trans.T("TT_VELRANIX_DRAFT_SHIELD_HEIGHT"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, draftShieldHeight, Trans.T("TT_VELRANIX_DRAFT_SHIELD_HEIGHT"));
 
             otherToolTip.SetToolTip(slicingToleranceLabel, Trans.T("TT_VELRANIX_SLICING_TYPE"));
             otherToolTip.SetToolTip(slicingTolerance, Trans.T("TT_VELRANIX_SLICING_TYPE"));
@@ -152,11 +152,11 @@ namespace PolygonX.view.VelraNixPro
 
             otherToolTip.SetToolTip(adaptiveLayerHeightEnabled, Trans.T("TT_VELRANIX_ADAPTIVE_LAYER"));
             otherToolTip.SetToolTip(adaptiveLayerHeightVariationLabel, Trans.T("TT_VELRANIX_ADAPTIVE_LAYER_HEIGHT_VARIATION"));
-            Tooltip2.SetToolTipAll(otherToolTip, adaptiveLayerHeightVariation, Trans.T("TT_VELRANIX_ADAPTIVE_LAYER_HEIGHT_VARIATION"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, adaptiveLayerHeightVariation, Trans.T("TT_VELRANIX_ADAPTIVE_LAYER_HEIGHT_VARIATION"));
             otherToolTip.SetToolTip(adaptiveLayerHeightVariationStepLabel, Trans.T("TT_VELRANIX_ADAPTIVE_LAYER_HEIGHT_VARIATION_STEP"));
-            Tooltip2.SetToolTipAll(otherToolTip, adaptiveLayerHeightVariationStep, Trans.T("TT_VELRANIX_ADAPTIVE_LAYER_HEIGHT_VARIATION_STEP"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, adaptiveLayerHeightVariationStep, Trans.T("TT_VELRANIX_ADAPTIVE_LAYER_HEIGHT_VARIATION_STEP"));
             otherToolTip.SetToolTip(adaptiveLayerHeightThresholdLabel, Trans.T("TT_VELRANIX_ADAPTIVE_LAYER_HEIGHT_THRESHOLD"));
-            Tooltip2.SetToolTipAll(otherToolTip, adaptiveLayerHeightThreshold, Trans.T("TT_VELRANIX_ADAPTIVE_LAYER_HEIGHT_THRESHOLD"));
+            ToolTipExtensions.SetToolTipAll(otherToolTip, adaptiveLayerHeightThreshold, Trans.T("TT_VELRANIX_ADAPTIVE_LAYER_HEIGHT_THRESHOLD"));
         }
 
         /// <summary>

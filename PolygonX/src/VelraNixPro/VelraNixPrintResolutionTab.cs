@@ -87,54 +87,54 @@ namespace PolygonX.view.VelraNixPro
             seamHideValue.FixedText = Trans.T("L_TASK_LENGTH_UNIT");
 
             resolutionToolTip.SetToolTip(layerHeightLabel, Trans.T("TT_VELRANIX_RESOLUTION_LAYER_HEIGHT"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, layerHeight, Trans.T("TT_VELRANIX_RESOLUTION_LAYER_HEIGHT"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, layerHeight, Trans.T("TT_VELRANIX_RESOLUTION_LAYER_HEIGHT"));
             resolutionToolTip.SetToolTip(firstLayerHeightLabel, Trans.T("TT_VELRANIX_RESOLUTION_FIRST_LAYER_HEIGHT"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, firstLayerHeight, Trans.T("TT_VELRANIX_RESOLUTION_FIRST_LAYER_HEIGHT"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, firstLayerHeight, Trans.T("TT_VELRANIX_RESOLUTION_FIRST_LAYER_HEIGHT"));
 
             resolutionToolTip.SetToolTip(infillWidthLabel, Trans.T("TT_VELRANIX_INFILL_WIDTH"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, infillWidth, Trans.T("TT_VELRANIX_INFILL_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, infillWidth, Trans.T("TT_VELRANIX_INFILL_WIDTH"));
             resolutionToolTip.SetToolTip(infillDensityLabel, Trans.T("TT_VELRANIX_INFILL_DENSITY"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, infillDensity, Trans.T("TT_VELRANIX_INFILL_DENSITY"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, infillDensity, Trans.T("TT_VELRANIX_INFILL_DENSITY"));
             resolutionToolTip.SetToolTip(infillPatternLabel, Trans.T("TT_VELRANIX_INFILL_PATTERN"));
             resolutionToolTip.SetToolTip(infillPattern, Trans.T("TT_VELRANIX_INFILL_PATTERN"));
             resolutionToolTip.SetToolTip(perimOverlapLabel, Trans.T("TT_VELRANIX_INFILL_PERIM_OVERLAP"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, perimOverlap, Trans.T("TT_VELRANIX_INFILL_PERIM_OVERLAP"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, perimOverlap, Trans.T("TT_VELRANIX_INFILL_PERIM_OVERLAP"));
             resolutionToolTip.SetToolTip(skinOverlapLabel, Trans.T("TT_VELRANIX_INFILL_SKIN_OVERLAP"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, skinOverlap, Trans.T("TT_VELRANIX_INFILL_SKIN_OVERLAP"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, skinOverlap, Trans.T("TT_VELRANIX_INFILL_SKIN_OVERLAP"));
             resolutionToolTip.SetToolTip(infillLayersFreqLabel, Trans.T("TT_VELRANIX_INFILL_LAYERS_FREQ"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, infillLayersFreq, Trans.T("TT_VELRANIX_INFILL_LAYERS_FREQ"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, infillLayersFreq, Trans.T("TT_VELRANIX_INFILL_LAYERS_FREQ"));
             resolutionToolTip.SetToolTip(infillNozzleLabel, Trans.T("TT_VELRANIX_INFILL_NOZZLE"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, infillNozzle, Trans.T("TT_VELRANIX_INFILL_NOZZLE"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, zigzagInfillConnect, Trans.T("TT_VELRANIX_INFILL_CONNECT"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, infillNozzle, Trans.T("TT_VELRANIX_INFILL_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, zigzagInfillConnect, Trans.T("TT_VELRANIX_INFILL_CONNECT"));
 
             resolutionToolTip.SetToolTip(perimsCountLabel, Trans.T("TT_VELRANIX_SHELL_LOOPS_COUNT"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, perimsCount, Trans.T("TT_VELRANIX_SHELL_LOOPS_COUNT"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, perimsCount, Trans.T("TT_VELRANIX_SHELL_LOOPS_COUNT"));
             resolutionToolTip.SetToolTip(wallPrintingOrderLabel, Trans.T("TT_VELRANIX_SHELL_WALL_PRINTING_ORDER"));
             resolutionToolTip.SetToolTip(wallPrintingOrder, Trans.T("TT_VELRANIX_SHELL_WALL_PRINTING_ORDER"));
             resolutionToolTip.SetToolTip(extPerimWidthLabel, Trans.T("TT_VELRANIX_SHELL_EXT_PERIM_WIDTH"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, extPerimWidth, Trans.T("TT_VELRANIX_SHELL_EXT_PERIM_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, extPerimWidth, Trans.T("TT_VELRANIX_SHELL_EXT_PERIM_WIDTH"));
             resolutionToolTip.SetToolTip(firstPerimWidthLabel, Trans.T("TT_VELRANIX_SHELL_FIRST_PERIM_WIDTH"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, firstPerimWidth, Trans.T("TT_VELRANIX_SHELL_FIRST_PERIM_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, firstPerimWidth, Trans.T("TT_VELRANIX_SHELL_FIRST_PERIM_WIDTH"));
             resolutionToolTip.SetToolTip(perimWidthLabel, Trans.T("TT_VELRANIX_SHELL_PERIM_WIDTH"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, perimWidth, Trans.T("TT_VELRANIX_SHELL_PERIM_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, perimWidth, Trans.T("TT_VELRANIX_SHELL_PERIM_WIDTH"));
             resolutionToolTip.SetToolTip(extPerimNozzleLabel, Trans.T("TT_VELRANIX_SHELL_EXT_PERIM_NOZZLE"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, extPerimNozzle, Trans.T("TT_VELRANIX_SHELL_EXT_PERIM_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, extPerimNozzle, Trans.T("TT_VELRANIX_SHELL_EXT_PERIM_NOZZLE"));
             resolutionToolTip.SetToolTip(firstPerimNozzleLabel, Trans.T("TT_VELRANIX_SHELL_FIRST_PERIM_NOZZLE"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, firstPerimNozzle, Trans.T("TT_VELRANIX_SHELL_FIRST_PERIM_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, firstPerimNozzle, Trans.T("TT_VELRANIX_SHELL_FIRST_PERIM_NOZZLE"));
             resolutionToolTip.SetToolTip(perimNozzleLabel, Trans.T("TT_VELRANIX_SHELL_PERIM_NOZZLE"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, perimNozzle, Trans.T("TT_VELRANIX_SHELL_PERIM_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, perimNozzle, Trans.T("TT_VELRANIX_SHELL_PERIM_NOZZLE"));
             resolutionToolTip.SetToolTip(topBottomWidthLabel, Trans.T("TT_VELRANIX_SHELL_TOP_BOTTOM_WIDTH"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, topBottomWidth, Trans.T("TT_VELRANIX_SHELL_TOP_BOTTOM_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, topBottomWidth, Trans.T("TT_VELRANIX_SHELL_TOP_BOTTOM_WIDTH"));
             resolutionToolTip.SetToolTip(topLayersCountLabel, Trans.T("TT_VELRANIX_SHELL_TOP_LAYERS_COUNT"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, topLayersCount, Trans.T("TT_VELRANIX_SHELL_TOP_LAYERS_COUNT"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, topLayersCount, Trans.T("TT_VELRANIX_SHELL_TOP_LAYERS_COUNT"));
             resolutionToolTip.SetToolTip(bottomLayersCountLabel, Trans.T("TT_VELRANIX_SHELL_BOTTOM_LAYERS_COUNT"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, bottomLayersCount, Trans.T("TT_VELRANIX_SHELL_BOTTOM_LAYERS_COUNT"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, bottomLayersCount, Trans.T("TT_VELRANIX_SHELL_BOTTOM_LAYERS_COUNT"));
             resolutionToolTip.SetToolTip(topBottomPatternLabel, Trans.T("TT_VELRANIX_SHELL_TOP_BOTTOM_PATTERN"));
             resolutionToolTip.SetToolTip(topBottomPattern, Trans.T("TT_VELRANIX_SHELL_TOP_BOTTOM_PATTERN"));
             resolutionToolTip.SetToolTip(topLayersNozzleLabel, Trans.T("TT_VELRANIX_SHELL_TOP_LAYERS_NOZZLE"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, topLayersNozzle, Trans.T("TT_VELRANIX_SHELL_TOP_LAYERS_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, topLayersNozzle, Trans.T("TT_VELRANIX_SHELL_TOP_LAYERS_NOZZLE"));
             resolutionToolTip.SetToolTip(bottomLayersNozzleLabel, Trans.T("TT_VELRANIX_SHELL_BOTTOM_LAYERS_NOZZLE"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, bottomLayersNozzle, Trans.T("TT_VELRANIX_SHELL_BOTTOM_LAYERS_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, bottomLayersNozzle, Trans.T("TT_VELRANIX_SHELL_BOTTOM_LAYERS_NOZZLE"));
 
             resolutionToolTip.SetToolTip(seamTypeLabel, Trans.T("TT_VELRANIX_SEAM_TYPE"));
             resolutionToolTip.SetToolTip(seamType, Trans.T("TT_VELRANIX_SEAM_TYPE"));
@@ -143,9 +143,9 @@ namespace PolygonX.view.VelraNixPro
             resolutionToolTip.SetToolTip(seamCrossLabel, Trans.T("TT_VELRANIX_SEAM_CROSS"));
             resolutionToolTip.SetToolTip(seamCross, Trans.T("TT_VELRANIX_SEAM_CROSS"));
             resolutionToolTip.SetToolTip(seamAlignmentLabel, Trans.T("TT_VELRANIX_SEAM_ALIGNMENT"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, seamAlignment, Trans.T("TT_VELRANIX_SEAM_ALIGNMENT"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, seamAlignment, Trans.T("TT_VELRANIX_SEAM_ALIGNMENT"));
             resolutionToolTip.SetToolTip(seamHideValueLabel, Trans.T("TT_VELRANIX_SEAM_HIDE_VALUE"));
-            Tooltip2.SetToolTipAll(resolutionToolTip, seamHideValue, Trans.T("TT_VELRANIX_SEAM_HIDE_VALUE"));
+            ToolTipExtensions.SetToolTipAll(resolutionToolTip, seamHideValue, Trans.T("TT_VELRANIX_SEAM_HIDE_VALUE"));
         }
 
         /// <summary>

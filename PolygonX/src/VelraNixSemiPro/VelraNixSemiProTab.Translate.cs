@@ -114,48 +114,48 @@ namespace PolygonX.view.VelraNixSemiPro {
             supportInterfaceWallCountLabel.Text = Trans.T("L_VELRANIX_EXT_ISUPPORT_WALL_COUNT");
 
             // The label gets its tooltip directly, and the input control gets it through
-            // Tooltip2.SetToolTipAll, so the same text appears wherever the pointer rests on that
+            // ToolTipExtensions.SetToolTipAll, so the same text appears wherever the pointer rests on that
             // row.
             semiProToolTip.SetToolTip(layerHeightLabel, Trans.T("TT_VELRANIX_RESOLUTION_LAYER_HEIGHT"));
-            Tooltip2.SetToolTipAll(semiProToolTip, layerHeight, Trans.T("TT_VELRANIX_RESOLUTION_LAYER_HEIGHT"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, layerHeight, Trans.T("TT_VELRANIX_RESOLUTION_LAYER_HEIGHT"));
             semiProToolTip.SetToolTip(firstLayerHeightLabel, Trans.T("TT_VELRANIX_RESOLUTION_FIRST_LAYER_HEIGHT"));
-            Tooltip2.SetToolTipAll(semiProToolTip, firstLayerHeight, Trans.T("TT_VELRANIX_RESOLUTION_FIRST_LAYER_HEIGHT"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, firstLayerHeight, Trans.T("TT_VELRANIX_RESOLUTION_FIRST_LAYER_HEIGHT"));
             semiProToolTip.SetToolTip(infillWidthLabel, Trans.T("TT_VELRANIX_INFILL_WIDTH"));
-            Tooltip2.SetToolTipAll(semiProToolTip, infillWidth, Trans.T("TT_VELRANIX_INFILL_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, infillWidth, Trans.T("TT_VELRANIX_INFILL_WIDTH"));
 
             semiProToolTip.SetToolTip(infillDensityLabel, Trans.T("TT_VELRANIX_INFILL_DENSITY"));
-            Tooltip2.SetToolTipAll(semiProToolTip, infillDensity, Trans.T("TT_VELRANIX_INFILL_DENSITY"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, infillDensity, Trans.T("TT_VELRANIX_INFILL_DENSITY"));
             semiProToolTip.SetToolTip(infillPatternLabel, Trans.T("TT_VELRANIX_INFILL_PATTERN"));
             // The combo boxes and checkboxes use plain SetToolTip, while the numeric inputs use
             // SetToolTipAll.
             semiProToolTip.SetToolTip(infillPattern, Trans.T("TT_VELRANIX_INFILL_PATTERN"));
 
             semiProToolTip.SetToolTip(infillLayersFreqLabel, Trans.T("TT_VELRANIX_INFILL_LAYERS_FREQ"));
-            Tooltip2.SetToolTipAll(semiProToolTip, infillLayersFreq, Trans.T("TT_VELRANIX_INFILL_LAYERS_FREQ"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, infillLayersFreq, Trans.T("TT_VELRANIX_INFILL_LAYERS_FREQ"));
             semiProToolTip.SetToolTip(perimOverlapLabel, Trans.T("TT_VELRANIX_INFILL_PERIM_OVERLAP"));
-            Tooltip2.SetToolTipAll(semiProToolTip, perimOverlap, Trans.T("TT_VELRANIX_INFILL_PERIM_OVERLAP"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, perimOverlap, Trans.T("TT_VELRANIX_INFILL_PERIM_OVERLAP"));
 
             semiProToolTip.SetToolTip(seamTypeLabel, Trans.T("TT_VELRANIX_SEAM_TYPE"));
             semiProToolTip.SetToolTip(seamType, Trans.T("TT_VELRANIX_SEAM_TYPE"));
 
             semiProToolTip.SetToolTip(seamAlignmentLabel, Trans.T("TT_VELRANIX_SEAM_ALIGNMENT"));
-            Tooltip2.SetToolTipAll(semiProToolTip, seamAlignment, Trans.T("TT_VELRANIX_SEAM_ALIGNMENT"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, seamAlignment, Trans.T("TT_VELRANIX_SEAM_ALIGNMENT"));
             semiProToolTip.SetToolTip(perimsCountLabel, Trans.T("TT_VELRANIX_SHELL_LOOPS_COUNT"));
-            Tooltip2.SetToolTipAll(semiProToolTip, perimsCount, Trans.T("TT_VELRANIX_SHELL_LOOPS_COUNT"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, perimsCount, Trans.T("TT_VELRANIX_SHELL_LOOPS_COUNT"));
 
             semiProToolTip.SetToolTip(perimWidthLabel, Trans.T("TT_VELRANIX_SHELL_ALL_PERIM_WIDTH"));
-            Tooltip2.SetToolTipAll(semiProToolTip, perimWidth, Trans.T("TT_VELRANIX_SHELL_ALL_PERIM_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, perimWidth, Trans.T("TT_VELRANIX_SHELL_ALL_PERIM_WIDTH"));
             semiProToolTip.SetToolTip(wallPrintingOrderLabel, Trans.T("TT_VELRANIX_SHELL_WALL_PRINTING_ORDER"));
 
             semiProToolTip.SetToolTip(wallPrintingOrder, Trans.T("TT_VELRANIX_SHELL_WALL_PRINTING_ORDER"));
             semiProToolTip.SetToolTip(topBottomWidthLabel, Trans.T("TT_VELRANIX_SHELL_TOP_BOTTOM_WIDTH"));
 
-            Tooltip2.SetToolTipAll(semiProToolTip, topBottomWidth, Trans.T("TT_VELRANIX_SHELL_TOP_BOTTOM_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, topBottomWidth, Trans.T("TT_VELRANIX_SHELL_TOP_BOTTOM_WIDTH"));
             semiProToolTip.SetToolTip(topLayersCountLabel, Trans.T("TT_VELRANIX_SHELL_TOP_LAYERS_COUNT"));
-            Tooltip2.SetToolTipAll(semiProToolTip, topLayersCount, Trans.T("TT_VELRANIX_SHELL_TOP_LAYERS_COUNT"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, topLayersCount, Trans.T("TT_VELRANIX_SHELL_TOP_LAYERS_COUNT"));
 
             semiProToolTip.SetToolTip(bottomLayersCountLabel, Trans.T("TT_VELRANIX_SHELL_BOTTOM_LAYERS_COUNT"));
-            Tooltip2.SetToolTipAll(semiProToolTip, bottomLayersCount, Trans.T("TT_VELRANIX_SHELL_BOTTOM_LAYERS_COUNT"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, bottomLayersCount, Trans.T("TT_VELRANIX_SHELL_BOTTOM_LAYERS_COUNT"));
             semiProToolTip.SetToolTip(topBottomPatternLabel, Trans.T("TT_VELRANIX_SHELL_TOP_BOTTOM_PATTERN"));
 
             semiProToolTip.SetToolTip(topBottomPattern, Trans.T("TT_VELRANIX_SHELL_TOP_BOTTOM_PATTERN"));
@@ -163,76 +163,76 @@ namespace PolygonX.view.VelraNixSemiPro {
 
             // adhesionExtruderNozzle and supportExtruderNozzle get tooltips here but no caption
             // text in this method.
-            Tooltip2.SetToolTipAll(semiProToolTip, adhesionExtruderNozzle, Trans.T("TT_VELRANIX_ADHESION_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, adhesionExtruderNozzle, Trans.T("TT_VELRANIX_ADHESION_NOZZLE"));
             semiProToolTip.SetToolTip(adhesionTypeLabel, Trans.T("TT_VELRANIX_ADHESION_TYPE"));
             semiProToolTip.SetToolTip(adhesionType, Trans.T("TT_VELRANIX_ADHESION_TYPE"));
 
             semiProToolTip.SetToolTip(raftSurfaceLineWidthLabel, Trans.T("TT_VELRANIX_RAFT_LINE_WIDTH"));
-            Tooltip2.SetToolTipAll(semiProToolTip, raftSurfaceLineWidth, Trans.T("TT_VELRANIX_RAFT_LINE_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, raftSurfaceLineWidth, Trans.T("TT_VELRANIX_RAFT_LINE_WIDTH"));
 
             semiProToolTip.SetToolTip(raftMarginLabel, Trans.T("TT_VELRANIX_RAFT_MARGIN"));
-            Tooltip2.SetToolTipAll(semiProToolTip, raftMargin, Trans.T("TT_VELRANIX_RAFT_MARGIN"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, raftMargin, Trans.T("TT_VELRANIX_RAFT_MARGIN"));
 
             semiProToolTip.SetToolTip(raftAirgapLabel, Trans.T("TT_VELRANIX_RAFT_AIRGAP"));
-            Tooltip2.SetToolTipAll(semiProToolTip, raftAirgap, Trans.T("TT_VELRANIX_RAFT_AIRGAP"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, raftAirgap, Trans.T("TT_VELRANIX_RAFT_AIRGAP"));
 
             semiProToolTip.SetToolTip(raftZOverlapLabel, Trans.T("TT_VELRANIX_RAFT_Z_OVERLAP"));
-            Tooltip2.SetToolTipAll(semiProToolTip, raftZOverlap, Trans.T("TT_VELRANIX_RAFT_Z_OVERLAP"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, raftZOverlap, Trans.T("TT_VELRANIX_RAFT_Z_OVERLAP"));
 
             semiProToolTip.SetToolTip(skirtBrimLineWidthLabel, Trans.T("TT_VELRANIX_SKIRT_BRIM_LINE_WIDTH"));
-            Tooltip2.SetToolTipAll(semiProToolTip, skirtBrimLineWidth, Trans.T("TT_VELRANIX_SKIRT_BRIM_LINE_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, skirtBrimLineWidth, Trans.T("TT_VELRANIX_SKIRT_BRIM_LINE_WIDTH"));
 
             semiProToolTip.SetToolTip(skirtGapLabel, Trans.T("TT_VELRANIX_SKIRT_GAP"));
-            Tooltip2.SetToolTipAll(semiProToolTip, skirtGap, Trans.T("TT_VELRANIX_SKIRT_GAP"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, skirtGap, Trans.T("TT_VELRANIX_SKIRT_GAP"));
 
             semiProToolTip.SetToolTip(brimWidthLabel, Trans.T("TT_VELRANIX_BRIM_WIDTH"));
-            Tooltip2.SetToolTipAll(semiProToolTip, brimWidth, Trans.T("TT_VELRANIX_BRIM_WIDTH"));
-            Tooltip2.SetToolTipAll(semiProToolTip, brimOutsideOnly, Trans.T("TT_VELRANIX_BRIM_OUTSIDE_ONLY"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, brimWidth, Trans.T("TT_VELRANIX_BRIM_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, brimOutsideOnly, Trans.T("TT_VELRANIX_BRIM_OUTSIDE_ONLY"));
 
             semiProToolTip.SetToolTip(supportEnable, Trans.T("TT_VELRANIX_SUPPORT_ENABLE"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportExtruderNozzle, Trans.T("TT_VELRANIX_SUPPORT_NOZZLE"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportExtruderNozzle, Trans.T("TT_VELRANIX_SUPPORT_NOZZLE"));
 
             semiProToolTip.SetToolTip(supportTypeSelectionLabel, Trans.T("TT_VELRANIX_SUPPORT_TYPE_SELECTION"));
             semiProToolTip.SetToolTip(supportTypeSelection, Trans.T("TT_VELRANIX_SUPPORT_TYPE_SELECTION"));
             semiProToolTip.SetToolTip(supportAngleLabel, Trans.T("TT_VELRANIX_SUPPORT_ANGLE"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportAngle, Trans.T("TT_VELRANIX_SUPPORT_ANGLE"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportAngle, Trans.T("TT_VELRANIX_SUPPORT_ANGLE"));
 
             semiProToolTip.SetToolTip(supportLineWidthLabel, Trans.T("TT_VELRANIX_SUPPORT_LINE_WIDTH"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportLineWidth, Trans.T("TT_VELRANIX_SUPPORT_LINE_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportLineWidth, Trans.T("TT_VELRANIX_SUPPORT_LINE_WIDTH"));
 
             semiProToolTip.SetToolTip(supportInfillRateLabel, Trans.T("TT_VELRANIX_SUPPORT_INFILL_RATE"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportInfillRate, Trans.T("TT_VELRANIX_SUPPORT_INFILL_RATE"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportInfillRate, Trans.T("TT_VELRANIX_SUPPORT_INFILL_RATE"));
 
             semiProToolTip.SetToolTip(supportWallCountLabel, Trans.T("TT_VELRANIX_SUPPORT_WALL_COUNT"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportWallCount, Trans.T("TT_VELRANIX_SUPPORT_WALL_COUNT"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportWallCount, Trans.T("TT_VELRANIX_SUPPORT_WALL_COUNT"));
 
             semiProToolTip.SetToolTip(support_Z_DistanceLabel, Trans.T("TT_VELRANIX_SUPPORT_Z_DISTANCE"));
-            Tooltip2.SetToolTipAll(semiProToolTip, support_Z_Distance, Trans.T("TT_VELRANIX_SUPPORT_Z_DISTANCE"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, support_Z_Distance, Trans.T("TT_VELRANIX_SUPPORT_Z_DISTANCE"));
 
             semiProToolTip.SetToolTip(support_XY_DistanceLabel, Trans.T("TT_VELRANIX_SUPPORT_XY_DISTANCE"));
-            Tooltip2.SetToolTipAll(semiProToolTip, support_XY_Distance, Trans.T("TT_VELRANIX_SUPPORT_XY_DISTANCE"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, support_XY_Distance, Trans.T("TT_VELRANIX_SUPPORT_XY_DISTANCE"));
 
             semiProToolTip.SetToolTip(supportOffsetLabel, Trans.T("TT_VELRANIX_SUPPORT_OFFSET"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportOffset, Trans.T("TT_VELRANIX_SUPPORT_OFFSET"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportOffset, Trans.T("TT_VELRANIX_SUPPORT_OFFSET"));
 
             semiProToolTip.SetToolTip(supportInterfaceLineWidthLabel, Trans.T("TT_VELRANIX_ISUPPORT_OFFSET_LINE_WIDTH"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportInterfaceLineWidth, Trans.T("TT_VELRANIX_ISUPPORT_OFFSET_LINE_WIDTH"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportInterfaceLineWidth, Trans.T("TT_VELRANIX_ISUPPORT_OFFSET_LINE_WIDTH"));
 
             semiProToolTip.SetToolTip(supportInterfaceHeightLabel, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT_ADV"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportInterfaceHeight, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT_ADV"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportInterfaceHeight, Trans.T("TT_VELRANIX_ISUPPORT_HEIGHT_ADV"));
 
             semiProToolTip.SetToolTip(supportInterfaceOffsetLabel, Trans.T("TT_VELRANIX_ISUPPORT_OFFSET"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportInterfaceOffset, Trans.T("TT_VELRANIX_ISUPPORT_OFFSET"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportInterfaceOffset, Trans.T("TT_VELRANIX_ISUPPORT_OFFSET"));
 
             semiProToolTip.SetToolTip(supportRoofDensityLabel, Trans.T("TT_VELRANIX_ISUPPORT_ROOF_DENSITY"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportRoofDensity, Trans.T("TT_VELRANIX_ISUPPORT_ROOF_DENSITY"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportRoofDensity, Trans.T("TT_VELRANIX_ISUPPORT_ROOF_DENSITY"));
             semiProToolTip.SetToolTip(supportInterfaceInfillAnglesLabel, Trans.T("TT_VELRANIX_ISUPPORT_ANGLES"));
 
-            Tooltip2.SetToolTipAll(semiProToolTip, supportInterfaceInfillAngles, Trans.T("TT_VELRANIX_ISUPPORT_ANGLES"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportInterfaceInfillAngles, Trans.T("TT_VELRANIX_ISUPPORT_ANGLES"));
             semiProToolTip.SetToolTip(supportType, Trans.T("TT_VELRANIX_SUPPORT_TYPE"));
 
             semiProToolTip.SetToolTip(supportInterfaceWallCountLabel, Trans.T("TT_VELRANIX_EXT_ISUPPORT_WALL_COUNT"));
-            Tooltip2.SetToolTipAll(semiProToolTip, supportInterfaceWallCount, Trans.T("TT_VELRANIX_EXT_ISUPPORT_WALL_COUNT"));
+            ToolTipExtensions.SetToolTipAll(semiProToolTip, supportInterfaceWallCount, Trans.T("TT_VELRANIX_EXT_ISUPPORT_WALL_COUNT"));
         }
 
         /// <summary>

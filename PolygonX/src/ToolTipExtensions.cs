@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace PolygonX.view
 {
-    public static class Tooltip2
+    public static class ToolTipExtensions
     {
         /// <summary>
         /// Recurses through every nesting level so that hovering any child shows the same text.
