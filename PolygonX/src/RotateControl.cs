@@ -45,7 +45,7 @@ namespace PolygonX.view
         /// The form InitialFormContainer hosts: the panel for the model list's selected model,
         /// which also reports through Closing and ValueChanged.
         /// </summary>
-        public RotateControl() : this(Main.main.stlComposer1.SelectedSTL, Main.main.stlComposer1.cont.models.Count)
+        public RotateControl() : this(Main.main.stlComposer1.SelectedSTL, Main.main.stlComposer1.scene.models.Count)
         {
         }
 

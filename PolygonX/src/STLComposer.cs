@@ -9,13 +9,13 @@ using PolygonX.view.utils;
 namespace PolygonX.view
 {
     /// <summary>
-    /// The model list of the "create task" mode: the models of the scene (cont), their
+    /// The model list of the "create task" mode: the models of the scene, their
     /// placement on the bed, and the buttons that ask the main window for a transformation or
     /// the slicing panel.
     /// </summary>
     public class STLComposer : UserControl
     {
-        public ThreeDView cont = new ThreeDView(true);
+        public ThreeDView scene = new ThreeDView(true);
 
         /// <summary>
         /// Set when the last Autoposition could not fit every model on the bed.
@@ -70,7 +70,7 @@ namespace PolygonX.view
 
         public IEnumerable<STL> Models
         {
-            get { return cont.models.OfType<STL>(); }
+            get { return scene.models.OfType<STL>(); }
         }
 
         public STL SelectedSTL
@@ -98,7 +98,7 @@ namespace PolygonX.view
             var stl = new STL();
             stl.Load(file);
             AddModel(stl);
-            if (cont.models.Count == 1)
+            if (scene.models.Count == 1)
                 stl.Center(Main.printerSettings.BedLeft + Main.printerSettings.PrintAreaWidth / 2f, Main.printerSettings.BedFront + Main.printerSettings.PrintAreaDepth / 2f);
             else
                 Autoposition();
@@ -116,7 +116,7 @@ namespace PolygonX.view
             stl.ForceViewRegeneration();
             stl.node = new TreeListViewNode { Content = stl.ToString(), Tag = stl };
             modelsList.Nodes.Add(stl.node);
-            cont.models.AddLast(stl);
+            scene.models.AddLast(stl);
             buttonSlice.Enabled = true;
         }
 
@@ -125,7 +125,7 @@ namespace PolygonX.view
             if (stl == null)
                 return;
             Main.main.history.Do(Main.main.ModelsMemento());
-            cont.models.Remove(stl);
+            scene.models.Remove(stl);
             modelsList.Nodes.Remove(stl.node);
             SelectModel(null);
             UpdateButtons();
@@ -136,7 +136,7 @@ namespace PolygonX.view
         /// </summary>
         public void SetModels(IEnumerable<STL> models)
         {
-            cont.models.Clear();
+            scene.models.Clear();
             modelsList.Nodes.Clear();
             foreach (STL stl in models)
                 AddModel(stl);

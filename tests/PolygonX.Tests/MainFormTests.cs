@@ -63,7 +63,7 @@ namespace PolygonX.Tests
                 typeof(NavigationPanel).GetMethod("Buttons_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main.navigationPanel, new[] { panel, EventArgs.Empty });
                 Assert.Same(side, main.tabModel.Controls.Cast<Control>().Single());
                 Assert.Equal(button == "netPanel", main.netLayoutPanel.Visible);
-                Assert.Same(button == "taskPanel" ? main.jobPreview : main.stlComposer1.cont, main.threedview.view);
+                Assert.Same(button == "taskPanel" ? main.jobPreview : main.stlComposer1.scene, main.threedview.view);
             }
 
             main.Close();

@@ -177,7 +177,7 @@ namespace PolygonX.Tests
 
             STL cube = main.stlComposer1.Models.Single();
             Assert.Same(cube, main.stlComposer1.SelectedSTL);
-            Assert.Same(main.stlComposer1.cont, main.threedview.view);
+            Assert.Same(main.stlComposer1.scene, main.threedview.view);
             Assert.Equal(20f, cube.xMax - cube.xMin, 3);
             Assert.EndsWith("cube.stl", main.fileHistory.Files[0]);
             Assert.True(MenuItem("undoToolStripMenuItem").Enabled);

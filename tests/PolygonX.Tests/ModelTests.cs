@@ -30,7 +30,7 @@ namespace PolygonX.Tests
             Main.main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
             Main.main.threedview = new ThreeDControl();
             Main.main.stlComposer1 = new STLComposer();
-            Main.main.threedview.view = Main.main.stlComposer1.cont;
+            Main.main.threedview.view = Main.main.stlComposer1.scene;
         }
 
         /// <summary>

@@ -104,7 +104,7 @@ namespace PolygonX.Tests
             Directory.CreateDirectory(Path.Combine(Main.renveraPath, "Temp"));
             InstanceSlicingParams.Load(printer);
             STL cube = LoadCube();
-            Main.main.stlComposer1.cont.models.AddLast(cube);
+            Main.main.stlComposer1.scene.models.AddLast(cube);
             GlobalSlicingManager.SetInstance(new STLSliceClass());
 
             STLSlicerParent parent = new STLSlicerParent(new STLSliceShadow(), printer, new List<STL> { cube }, new STLInfo(1, 110, 90, 110, 90, 20, 0), new PresetsStorage(Path.Combine(Main.renveraPath, "data")));

@@ -150,7 +150,7 @@ namespace PolygonX
             if (threedview == null)
                 return;
             bool task = navigationPanel.SelectedMode == NavigationMode.nmTask;
-            threedview.view = task ? jobPreview : stlComposer1.cont;
+            threedview.view = task ? jobPreview : stlComposer1.scene;
             colorsPanel.Visible = slider.Visible = task;
             // Docked last, so the fill takes what the colours leave.
             threedview.BringToFront();
@@ -452,7 +452,7 @@ namespace PolygonX
             if (stl == null)
                 return;
             history.Do(ModelsMemento());
-            ShowTransformationContainer(form => form.SetScaleMode(stl, stlComposer1.cont.models.Count));
+            ShowTransformationContainer(form => form.SetScaleMode(stl, stlComposer1.scene.models.Count));
         }
 
         private void ShowRotateForm()
@@ -461,7 +461,7 @@ namespace PolygonX
             if (stl == null)
                 return;
             history.Do(ModelsMemento());
-            ShowTransformationContainer(form => form.SetRotateMode(stl, stlComposer1.cont.models.Count));
+            ShowTransformationContainer(form => form.SetRotateMode(stl, stlComposer1.scene.models.Count));
         }
 
         /// <summary>

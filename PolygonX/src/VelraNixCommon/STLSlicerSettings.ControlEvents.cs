@@ -531,7 +531,7 @@ namespace PolygonX.view.VelraNixCommon
                     // The root row selects every model with volume 0, the whole model.
                     case 0:
                         selectedModel = null;
-                        foreach (STL m in Main.main.stlComposer1.cont.models)
+                        foreach (STL m in Main.main.stlComposer1.scene.models)
                         {
                             m.Selected = true;
                             // selected_volume uses 0 for the whole model, N for part N (tree Index
@@ -544,7 +544,7 @@ namespace PolygonX.view.VelraNixCommon
                         selectedModel = node.Tag as STL;
                         selectedModel.selected_volume = 0;
 
-                        foreach (STL m in Main.main.stlComposer1.cont.models)
+                        foreach (STL m in Main.main.stlComposer1.scene.models)
                         {
                             m.Selected = m == selectedModel;
                             if (!m.Selected)
@@ -558,7 +558,7 @@ namespace PolygonX.view.VelraNixCommon
                         selectedModel = node.Parent.Tag as STL;
                         selectedModel.selected_volume = node.Index + 1;
 
-                        foreach (STL m in Main.main.stlComposer1.cont.models)
+                        foreach (STL m in Main.main.stlComposer1.scene.models)
                         {
                             m.Selected = m == selectedModel;
                             if (!m.Selected)

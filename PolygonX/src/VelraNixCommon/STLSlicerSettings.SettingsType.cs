@@ -247,7 +247,7 @@ namespace PolygonX.view.VelraNixCommon
 
     private void STLSlicerSettings_Load(object sender, EventArgs e)
     {
-      foreach (STL model in Main.main.stlComposer1.cont.models)
+      foreach (STL model in Main.main.stlComposer1.scene.models)
       {
         // Every model is selected on its first volume, so the panel starts out applying to all
         // models.
