@@ -70,9 +70,9 @@ namespace PolygonX.view.VelraNixCommon
                         // (int)(0.5 / 0.2) = 2, so support_top_distance is 0.4 and the remaining
                         // support_z_roof_offset is 0.1. The same split is used for the bottom and
                         // general offsets below.
-                        float banana = (float)GlobalDictionary["layer_height"].Value;
+                        float layerHeight = (float)GlobalDictionary["layer_height"].Value;
                         float initZOffsRoof = (float)GlobalDictionary["support_z_roof_offset"].Value;
-                        float numLayersRoofOffset = (int)(initZOffsRoof / banana) * banana;
+                        float numLayersRoofOffset = (int)(initZOffsRoof / layerHeight) * layerHeight;
                         float openZOffsRoof = initZOffsRoof - numLayersRoofOffset;
                         GlobalOverridesText.Add("support_top_distance", numLayersRoofOffset.ToString(Main.main.provider));
                         GlobalOverridesText.Add("support_z_roof_offset", openZOffsRoof.ToString(Main.main.provider));
@@ -86,9 +86,9 @@ namespace PolygonX.view.VelraNixCommon
                 {
                     if (rootOverrideParams["support_bottom_enable"].Value == null || (bool)(rootOverrideParams["support_bottom_enable"].Value))
                     {
-                        float lemon = (float)GlobalDictionary["layer_height"].Value;
+                        float layerHeight = (float)GlobalDictionary["layer_height"].Value;
                         float initZOffsBottom = (float)GlobalDictionary["support_z_bottom_offset"].Value;
-                        float numLayersBottomOffset = (int)(initZOffsBottom / lemon) * lemon;
+                        float numLayersBottomOffset = (int)(initZOffsBottom / layerHeight) * layerHeight;
                         float openZOffsBotom = initZOffsBottom - numLayersBottomOffset;
                         GlobalOverridesText.Add("support_bottom_distance", numLayersBottomOffset.ToString(Main.main.provider));
                         GlobalOverridesText.Add("support_z_bottom_offset", openZOffsBotom.ToString(Main.main.provider));
@@ -100,9 +100,9 @@ namespace PolygonX.view.VelraNixCommon
                 {
                     if (rootOverrideParams["support_enable"].Value == null || (bool)(rootOverrideParams["support_enable"].Value))
                     {
-                        float mellon = (float)GlobalDictionary["layer_height"].Value;
+                        float layerHeight = (float)GlobalDictionary["layer_height"].Value;
                         float initZOffs = (float)GlobalDictionary["support_z_offset"].Value;
-                        float numLayersOffset = (int)(initZOffs / mellon) * mellon;
+                        float numLayersOffset = (int)(initZOffs / layerHeight) * layerHeight;
                         float openZOffs = initZOffs - numLayersOffset;
                         GlobalOverridesText.Add("support_z_distance", numLayersOffset.ToString(Main.main.provider));
                         GlobalOverridesText.Add("support_z_offset", openZOffs.ToString(Main.main.provider));

@@ -134,7 +134,7 @@ namespace Slicer.Engine.Types
             preview += gCodeBody.ToString();
             // A new processor is made on each call, so cached lines never carry over between
             // files.
-            var dupaProcessor = new GCodeProcessorCached(new List<ISctiptInjection>
+            var toolChangeProcessor = new GCodeProcessorCached(new List<ISctiptInjection>
             {
                 new Script_ToolChangeArgsAddFromG0()
             });
@@ -153,7 +153,7 @@ namespace Slicer.Engine.Types
                             {
                                 // The processor may hold lines back, so one input can yield zero
                                 // or several output lines.
-                                var processedGCodeLines = dupaProcessor.ProcessLine(gCodeLayerLine);
+                                var processedGCodeLines = toolChangeProcessor.ProcessLine(gCodeLayerLine);
                                 if (processedGCodeLines?.Length > 0)
                                 {
                                     foreach (var processedGCodeLine in processedGCodeLines)
@@ -167,7 +167,7 @@ namespace Slicer.Engine.Types
 
                         // Lines still cached after the last layer must be written here, before the
                         // postfix, or they are lost.
-                        var rest = dupaProcessor.FinishBuffer();
+                        var rest = toolChangeProcessor.FinishBuffer();
                         if (rest?.Length > 0)
                         {
                             foreach (var processedGCodeLine in rest)
