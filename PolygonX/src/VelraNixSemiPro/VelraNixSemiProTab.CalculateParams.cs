@@ -26,13 +26,13 @@ namespace PolygonX.view.VelraNixSemiPro
     {
       // Drawing is suspended until the matching ResumeDrawing at the end. An exception in between
       // leaves the control suspended.
-      ControlHelper.SuspendDrawing((Control) this);
+      ControlHelper.SuspendDrawing(this);
       // The index counts from the end of the table, so layerIndex 0 picks the last entry.
       // layerIndex must lie in 0..Length-1, or the lookup throws.
       float l = SlicingUtils.FloatLayerHeightByIndex[SlicingUtils.FloatLayerHeightByIndex.Length - layerIndex - 1];
       // Nozzle sizes are stored in hundredths, so a stored 40 gives 0.4. With a single nozzle, the
       // second nozzle reuses the first nozzle's size so that both sets of values match.
-      float num1 = (float) this.nozzlesDict[(byte) 0] / 100f;
+      float num1 = (float) this.nozzlesDict[0] / 100f;
       float num2 = num1;
       if (this.isMultiNozzleType)
         num2 = (float) this.nozzlesDict[(byte) 1] / 100f;
@@ -49,33 +49,33 @@ namespace PolygonX.view.VelraNixSemiPro
       // handler is reattached. This pattern repeats for every control below.
       this.layerHeight.ValueChanged -= new EventHandler(this.global_ValueChanged);
       this.layerHeight.Value = (Decimal) l;
-      this.GlobalValueChanged?.Invoke(this.layerHeight.Tag, (object) (float) (float) this.layerHeight.Value);
+      this.GlobalValueChanged?.Invoke(this.layerHeight.Tag, (float) this.layerHeight.Value);
       this.layerHeight.ValueChanged += new EventHandler(this.global_ValueChanged);
       this.firstLayerHeight.ValueChanged -= new EventHandler(this.global_ValueChanged);
       this.firstLayerHeight.Value = (Decimal) l;
-      this.GlobalValueChanged?.Invoke(this.firstLayerHeight.Tag, (object) (float) (float) this.firstLayerHeight.Value);
+      this.GlobalValueChanged?.Invoke(this.firstLayerHeight.Tag, (float) this.firstLayerHeight.Value);
       this.firstLayerHeight.ValueChanged += new EventHandler(this.global_ValueChanged);
-      this.LocalValueChanged?.Invoke((object) "infill_angles", (object) Utils.BaseInfillAngles);
+      this.LocalValueChanged?.Invoke("infill_angles", Utils.BaseInfillAngles);
       this.infillDensity.ValueChanged -= new EventHandler(this.infillDensity_ValueChanged);
       this.infillDensity.Value = isDraft ? (Decimal) Utils.BasePrototypeInfillDensity : (Decimal) Utils.BaseRobastInfillDensity;
-      this.LocalValueChanged?.Invoke(this.infillDensity.Tag, (object) (float) (float) this.infillDensity.Value);
+      this.LocalValueChanged?.Invoke(this.infillDensity.Tag, (float) this.infillDensity.Value);
       this.infillDensity.ValueChanged += new EventHandler(this.infillDensity_ValueChanged);
       this.infillPattern.SelectedIndexChanged -= new EventHandler(this.infillPattern_SelectedIndexChanged);
       // Single requires exactly one item with this pattern name. No match or a duplicate throws.
-      this.infillPattern.SelectedItem = (object) this.infillPattern.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => x.PatternName == (isDraft ? Utils.BaseInfillPatternDraft : Utils.BaseInfillPatternStrength))).Single<PresetsComboBoxItem>();
-      this.LocalValueChanged?.Invoke(this.infillPattern.Tag, (object) (this.infillPattern.SelectedItem as PresetsComboBoxItem).PatternName);
+      this.infillPattern.SelectedItem = this.infillPattern.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>(x => x.PatternName == (isDraft ? Utils.BaseInfillPatternDraft : Utils.BaseInfillPatternStrength)).Single<PresetsComboBoxItem>();
+      this.LocalValueChanged?.Invoke(this.infillPattern.Tag, (this.infillPattern.SelectedItem as PresetsComboBoxItem).PatternName);
       this.infillPattern.SelectedIndexChanged += new EventHandler(this.infillPattern_SelectedIndexChanged);
       this.seamType.SelectedIndexChanged -= new EventHandler(this.seamType_SelectedIndexChanged);
-      this.seamType.SelectedItem = (object) this.seamType.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => x.Value == Utils.BaseSeamType)).SingleOrDefault<PresetsComboBoxItem>();
+      this.seamType.SelectedItem = this.seamType.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>(x => x.Value == Utils.BaseSeamType).SingleOrDefault<PresetsComboBoxItem>();
       // The SingleOrDefault lookups here and below assume the base item exists. A missing item
       // gives null, and reading PatternName on it throws.
-      this.LocalValueChanged?.Invoke(this.seamType.Tag, (object) (this.seamType.SelectedItem as PresetsComboBoxItem).PatternName);
+      this.LocalValueChanged?.Invoke(this.seamType.Tag, (this.seamType.SelectedItem as PresetsComboBoxItem).PatternName);
       this.seamType.SelectedIndexChanged += new EventHandler(this.seamType_SelectedIndexChanged);
-      this.LocalValueChanged?.Invoke((object) "z_seam_corner", (object) SlicingUtils.SeamCornersTypesList[Utils.BaseSeamUsingCorners].PatternName);
-      this.LocalValueChanged?.Invoke((object) "z_seam_cross", (object) SlicingUtils.SeamCrossTypesList[Utils.BaseSeamCross].PatternName);
+      this.LocalValueChanged?.Invoke("z_seam_corner", SlicingUtils.SeamCornersTypesList[Utils.BaseSeamUsingCorners].PatternName);
+      this.LocalValueChanged?.Invoke("z_seam_cross", SlicingUtils.SeamCrossTypesList[Utils.BaseSeamCross].PatternName);
       this.seamAlignment.ValueChanged -= new EventHandler(this.local_RSCValueChanged);
       this.seamAlignment.Value = (int) Utils.BaseSeamAngle;
-      this.LocalValueChanged?.Invoke(this.seamAlignment.Tag, (object) (float) this.seamAlignment.Value);
+      this.LocalValueChanged?.Invoke(this.seamAlignment.Tag, (float) this.seamAlignment.Value);
       this.seamAlignment.ValueChanged += new EventHandler(this.local_RSCValueChanged);
       // This runs after the seam values are sent, so the seam controls reflect the new seam type
       // and wall order.
@@ -86,25 +86,25 @@ namespace PolygonX.view.VelraNixSemiPro
       // alternate-extra-perimeter flag is sent as false. A fractional count would set that flag.
       float num5 = isDraft ? 3f : 6f;
       this.perimsCount.Value = (Decimal) num5;
-      this.LocalValueChanged?.Invoke(this.perimsCount.Tag, (object) Math.Truncate((double) num5));
-      this.LocalValueChanged?.Invoke((object) "alternate_extra_perimeter", (object) ((double) num5 % 1.0 != 0.0));
+      this.LocalValueChanged?.Invoke(this.perimsCount.Tag, Math.Truncate((double) num5));
+      this.LocalValueChanged?.Invoke("alternate_extra_perimeter", ((double) num5 % 1.0 != 0.0));
       this.perimsCount.ValueChanged += new EventHandler(this.perimsCount_ValueChanged);
       this.wallPrintingOrder.SelectedIndexChanged -= new EventHandler(this.wallPrintingOrder_SelectedIndexChanged);
-      this.wallPrintingOrder.SelectedItem = (object) this.wallPrintingOrder.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => x.PatternName == "standart")).SingleOrDefault<PresetsComboBoxItem>();
-      this.LocalValueChanged?.Invoke((object) "optimize_wall_printing_order", (object) false);
-      this.LocalValueChanged?.Invoke((object) "outer_inset_first", (object) true);
+      this.wallPrintingOrder.SelectedItem = this.wallPrintingOrder.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>(x => x.PatternName == "standart").SingleOrDefault<PresetsComboBoxItem>();
+      this.LocalValueChanged?.Invoke("optimize_wall_printing_order", false);
+      this.LocalValueChanged?.Invoke("outer_inset_first", true);
       this.wallPrintingOrder.SelectedIndexChanged += new EventHandler(this.wallPrintingOrder_SelectedIndexChanged);
       this.topLayersCount.ValueChanged -= new EventHandler(this.local_ValueChanged);
       this.topLayersCount.Value = (Decimal) Utils.BaseTopLayersCount;
-      this.LocalValueChanged?.Invoke(this.topLayersCount.Tag, (object) (float) (float) this.topLayersCount.Value);
+      this.LocalValueChanged?.Invoke(this.topLayersCount.Tag, (float) this.topLayersCount.Value);
       this.topLayersCount.ValueChanged += new EventHandler(this.local_ValueChanged);
       this.bottomLayersCount.ValueChanged -= new EventHandler(this.local_ValueChanged);
       this.bottomLayersCount.Value = (Decimal) Utils.BaseBottomLayersCount;
-      this.LocalValueChanged?.Invoke(this.bottomLayersCount.Tag, (object) (float) (float) this.bottomLayersCount.Value);
+      this.LocalValueChanged?.Invoke(this.bottomLayersCount.Tag, (float) this.bottomLayersCount.Value);
       this.bottomLayersCount.ValueChanged += new EventHandler(this.local_ValueChanged);
       this.topBottomPattern.SelectedIndexChanged -= new EventHandler(this.local_SelectedIndexChanged);
-      this.topBottomPattern.SelectedItem = (object) this.topBottomPattern.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => x.Value == Utils.BaseTopBottomPattern)).SingleOrDefault<PresetsComboBoxItem>();
-      this.LocalValueChanged?.Invoke(this.topBottomPattern.Tag, (object) (this.topBottomPattern.SelectedItem as PresetsComboBoxItem).PatternName);
+      this.topBottomPattern.SelectedItem = this.topBottomPattern.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>(x => x.Value == Utils.BaseTopBottomPattern).SingleOrDefault<PresetsComboBoxItem>();
+      this.LocalValueChanged?.Invoke(this.topBottomPattern.Tag, (this.topBottomPattern.SelectedItem as PresetsComboBoxItem).PatternName);
       this.topBottomPattern.SelectedIndexChanged += new EventHandler(this.local_SelectedIndexChanged);
       // If support is on, or mixed across models, it is forced on for all models and keeps the
       // current support type. Otherwise support stays off and the type is reset to the base type.
@@ -113,16 +113,16 @@ namespace PolygonX.view.VelraNixSemiPro
         this.supportEnable.CheckedChanged -= new EventHandler(this.supportEnable_CheckedChanged);
         this.supportEnable.IsMixedMode = false;
         this.supportEnable.Checked = true;
-        this.LocalValueChanged?.Invoke(this.supportEnable.Tag, (object) this.supportEnable.Checked);
+        this.LocalValueChanged?.Invoke(this.supportEnable.Tag, this.supportEnable.Checked);
         this.supportEnable.CheckedChanged += new EventHandler(this.supportEnable_CheckedChanged);
         this.ChangeSupportEnableState();
         // A type the user already chose is kept. The base type is applied only when nothing is
         // selected.
         if (this.supportTypeSelection.SelectedItem == null)
         {
-          PresetsComboBoxItem comboBoxItem = this.supportTypeSelection.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => x.Value == Utils.BaseSupportTypeSelection)).SingleOrDefault<PresetsComboBoxItem>();
+          PresetsComboBoxItem comboBoxItem = this.supportTypeSelection.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>(x => x.Value == Utils.BaseSupportTypeSelection).SingleOrDefault<PresetsComboBoxItem>();
           this.supportTypeSelection.SelectedIndexChanged -= new EventHandler(this.supportTypeSelection_SelectedIndexChanged);
-          this.supportTypeSelection.SelectedItem = (object) comboBoxItem;
+          this.supportTypeSelection.SelectedItem = comboBoxItem;
           // prevSupportTypeSelection is kept in step with the selection, because it is not updated
           // while the handler is detached.
           this.prevSupportTypeSelection = comboBoxItem;
@@ -132,9 +132,9 @@ namespace PolygonX.view.VelraNixSemiPro
       }
       else
       {
-        PresetsComboBoxItem comboBoxItem = this.supportTypeSelection.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => x.Value == Utils.BaseSupportTypeSelection)).SingleOrDefault<PresetsComboBoxItem>();
+        PresetsComboBoxItem comboBoxItem = this.supportTypeSelection.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>(x => x.Value == Utils.BaseSupportTypeSelection).SingleOrDefault<PresetsComboBoxItem>();
         this.supportTypeSelection.SelectedIndexChanged -= new EventHandler(this.supportTypeSelection_SelectedIndexChanged);
-        this.supportTypeSelection.SelectedItem = (object) comboBoxItem;
+        this.supportTypeSelection.SelectedItem = comboBoxItem;
         this.prevSupportTypeSelection = comboBoxItem;
         this.supportTypeSelection.SelectedIndexChanged += new EventHandler(this.supportTypeSelection_SelectedIndexChanged);
         this.SupportInitBySupportPresetType(this.supportTypeSelection.SelectedItem as PresetsComboBoxItem, false);
@@ -144,12 +144,12 @@ namespace PolygonX.view.VelraNixSemiPro
       this.adhesionEnable.CheckedChanged += new EventHandler(this.adhesionEnable_CheckedChanged);
       this.adhesionType.SelectedIndexChanged -= new EventHandler(this.adhesionType_SelectedIndexChanged);
       // FirstOrDefault accepts duplicate items with the base value and takes the first one.
-      this.adhesionType.SelectedItem = (object) this.adhesionType.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => x.Value == Utils.BaseAdhesionType)).FirstOrDefault<PresetsComboBoxItem>();
-      this.GlobalValueChanged?.Invoke(this.adhesionType.Tag, (object) (this.adhesionType.SelectedItem as PresetsComboBoxItem).PatternName);
+      this.adhesionType.SelectedItem = this.adhesionType.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>(x => x.Value == Utils.BaseAdhesionType).FirstOrDefault<PresetsComboBoxItem>();
+      this.GlobalValueChanged?.Invoke(this.adhesionType.Tag, (this.adhesionType.SelectedItem as PresetsComboBoxItem).PatternName);
       this.adhesionType.SelectedIndexChanged += new EventHandler(this.adhesionType_SelectedIndexChanged);
       this.adhesionExtruderNozzle.ValueChanged -= new EventHandler(this.global_NSValueChanged);
       this.adhesionExtruderNozzle.State = (NozzleSelectorState) Utils.BaseAdhesionExtruderNozzle;
-      this.NozzleIndexChanged?.Invoke(this.adhesionExtruderNozzle.Tag, (object) Utils.BaseAdhesionExtruderNozzle);
+      this.NozzleIndexChanged?.Invoke(this.adhesionExtruderNozzle.Tag, Utils.BaseAdhesionExtruderNozzle);
       this.adhesionExtruderNozzle.ValueChanged += new EventHandler(this.global_NSValueChanged);
       // Enabled state is set before visibility, and both use the adhesion type just assigned.
       this.ChangeAdhesionEnableState();
@@ -158,16 +158,16 @@ namespace PolygonX.view.VelraNixSemiPro
       this.skirtGap.Value = (Decimal) Utils.BaseSkirtGap;
       this.NozzleValueChanged?.Invoke(this.skirtGap.Tag, new NozzleValueChangedEventArgs()
       {
-        NozzleIndex = (byte) 0,
-        Value = (object) (float) (float) this.skirtGap.Value
+        NozzleIndex = 0,
+        Value = (float) this.skirtGap.Value
       });
       // Each per-nozzle value is sent for nozzle 0, and for nozzle 1 only when two nozzles are
       // present.
       if (this.isMultiNozzleType)
         this.NozzleValueChanged?.Invoke(this.skirtGap.Tag, new NozzleValueChangedEventArgs()
         {
-          NozzleIndex = (byte) 1,
-          Value = (object) (float) (float) this.skirtGap.Value
+          NozzleIndex = 1,
+          Value = (float) this.skirtGap.Value
         });
       this.skirtGap.ValueChanged += new EventHandler(this.extruder_AdhesionValueChanged);
       this.skirtBrimLineWidth.ValueChanged -= new EventHandler(this.extruder_AdhesionValueChanged);
@@ -175,28 +175,28 @@ namespace PolygonX.view.VelraNixSemiPro
       this.skirtBrimLineWidth.Value = (Decimal) val1;
       this.NozzleValueChanged?.Invoke(this.skirtBrimLineWidth.Tag, new NozzleValueChangedEventArgs()
       {
-        NozzleIndex = (byte) 0,
-        Value = (object) val1
+        NozzleIndex = 0,
+        Value = val1
       });
       if (this.isMultiNozzleType)
         this.NozzleValueChanged?.Invoke(this.skirtBrimLineWidth.Tag, new NozzleValueChangedEventArgs()
         {
-          NozzleIndex = (byte) 1,
-          Value = (object) val2
+          NozzleIndex = 1,
+          Value = val2
         });
       this.skirtBrimLineWidth.ValueChanged += new EventHandler(this.extruder_AdhesionValueChanged);
       this.brimOutsideOnly.CheckedChanged -= new EventHandler(this.extruder_AdhesionCheckedChanged);
       this.brimOutsideOnly.Checked = Utils.BaseBrimOutsideOnly;
       this.NozzleValueChanged?.Invoke(this.brimOutsideOnly.Tag, new NozzleValueChangedEventArgs()
       {
-        NozzleIndex = (byte) 0,
-        Value = (object) this.brimOutsideOnly.Checked
+        NozzleIndex = 0,
+        Value = this.brimOutsideOnly.Checked
       });
       if (this.isMultiNozzleType)
         this.NozzleValueChanged?.Invoke(this.brimOutsideOnly.Tag, new NozzleValueChangedEventArgs()
         {
-          NozzleIndex = (byte) 1,
-          Value = (object) this.brimOutsideOnly.Checked
+          NozzleIndex = 1,
+          Value = this.brimOutsideOnly.Checked
         });
       this.brimOutsideOnly.CheckedChanged += new EventHandler(this.extruder_AdhesionCheckedChanged);
       this.raftMargin.ValueChanged -= new EventHandler(this.extruder_AdhesionValueChanged);
@@ -204,56 +204,56 @@ namespace PolygonX.view.VelraNixSemiPro
       this.raftMargin.Value = (Decimal) (4f * val1);
       this.NozzleValueChanged?.Invoke(this.raftMargin.Tag, new NozzleValueChangedEventArgs()
       {
-        NozzleIndex = (byte) 0,
-        Value = (object) (4f * val1)
+        NozzleIndex = 0,
+        Value = (4f * val1)
       });
       if (this.isMultiNozzleType)
         this.NozzleValueChanged?.Invoke(this.raftMargin.Tag, new NozzleValueChangedEventArgs()
         {
-          NozzleIndex = (byte) 1,
-          Value = (object) (4f * val2)
+          NozzleIndex = 1,
+          Value = (4f * val2)
         });
       this.raftMargin.ValueChanged += new EventHandler(this.extruder_AdhesionValueChanged);
       this.raftAirgap.ValueChanged -= new EventHandler(this.extruder_AdhesionValueChanged);
       this.raftAirgap.Value = (Decimal) Utils.BaseRaftAirgap;
       this.NozzleValueChanged?.Invoke(this.raftAirgap.Tag, new NozzleValueChangedEventArgs()
       {
-        NozzleIndex = (byte) 0,
-        Value = (object) Utils.BaseRaftAirgap
+        NozzleIndex = 0,
+        Value = Utils.BaseRaftAirgap
       });
       if (this.isMultiNozzleType)
         this.NozzleValueChanged?.Invoke(this.raftAirgap.Tag, new NozzleValueChangedEventArgs()
         {
-          NozzleIndex = (byte) 1,
-          Value = (object) Utils.BaseRaftAirgap
+          NozzleIndex = 1,
+          Value = Utils.BaseRaftAirgap
         });
       this.raftAirgap.ValueChanged += new EventHandler(this.extruder_AdhesionValueChanged);
       this.raftZOverlap.ValueChanged -= new EventHandler(this.extruder_AdhesionValueChanged);
       this.raftZOverlap.Value = (Decimal) Utils.BaseRaftZOverlap;
       this.NozzleValueChanged?.Invoke(this.raftZOverlap.Tag, new NozzleValueChangedEventArgs()
       {
-        NozzleIndex = (byte) 0,
-        Value = (object) Utils.BaseRaftZOverlap
+        NozzleIndex = 0,
+        Value = Utils.BaseRaftZOverlap
       });
       if (this.isMultiNozzleType)
         this.NozzleValueChanged?.Invoke(this.raftZOverlap.Tag, new NozzleValueChangedEventArgs()
         {
-          NozzleIndex = (byte) 1,
-          Value = (object) Utils.BaseRaftZOverlap
+          NozzleIndex = 1,
+          Value = Utils.BaseRaftZOverlap
         });
       this.raftZOverlap.ValueChanged += new EventHandler(this.extruder_AdhesionValueChanged);
       this.raftSurfaceLineWidth.ValueChanged -= new EventHandler(this.extruder_AdhesionValueChanged);
       this.raftSurfaceLineWidth.Value = (Decimal) val1;
       this.NozzleValueChanged?.Invoke(this.raftSurfaceLineWidth.Tag, new NozzleValueChangedEventArgs()
       {
-        NozzleIndex = (byte) 0,
-        Value = (object) val1
+        NozzleIndex = 0,
+        Value = val1
       });
       if (this.isMultiNozzleType)
         this.NozzleValueChanged?.Invoke(this.raftSurfaceLineWidth.Tag, new NozzleValueChangedEventArgs()
         {
-          NozzleIndex = (byte) 1,
-          Value = (object) val2
+          NozzleIndex = 1,
+          Value = val2
         });
       this.raftSurfaceLineWidth.ValueChanged += new EventHandler(this.extruder_AdhesionValueChanged);
       // The root node's Tag holds the global dictionary, and each child node's Tag is an STL
@@ -277,21 +277,21 @@ namespace PolygonX.view.VelraNixSemiPro
           Dictionary<string, PresetsValueItem> dictionary2 = tag1.meshesVelraNixOverrides[key2];
           // A value of 1 picks the first nozzle. Any other value falls to the second nozzle's
           // values.
-          dictionary2["infill_sparse_thickness"].Value = (object) (num9 == 1 ? l * num4 : l * val3);
+          dictionary2["infill_sparse_thickness"].Value = (num9 == 1 ? l * num4 : l * val3);
           // When infill is combined over several layers, so its thickness exceeds one layer, the
           // overlap is 0. Otherwise the base overlap applies.
-          dictionary2["infill_overlap"].Value = (object) ((double) (float) dictionary2["infill_sparse_thickness"].Value > (double) l ? 0.0f : Utils.BasePerimOverlap);
-          dictionary2["infill_line_width"].Value = (object) (num9 == 1 ? val1 : val2);
-          dictionary2["surface_line_width"].Value = (object) (num9 == 1 ? val1 : val2);
-          dictionary2["wall_line_width"].Value = (object) (num9 == 1 ? val1 : val2);
+          dictionary2["infill_overlap"].Value = ((double) (float) dictionary2["infill_sparse_thickness"].Value > (double) l ? 0.0f : Utils.BasePerimOverlap);
+          dictionary2["infill_line_width"].Value = (num9 == 1 ? val1 : val2);
+          dictionary2["surface_line_width"].Value = (num9 == 1 ? val1 : val2);
+          dictionary2["wall_line_width"].Value = (num9 == 1 ? val1 : val2);
         }
         if (key1 == 1 || key1 == 2)
         {
-          dictionary1["infill_sparse_thickness"].Value = (object) (key1 == 1 ? l * num4 : l * val3);
-          dictionary1["infill_overlap"].Value = (object) ((double) (float) dictionary1["infill_sparse_thickness"].Value > (double) l ? 0.0f : Utils.BasePerimOverlap);
-          dictionary1["infill_line_width"].Value = (object) (key1 == 1 ? val1 : val2);
-          dictionary1["surface_line_width"].Value = (object) (key1 == 1 ? val1 : val2);
-          dictionary1["wall_line_width"].Value = (object) (key1 == 1 ? val1 : val2);
+          dictionary1["infill_sparse_thickness"].Value = (key1 == 1 ? l * num4 : l * val3);
+          dictionary1["infill_overlap"].Value = ((double) (float) dictionary1["infill_sparse_thickness"].Value > (double) l ? 0.0f : Utils.BasePerimOverlap);
+          dictionary1["infill_line_width"].Value = (key1 == 1 ? val1 : val2);
+          dictionary1["surface_line_width"].Value = (key1 == 1 ? val1 : val2);
+          dictionary1["wall_line_width"].Value = (key1 == 1 ? val1 : val2);
         }
         else if (key1 == 3)
         {
@@ -299,60 +299,60 @@ namespace PolygonX.view.VelraNixSemiPro
           // Null marks the value as mixed.
           if ((double) num4 == (double) val3)
           {
-            dictionary1["infill_sparse_thickness"].Value = (object) (l * num4);
-            dictionary1["infill_overlap"].Value = (object) ((double) (float) dictionary1["infill_sparse_thickness"].Value > (double) l ? 0.0f : Utils.BasePerimOverlap);
+            dictionary1["infill_sparse_thickness"].Value = (l * num4);
+            dictionary1["infill_overlap"].Value = ((double) (float) dictionary1["infill_sparse_thickness"].Value > (double) l ? 0.0f : Utils.BasePerimOverlap);
           }
           else
           {
-            dictionary1["infill_sparse_thickness"].Value = (object) null;
-            dictionary1["infill_overlap"].Value = (object) null;
+            dictionary1["infill_sparse_thickness"].Value = null;
+            dictionary1["infill_overlap"].Value = null;
           }
           if ((double) val1 == (double) val2)
           {
-            dictionary1["infill_line_width"].Value = (object) val1;
-            dictionary1["surface_line_width"].Value = (object) val1;
-            dictionary1["wall_line_width"].Value = (object) val1;
+            dictionary1["infill_line_width"].Value = val1;
+            dictionary1["surface_line_width"].Value = val1;
+            dictionary1["wall_line_width"].Value = val1;
           }
           else
           {
-            dictionary1["infill_line_width"].Value = (object) null;
-            dictionary1["surface_line_width"].Value = (object) null;
-            dictionary1["wall_line_width"].Value = (object) null;
+            dictionary1["infill_line_width"].Value = null;
+            dictionary1["surface_line_width"].Value = null;
+            dictionary1["wall_line_width"].Value = null;
           }
         }
       }
       // When there are no models, num8 stays 0 and the root dictionary keeps its previous values.
       if (num8 == 1 || num8 == 2)
       {
-        tag["infill_sparse_thickness"].Value = (object) (num8 == 1 ? l * num4 : l * val3);
-        tag["infill_overlap"].Value = (object) ((double) (float) tag["infill_sparse_thickness"].Value > (double) l ? 0.0f : Utils.BasePerimOverlap);
-        tag["infill_line_width"].Value = (object) (num8 == 1 ? val1 : val2);
-        tag["surface_line_width"].Value = (object) (num8 == 1 ? val1 : val2);
-        tag["wall_line_width"].Value = (object) (num8 == 1 ? val1 : val2);
+        tag["infill_sparse_thickness"].Value = (num8 == 1 ? l * num4 : l * val3);
+        tag["infill_overlap"].Value = ((double) (float) tag["infill_sparse_thickness"].Value > (double) l ? 0.0f : Utils.BasePerimOverlap);
+        tag["infill_line_width"].Value = (num8 == 1 ? val1 : val2);
+        tag["surface_line_width"].Value = (num8 == 1 ? val1 : val2);
+        tag["wall_line_width"].Value = (num8 == 1 ? val1 : val2);
       }
       else if (num8 == 3)
       {
         if ((double) num4 == (double) val3)
         {
-          tag["infill_sparse_thickness"].Value = (object) (l * num4);
-          tag["infill_overlap"].Value = (object) ((double) (float) tag["infill_sparse_thickness"].Value > (double) l ? 0.0f : Utils.BasePerimOverlap);
+          tag["infill_sparse_thickness"].Value = (l * num4);
+          tag["infill_overlap"].Value = ((double) (float) tag["infill_sparse_thickness"].Value > (double) l ? 0.0f : Utils.BasePerimOverlap);
         }
         else
         {
-          tag["infill_sparse_thickness"].Value = (object) null;
-          tag["infill_overlap"].Value = (object) null;
+          tag["infill_sparse_thickness"].Value = null;
+          tag["infill_overlap"].Value = null;
         }
         if ((double) val1 == (double) val2)
         {
-          tag["infill_line_width"].Value = (object) val1;
-          tag["surface_line_width"].Value = (object) val1;
-          tag["wall_line_width"].Value = (object) val1;
+          tag["infill_line_width"].Value = val1;
+          tag["surface_line_width"].Value = val1;
+          tag["wall_line_width"].Value = val1;
         }
         else
         {
-          tag["infill_line_width"].Value = (object) null;
-          tag["surface_line_width"].Value = (object) null;
-          tag["wall_line_width"].Value = (object) null;
+          tag["infill_line_width"].Value = null;
+          tag["surface_line_width"].Value = null;
+          tag["wall_line_width"].Value = null;
         }
       }
       this.perimOverlap.ValueChanged -= new EventHandler(this.perimOverlap_ValueChanged);
@@ -415,7 +415,7 @@ namespace PolygonX.view.VelraNixSemiPro
       this.perimWidth.ValueChanged += new EventHandler(this.local_ValueChanged);
       // Runs last, after all infill values are final.
       this.CheckInfillDensityState();
-      ControlHelper.ResumeDrawing((Control) this);
+      ControlHelper.ResumeDrawing(this);
     }
     
     /// <summary>
@@ -514,13 +514,13 @@ namespace PolygonX.view.VelraNixSemiPro
       {
         this.AdvSupportParamsSelected = false;
         this.supportBackground.Height = 103;
-        this.advSupportButton.BackgroundImage = (Image) Resources.Edit_Off;
+        this.advSupportButton.BackgroundImage = Resources.Edit_Off;
       }
       else
       {
         this.AdvSupportParamsSelected = true;
         this.supportBackground.Height = 424;
-        this.advSupportButton.BackgroundImage = (Image) Resources.Edit_On;
+        this.advSupportButton.BackgroundImage = Resources.Edit_On;
       }
     }
     /// <summary>
@@ -537,8 +537,8 @@ namespace PolygonX.view.VelraNixSemiPro
     private void global_ValueChanged(object sender, EventArgs e)
     {
       MyTextBox myTextBox = sender as MyTextBox;
-      this.GlobalValueChanged?.Invoke(myTextBox.Tag, (object) (float) (float) myTextBox.Value);
-      this.StandardPresetChanged?.Invoke((object) this, EventArgs.Empty);
+      this.GlobalValueChanged?.Invoke(myTextBox.Tag, (float) myTextBox.Value);
+      this.StandardPresetChanged?.Invoke(this, EventArgs.Empty);
     }
   }
 }
