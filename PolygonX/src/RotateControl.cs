@@ -276,22 +276,22 @@ namespace PolygonX.view
 
         private void closeBtn_MouseEnter(object sender, EventArgs e)
         {
-            this.closeBtn.BackgroundImage = (Image)Resources._12_knopka_zakrit_navedenie;
+            this.closeBtn.BackgroundImage = Resources._12_knopka_zakrit_navedenie;
         }
 
         private void closeBtn_MouseLeave(object sender, EventArgs e)
         {
-            this.closeBtn.BackgroundImage = (Image)Resources._11_knopka_zakrit;
+            this.closeBtn.BackgroundImage = Resources._11_knopka_zakrit;
         }
 
         private void startSliceBtn_MouseEnter(object sender, EventArgs e)
         {
-            this.acceptBtn.BackgroundImage = (Image)Resources._24_knopka_podgotovit__navedenie;
+            this.acceptBtn.BackgroundImage = Resources._24_knopka_podgotovit__navedenie;
         }
 
         private void startSliceBtn_MouseLeave(object sender, EventArgs e)
         {
-            this.acceptBtn.BackgroundImage = (Image)Resources._24_knopka_podgotovit_;
+            this.acceptBtn.BackgroundImage = Resources._24_knopka_podgotovit_;
         }
 
         /// <summary>
@@ -299,12 +299,12 @@ namespace PolygonX.view
         /// </summary>
         private void b0_MouseEnter(object sender, EventArgs e)
         {
-            (sender as Button).BackgroundImage = (Image)Resources.knopka2;
+            (sender as Button).BackgroundImage = Resources.knopka2;
         }
 
         private void b0_MouseLeave(object sender, EventArgs e)
         {
-            (sender as Button).BackgroundImage = (Image)Resources.knopka1;
+            (sender as Button).BackgroundImage = Resources.knopka1;
         }
 
         protected override void Dispose(bool disposing)
@@ -348,28 +348,28 @@ namespace PolygonX.view
             this.background3.Size = new Size(574, 134);
             this.background3.TabIndex = 19;
             this.background3.WorkingArea.BackColor = Color.FromArgb(235, 235, 235);
-            this.background3.WorkingArea.Controls.Add((Control)this.b0);
-            this.background3.WorkingArea.Controls.Add((Control)this.b315);
-            this.background3.WorkingArea.Controls.Add((Control)this.b270);
-            this.background3.WorkingArea.Controls.Add((Control)this.b180);
-            this.background3.WorkingArea.Controls.Add((Control)this.b90);
-            this.background3.WorkingArea.Controls.Add((Control)this.b45);
-            this.background3.WorkingArea.Controls.Add((Control)this.ZAxis);
-            this.background3.WorkingArea.Controls.Add((Control)this.YAxis);
-            this.background3.WorkingArea.Controls.Add((Control)this.XAxis);
-            this.background3.WorkingArea.Controls.Add((Control)this.axis_val);
+            this.background3.WorkingArea.Controls.Add(this.b0);
+            this.background3.WorkingArea.Controls.Add(this.b315);
+            this.background3.WorkingArea.Controls.Add(this.b270);
+            this.background3.WorkingArea.Controls.Add(this.b180);
+            this.background3.WorkingArea.Controls.Add(this.b90);
+            this.background3.WorkingArea.Controls.Add(this.b45);
+            this.background3.WorkingArea.Controls.Add(this.ZAxis);
+            this.background3.WorkingArea.Controls.Add(this.YAxis);
+            this.background3.WorkingArea.Controls.Add(this.XAxis);
+            this.background3.WorkingArea.Controls.Add(this.axis_val);
             this.background3.WorkingArea.Dock = DockStyle.Fill;
             this.background3.WorkingArea.DoubleBuffer = true;
             this.background3.WorkingArea.IsMyBackgroundDraw = false;
-            this.background3.WorkingArea.LeftBottomImage = (Image)null;
+            this.background3.WorkingArea.LeftBottomImage = null;
             this.background3.WorkingArea.Location = new Point(0, 5);
             this.background3.WorkingArea.Name = "WorkingArea";
-            this.background3.WorkingArea.RightBottomImage = (Image)null;
+            this.background3.WorkingArea.RightBottomImage = null;
             this.background3.WorkingArea.Size = new Size(574, 124);
             this.background3.WorkingArea.TabIndex = 5;
             this.b0.Active = false;
             this.b0.BackColor = Color.Transparent;
-            this.b0.BackgroundImage = (Image)Resources.knopka1;
+            this.b0.BackgroundImage = Resources.knopka1;
             this.b0.BackgroundImageLayout = ImageLayout.None;
             this.b0.FlatAppearance.BorderSize = 0;
             this.b0.FlatAppearance.MouseDownBackColor = Color.Transparent;
@@ -387,14 +387,14 @@ namespace PolygonX.view
             this.b0.Text = "0°";
             this.b0.TextAndImageAlign = ContentAlignment.MiddleCenter;
             this.b0.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.b0.TransparentImage = (Image)null;
+            this.b0.TransparentImage = null;
             this.b0.UseVisualStyleBackColor = false;
             this.b0.Click += new EventHandler(this.b0_Click);
             this.b0.MouseEnter += new EventHandler(this.b0_MouseEnter);
             this.b0.MouseLeave += new EventHandler(this.b0_MouseLeave);
             this.b315.Active = false;
             this.b315.BackColor = Color.Transparent;
-            this.b315.BackgroundImage = (Image)Resources.knopka1;
+            this.b315.BackgroundImage = Resources.knopka1;
             this.b315.BackgroundImageLayout = ImageLayout.None;
             this.b315.FlatAppearance.BorderSize = 0;
             this.b315.FlatAppearance.MouseDownBackColor = Color.Transparent;
@@ -412,14 +412,14 @@ namespace PolygonX.view
             this.b315.Text = "-45°";
             this.b315.TextAndImageAlign = ContentAlignment.MiddleCenter;
             this.b315.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.b315.TransparentImage = (Image)null;
+            this.b315.TransparentImage = null;
             this.b315.UseVisualStyleBackColor = false;
             this.b315.Click += new EventHandler(this.b315_Click);
             this.b315.MouseEnter += new EventHandler(this.b0_MouseEnter);
             this.b315.MouseLeave += new EventHandler(this.b0_MouseLeave);
             this.b270.Active = false;
             this.b270.BackColor = Color.Transparent;
-            this.b270.BackgroundImage = (Image)Resources.knopka1;
+            this.b270.BackgroundImage = Resources.knopka1;
             this.b270.BackgroundImageLayout = ImageLayout.None;
             this.b270.FlatAppearance.BorderSize = 0;
             this.b270.FlatAppearance.MouseDownBackColor = Color.Transparent;
@@ -437,14 +437,14 @@ namespace PolygonX.view
             this.b270.Text = "-90°";
             this.b270.TextAndImageAlign = ContentAlignment.MiddleCenter;
             this.b270.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.b270.TransparentImage = (Image)null;
+            this.b270.TransparentImage = null;
             this.b270.UseVisualStyleBackColor = false;
             this.b270.Click += new EventHandler(this.b270_Click);
             this.b270.MouseEnter += new EventHandler(this.b0_MouseEnter);
             this.b270.MouseLeave += new EventHandler(this.b0_MouseLeave);
             this.b180.Active = false;
             this.b180.BackColor = Color.Transparent;
-            this.b180.BackgroundImage = (Image)Resources.knopka1;
+            this.b180.BackgroundImage = Resources.knopka1;
             this.b180.BackgroundImageLayout = ImageLayout.None;
             this.b180.FlatAppearance.BorderSize = 0;
             this.b180.FlatAppearance.MouseDownBackColor = Color.Transparent;
@@ -462,14 +462,14 @@ namespace PolygonX.view
             this.b180.Text = "180°";
             this.b180.TextAndImageAlign = ContentAlignment.MiddleCenter;
             this.b180.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.b180.TransparentImage = (Image)null;
+            this.b180.TransparentImage = null;
             this.b180.UseVisualStyleBackColor = false;
             this.b180.Click += new EventHandler(this.b180_Click);
             this.b180.MouseEnter += new EventHandler(this.b0_MouseEnter);
             this.b180.MouseLeave += new EventHandler(this.b0_MouseLeave);
             this.b90.Active = false;
             this.b90.BackColor = Color.Transparent;
-            this.b90.BackgroundImage = (Image)Resources.knopka1;
+            this.b90.BackgroundImage = Resources.knopka1;
             this.b90.BackgroundImageLayout = ImageLayout.None;
             this.b90.FlatAppearance.BorderSize = 0;
             this.b90.FlatAppearance.MouseDownBackColor = Color.Transparent;
@@ -487,14 +487,14 @@ namespace PolygonX.view
             this.b90.Text = "90°";
             this.b90.TextAndImageAlign = ContentAlignment.MiddleCenter;
             this.b90.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.b90.TransparentImage = (Image)null;
+            this.b90.TransparentImage = null;
             this.b90.UseVisualStyleBackColor = false;
             this.b90.Click += new EventHandler(this.b90_Click);
             this.b90.MouseEnter += new EventHandler(this.b0_MouseEnter);
             this.b90.MouseLeave += new EventHandler(this.b0_MouseLeave);
             this.b45.Active = false;
             this.b45.BackColor = Color.Transparent;
-            this.b45.BackgroundImage = (Image)Resources.knopka1;
+            this.b45.BackgroundImage = Resources.knopka1;
             this.b45.BackgroundImageLayout = ImageLayout.None;
             this.b45.FlatAppearance.BorderSize = 0;
             this.b45.FlatAppearance.MouseDownBackColor = Color.Transparent;
@@ -512,7 +512,7 @@ namespace PolygonX.view
             this.b45.Text = "45°";
             this.b45.TextAndImageAlign = ContentAlignment.MiddleCenter;
             this.b45.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.b45.TransparentImage = (Image)null;
+            this.b45.TransparentImage = null;
             this.b45.UseVisualStyleBackColor = false;
             this.b45.Click += new EventHandler(this.b45_Click);
             this.b45.MouseEnter += new EventHandler(this.b0_MouseEnter);
@@ -578,7 +578,7 @@ namespace PolygonX.view
             this.closeBtn.Active = false;
             this.closeBtn.Anchor = AnchorStyles.None;
             this.closeBtn.BackColor = Color.Transparent;
-            this.closeBtn.BackgroundImage = (Image)Resources._11_knopka_zakrit;
+            this.closeBtn.BackgroundImage = Resources._11_knopka_zakrit;
             this.closeBtn.BackgroundImageLayout = ImageLayout.None;
             this.closeBtn.FlatAppearance.BorderSize = 0;
             this.closeBtn.FlatAppearance.MouseDownBackColor = Color.Transparent;
@@ -595,7 +595,7 @@ namespace PolygonX.view
             this.closeBtn.TextAlign = ContentAlignment.MiddleLeft;
             this.closeBtn.TextAndImageAlign = ContentAlignment.MiddleLeft;
             this.closeBtn.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.closeBtn.TransparentImage = (Image)null;
+            this.closeBtn.TransparentImage = null;
             this.closeBtn.UseVisualStyleBackColor = false;
             this.closeBtn.Click += new EventHandler(this.closeBtn_Click);
             this.closeBtn.MouseEnter += new EventHandler(this.closeBtn_MouseEnter);
@@ -603,7 +603,7 @@ namespace PolygonX.view
             this.acceptBtn.Active = false;
             this.acceptBtn.Anchor = AnchorStyles.None;
             this.acceptBtn.BackColor = Color.Transparent;
-            this.acceptBtn.BackgroundImage = (Image)Resources._24_knopka_podgotovit_;
+            this.acceptBtn.BackgroundImage = Resources._24_knopka_podgotovit_;
             this.acceptBtn.BackgroundImageLayout = ImageLayout.None;
             this.acceptBtn.DialogResult = DialogResult.OK;
             this.acceptBtn.FlatAppearance.BorderSize = 0;
@@ -622,17 +622,17 @@ namespace PolygonX.view
             this.acceptBtn.Text = "Применить";
             this.acceptBtn.TextAndImageAlign = ContentAlignment.MiddleCenter;
             this.acceptBtn.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.acceptBtn.TransparentImage = (Image)null;
+            this.acceptBtn.TransparentImage = null;
             this.acceptBtn.UseVisualStyleBackColor = false;
             this.acceptBtn.Click += new EventHandler(this.startSliceBtn_Click);
             this.acceptBtn.MouseEnter += new EventHandler(this.startSliceBtn_MouseEnter);
             this.acceptBtn.MouseLeave += new EventHandler(this.startSliceBtn_MouseLeave);
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.Transparent;
-            this.Controls.Add((Control)this.background3);
-            this.Controls.Add((Control)this.closeBtn);
-            this.Controls.Add((Control)this.acceptBtn);
-            this.Controls.Add((Control)this.formCaptionLabel);
+            this.Controls.Add(this.background3);
+            this.Controls.Add(this.closeBtn);
+            this.Controls.Add(this.acceptBtn);
+            this.Controls.Add(this.formCaptionLabel);
             this.Name = "RotateControl";
             this.Size = new Size(1180, 420);
             this.background3.WorkingArea.ResumeLayout(false);

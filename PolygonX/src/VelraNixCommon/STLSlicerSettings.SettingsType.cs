@@ -40,18 +40,18 @@ namespace PolygonX.view.VelraNixCommon
       // The handler is detached so that rebinding and clearing the list does not run the
       // preset-change logic again.
       this.presetBox.SelectedIndexChanged -= new EventHandler(this.presetBox_SelectedIndexChanged);
-      this.presetBox.SelectedItem = (object) null;
-      this.presetBox.DataSource = (object) this.presetsStorage.GetPresetsByType(type, this.isMultiNozzleType);
+      this.presetBox.SelectedItem = null;
+      this.presetBox.DataSource = this.presetsStorage.GetPresetsByType(type, this.isMultiNozzleType);
       this.presetBox.SelectedIndexChanged += new EventHandler(this.presetBox_SelectedIndexChanged);
       // SingleOrDefault gives null when the stored id is no longer in storage, and it throws if
       // two presets share that id.
-      Preset preset1 = this.presetsStorage.GetPresetsByType(type, this.isMultiNozzleType).Where<Preset>((Func<Preset, bool>) (preset => preset.Id == selectedPresetId)).SingleOrDefault<Preset>();
+      Preset preset1 = this.presetsStorage.GetPresetsByType(type, this.isMultiNozzleType).Where<Preset>(preset => preset.Id == selectedPresetId).SingleOrDefault<Preset>();
       if (preset1 == null)
         this.ResetToNewPreset();
       else
       {
         this.presetBox.SelectedIndexChanged -= new EventHandler(this.presetBox_SelectedIndexChanged);
-        this.presetBox.SelectedItem = (object) preset1;
+        this.presetBox.SelectedItem = preset1;
         this.presetBox.SelectedIndexChanged += new EventHandler(this.presetBox_SelectedIndexChanged);
       }
       // Every model gets base overrides first. The branches below lay the chosen preset's local
@@ -156,20 +156,20 @@ namespace PolygonX.view.VelraNixCommon
       }
       // If no item matches the nozzle size, the combo keeps its old selection. The handler is
       // detached so this sync does not fire it.
-      PresetsComboBoxItem presetsComboBoxItem1 = this.nozzle1Combo.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => (NozzleType) x.Value == this.GlobalNozzleSizes[0])).SingleOrDefault<PresetsComboBoxItem>();
+      PresetsComboBoxItem presetsComboBoxItem1 = this.nozzle1Combo.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>(x => (NozzleType) x.Value == this.GlobalNozzleSizes[0]).SingleOrDefault<PresetsComboBoxItem>();
       if (presetsComboBoxItem1 != null)
       {
         this.nozzle1Combo.SelectedIndexChanged -= new EventHandler(this.nozzle1Combo_SelectedIndexChanged);
-        this.nozzle1Combo.SelectedItem = (object) presetsComboBoxItem1;
+        this.nozzle1Combo.SelectedItem = presetsComboBoxItem1;
         this.nozzle1Combo.SelectedIndexChanged += new EventHandler(this.nozzle1Combo_SelectedIndexChanged);
       }
       if (this.isMultiNozzleType)
       {
-        PresetsComboBoxItem presetsComboBoxItem2 = this.nozzle2Combo.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>((Func<PresetsComboBoxItem, bool>) (x => (NozzleType) x.Value == this.GlobalNozzleSizes[1])).SingleOrDefault<PresetsComboBoxItem>();
+        PresetsComboBoxItem presetsComboBoxItem2 = this.nozzle2Combo.Items.OfType<PresetsComboBoxItem>().Where<PresetsComboBoxItem>(x => (NozzleType) x.Value == this.GlobalNozzleSizes[1]).SingleOrDefault<PresetsComboBoxItem>();
         if (presetsComboBoxItem2 != null)
         {
           this.nozzle2Combo.SelectedIndexChanged -= new EventHandler(this.nozzle2Combo_SelectedIndexChanged);
-          this.nozzle2Combo.SelectedItem = (object) presetsComboBoxItem2;
+          this.nozzle2Combo.SelectedItem = presetsComboBoxItem2;
           this.nozzle2Combo.SelectedIndexChanged += new EventHandler(this.nozzle2Combo_SelectedIndexChanged);
         }
       }
@@ -188,12 +188,12 @@ namespace PolygonX.view.VelraNixCommon
           // The reference check skips the first model's own dictionary.
           if (this.stlList[0].meshesVelraNixOverrides[0] != meshesVelraNixOverride && objB != meshesVelraNixOverride[keyValuePair1.Key].GetValueString())
           {
-            this.rootOverrideParams[keyValuePair1.Key].Value = (object) null;
+            this.rootOverrideParams[keyValuePair1.Key].Value = null;
             break;
           }
         }
       }
-      this.rootNode.Tag = (object) this.rootOverrideParams;
+      this.rootNode.Tag = this.rootOverrideParams;
       if (type != PresetType.Pro)
       {
         // Outside Pro mode, extruder 3 is not kept. Parts on 3 move to extruder 1. extruder_map[0]
@@ -206,8 +206,8 @@ namespace PolygonX.view.VelraNixCommon
             if (tag.extruder_map[treeListViewNode.Index + 1] == 3)
             {
               tag.extruder_map[treeListViewNode.Index + 1] = 1;
-              treeListViewNode.SubItems[1].Image = (Image) Resources.Nozzle1;
-              treeListViewNode.SubItems[1].Value = (object) 0;
+              treeListViewNode.SubItems[1].Image = Resources.Nozzle1;
+              treeListViewNode.SubItems[1].Value = 0;
             }
           }
           // An object on 3 takes the first part's extruder only when all its parts match it. For

@@ -169,9 +169,9 @@ namespace PolygonX.view.VelraNixCommon {
       saveDialog.Title = Trans.T("SD_SAVE_AS_PLGS");
       // Both dialogs offer .plgs preset files first and all files second; the filter string pairs
       // a caption with a pattern, separated by '|'.
-      saveDialog.Filter = string.Format("{0}|*.plgs|{1}|*.*", (object) Trans.T("PLGS_FILTER"), (object) Trans.T("ALL_FILES_FILTER"));
+      saveDialog.Filter = string.Format("{0}|*.plgs|{1}|*.*", Trans.T("PLGS_FILTER"), Trans.T("ALL_FILES_FILTER"));
       openDialog.Title = Trans.T("SD_OPEN_PLGS");
-      openDialog.Filter = string.Format("{0}|*.plgs|{1}|*.*", (object) Trans.T("PLGS_FILTER"), (object) Trans.T("ALL_FILES_FILTER"));
+      openDialog.Filter = string.Format("{0}|*.plgs|{1}|*.*", Trans.T("PLGS_FILTER"), Trans.T("ALL_FILES_FILTER"));
       formCaptionLabel.Text = Trans.T("L_VELRANIX_TASK_PREPARE_CAPTION");
       settingsTypeLabel.Text = Trans.T("L_VELRANIX_TASK_SETTINGS");
       presetLabel.Text = Trans.T("L_VELRANIX_TASK_PRESET");

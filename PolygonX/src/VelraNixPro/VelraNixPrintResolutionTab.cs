@@ -733,7 +733,7 @@ namespace PolygonX.view.VelraNixPro
 
             zigzagInfillConnect.CheckedChanged -= new EventHandler(local_CheckedChanged);
             zigzagInfillConnect.Checked = (Utils.BaseInfillConnectZigZag);
-            LocalValueChanged?.Invoke(zigzagInfillConnect.Tag, (bool)zigzagInfillConnect.Checked);
+            LocalValueChanged?.Invoke(zigzagInfillConnect.Tag, zigzagInfillConnect.Checked);
             zigzagInfillConnect.CheckedChanged += new EventHandler(local_CheckedChanged);
 
             // seam:
@@ -1666,13 +1666,13 @@ namespace PolygonX.view.VelraNixPro
             // With no seam type selected, the smooth entry is offered as for "back".
             if (seamType.SelectedItem == null || (seamType.SelectedItem as PresetsComboBoxItem).PatternName == "back")
             {
-                if (!seamUsingCorners.Items.Contains((object)sharpestkvp.Value))
+                if (!seamUsingCorners.Items.Contains(sharpestkvp.Value))
                     seamUsingCorners.Items.Add(sharpestkvp.Value);
 
             }
             else
             {
-                if (seamUsingCorners.Items.Contains((object)sharpestkvp.Value))
+                if (seamUsingCorners.Items.Contains(sharpestkvp.Value))
                 {
                     seamUsingCorners.Items.Remove(sharpestkvp.Value);
                     // The removed entry may have been selected, so the selection falls back to the
