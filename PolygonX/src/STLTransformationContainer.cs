@@ -94,7 +94,7 @@ namespace PolygonX.view
             {
                 if (control is CopyControlV2)
                 {
-                    res = (int) ((CopyControlV2) control).GetCopies();
+                    res = ((CopyControlV2) control).GetCopies();
                     break;
                 }
             }

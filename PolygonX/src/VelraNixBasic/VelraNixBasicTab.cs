@@ -343,14 +343,14 @@ namespace PolygonX.view.VelraNixBasic
                 NozzleValueChanged?.Invoke("support_infill_rate", new NozzleValueChangedEventArgs()
                 {
                     NozzleIndex = 0,
-                    Value = (float)Utils.BaseSupportInfillRate
+                    Value = Utils.BaseSupportInfillRate
                 });
                 if (isMultiNozzleType)
                 {
                     NozzleValueChanged?.Invoke("support_infill_rate", new NozzleValueChangedEventArgs()
                     {
                         NozzleIndex = 1,
-                        Value = (float)Utils.BaseSupportInfillRate
+                        Value = Utils.BaseSupportInfillRate
                     });
                 }
 

@@ -729,10 +729,10 @@ namespace PolygonX.view.VelraNixPro
             //Плотность
             supportInfillRate.ValueChanged -= new EventHandler(extruder_ValueChanged);
             supportInfillRate.Value = System.Convert.ToDecimal(Utils.BaseSupportInfillRate);
-            NozzleValueChanged?.Invoke(supportInfillRate.Tag, new NozzleValueChangedEventArgs { NozzleIndex = 0, Value = (float)Utils.BaseSupportInfillRate });
+            NozzleValueChanged?.Invoke(supportInfillRate.Tag, new NozzleValueChangedEventArgs { NozzleIndex = 0, Value = Utils.BaseSupportInfillRate });
             if (isMultiNozzleType)
             {
-                NozzleValueChanged?.Invoke(supportInfillRate.Tag, new NozzleValueChangedEventArgs { NozzleIndex = 1, Value = (float)Utils.BaseSupportInfillRate });
+                NozzleValueChanged?.Invoke(supportInfillRate.Tag, new NozzleValueChangedEventArgs { NozzleIndex = 1, Value = Utils.BaseSupportInfillRate });
             }
             supportInfillRate.ValueChanged += new EventHandler(extruder_ValueChanged);
 

@@ -170,10 +170,10 @@ namespace PolygonX.view.VelraNixSemiPro
 
                 supportInfillRate.ValueChanged -= extruder_SupportValueChanged;
                 supportInfillRate.Value = (decimal)Utils.BaseSupportInfillRate;
-                NozzleValueChanged?.Invoke("support_infill_rate", new NozzleValueChangedEventArgs() { NozzleIndex = 0, Value = (float)Utils.BaseSupportInfillRate });
+                NozzleValueChanged?.Invoke("support_infill_rate", new NozzleValueChangedEventArgs() { NozzleIndex = 0, Value = Utils.BaseSupportInfillRate });
                 if (isMultiNozzleType)
                 {
-                    NozzleValueChanged?.Invoke("support_infill_rate", new NozzleValueChangedEventArgs() { NozzleIndex = 1, Value = (float)Utils.BaseSupportInfillRate });
+                    NozzleValueChanged?.Invoke("support_infill_rate", new NozzleValueChangedEventArgs() { NozzleIndex = 1, Value = Utils.BaseSupportInfillRate });
                 }
                 supportInfillRate.ValueChanged += extruder_SupportValueChanged;
 

@@ -599,7 +599,7 @@ namespace PolygonX.view.utils
                                                 // Progress is sent as a float and truncated toward
                                                 // zero, so 99.9 shows as 99.
                                                 printerState.Progress = (int)BitConverter.ToSingle(answer, 275);
-                                                printerState.TimeLeft = TimeSpan.FromSeconds((int)BitConverter.ToInt32(answer, 287));
+                                                printerState.TimeLeft = TimeSpan.FromSeconds(BitConverter.ToInt32(answer, 287));
 
                                                 printerState.T1 = BitConverter.ToSingle(answer, 295);
                                                 printerState.T2 = BitConverter.ToSingle(answer, 299);
@@ -657,7 +657,7 @@ namespace PolygonX.view.utils
                                                     printerState.TaskName = string.Format("{0}", System.Text.Encoding.GetEncoding(1251).GetString(answer, 17, 255));
 
                                                 printerState.Progress = (int)BitConverter.ToSingle(answer, 276);
-                                                printerState.TimeLeft = TimeSpan.FromSeconds((int)BitConverter.ToInt32(answer, 288));
+                                                printerState.TimeLeft = TimeSpan.FromSeconds(BitConverter.ToInt32(answer, 288));
 
                                                 printerState.T1 = BitConverter.ToSingle(answer, 296);
                                                 printerState.T2 = BitConverter.ToSingle(answer, 300);
@@ -1442,7 +1442,7 @@ namespace PolygonX.view.utils
                                     itemListTask.TaskType = (PrintListTaskType)BitConverter.ToUInt16(answear, offs);
                                     offs += 2;
 
-                                    itemListTask.TaskSize = (UInt32)BitConverter.ToUInt32(answear, offs);
+                                    itemListTask.TaskSize = BitConverter.ToUInt32(answear, offs);
                                     offs += 4;
 
                                     itemListTask.QtyToPrint = BitConverter.ToUInt16(answear, offs);

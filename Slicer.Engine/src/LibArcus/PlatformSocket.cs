@@ -220,7 +220,7 @@ namespace Slicer.Engine.LibArcus
                 }
             }
 
-            return (int)bytesRead;
+            return bytesRead;
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace Slicer.Engine.LibArcus
                 return -1;
             }
 
-            return (int)bytesRead;
+            return bytesRead;
         }
 
         public bool setReceiveTimeout(int timeout)

@@ -1004,7 +1004,7 @@ namespace PolygonX.model
         /// </summary>
         public static int ColorToRgba32(Color c)
         {
-            return (int)((((c.A << 24) | (c.B << 16)) | (c.G << 8)) | c.R);
+            return (((c.A << 24) | (c.B << 16)) | (c.G << 8)) | c.R;
         }
 
         /// <summary>
@@ -1047,7 +1047,7 @@ namespace PolygonX.model
                     break;
             }
 
-            return (int)((((alpha << 24) | (col.B << 16)) | (col.G << 8)) | col.R);
+            return (((alpha << 24) | (col.B << 16)) | (col.G << 8)) | col.R;
         }
 
         public void Draw(int method, MeshArrays meshArrays, ref int[] bufs, ref int triCnt, bool isSolidDraw)
