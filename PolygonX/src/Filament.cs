@@ -421,8 +421,7 @@ namespace PolygonX.view
 
 		public void ExportFilament(FileStream fs)
 		{
-			var result = ExportFilament(0);
-			AddText(fs, result);
+			AddText(fs, ExportFilament(0));
 		}
 
 		public byte[] ExportFilament()

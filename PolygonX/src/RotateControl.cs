@@ -255,13 +255,8 @@ namespace PolygonX.view
 
         protected virtual void OnControlClosing(DialogResult e)
         {
-            // The handler is copied first so an unsubscribe between the null check and the call
-            // cannot leave a null delegate.
             this.Closing?.Invoke(this, e);
-            var controlClosing = this.ControlClosing;
-            if (controlClosing == null)
-                return;
-            controlClosing(this, e);
+            this.ControlClosing?.Invoke(this, e);
         }
 
         private void closeBtn_Click(object sender, EventArgs e)

@@ -259,7 +259,8 @@ namespace PolygonX.view
         /// <summary>
         /// Keeps the size and factor fields of one axis in step. size_change true means a
         /// millimetre field (widthBox, depthBox, heightBox) was edited, false a factor field (x_val,
-        /// y_val, z_val); axis_type 0, 1, 2 is X, Y, Z. all_axis copies the edited factor to the other two axes.
+        /// y_val, z_val); axis_type 0, 1, 2 is X, Y, Z. all_axis copies the edited factor to the
+        /// other two axes.
         /// </summary>
         private void UpdateScale_AND_Dimensions(bool size_change, bool all_axis, byte axis_type)
         {

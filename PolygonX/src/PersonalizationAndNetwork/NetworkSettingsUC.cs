@@ -126,8 +126,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
 			{
 				using (HourGlass hg = new HourGlass())
 				{
-					Task<bool> res = currentPrinter.Locate(false);
-					await res;
+					await currentPrinter.Locate(false);
 					locateBlinkTimer.Stop();
 					locateButton.BackgroundImage = Properties.Resources.indicator;
 					currentPrinter = null;

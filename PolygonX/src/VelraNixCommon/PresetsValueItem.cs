@@ -172,8 +172,7 @@ namespace PolygonX.view.VelraNixCommon
         {
             // This goes through the setter, so strings and arrays are copied. _format is not
             // carried over.
-            var presetsValueItem = new PresetsValueItem(_value);
-            return presetsValueItem;
+            return new PresetsValueItem(_value);
         }
 
         public bool Equal(object eqValue)

@@ -325,8 +325,7 @@ namespace PolygonX.view.VelraNixCommon
         {
             logger.Debug("SlicerRunner_SlicingProgress Enter");
             try {
-                    InfoSend iinfo = new InfoSend(ShowInfoForm);
-                    Main.main.Invoke(iinfo, Trans.T("INFO_SLICING"), ProgressBarStyle.Blocks, e);
+                    Main.main.Invoke(new InfoSend(ShowInfoForm), Trans.T("INFO_SLICING"), ProgressBarStyle.Blocks, e);
                     // The advice timer stops once slicing passes 30 percent.
                     if (adviceTimer.IsRunning && e >= adviceTimerSliceThreshold)
                     {
@@ -421,8 +420,7 @@ namespace PolygonX.view.VelraNixCommon
                         });
                     }
                     // The progress display is closed for every exit code, not only for success.
-                    InfoDispose iinfo_d = new InfoDispose(CloseInfoForm);
-                    Main.main.Invoke(iinfo_d);
+                    Main.main.Invoke(new InfoDispose(CloseInfoForm));
                 }
                 catch (Exception ex)
                 {

@@ -591,10 +591,8 @@ namespace Slicer.Engine.LibArcus
                 // The keep-alive is a zero word, which the receiving side takes as no header and
                 // ignores.
                 int bytes_sent;
-                uint test = 0;
-
                 // Send an empty package to see if the connection is valid
-                bytes_sent = platform_socket.writeUInt32(test);
+                bytes_sent = platform_socket.writeUInt32(0);
 
                 if (bytes_sent == -1)
                 {

@@ -282,8 +282,7 @@ namespace PolygonX.view.PersonalizationAndNetwork
             // start of StartPingPongAsync.
             using (new HourGlass())
             {
-                Task<WebApiConnectionResult> task = GlobalAccountManager.Instance.DeAuthorizeAsync();
-                await task;
+                await GlobalAccountManager.Instance.DeAuthorizeAsync();
                 ((Form)this.TopLevelControl).Close();
                 // This is started without being awaited, so the handler returns and the HourGlass
                 // is disposed without waiting for it.
