@@ -145,7 +145,7 @@ namespace PolygonX.view
 			FileWriteAsyncClass file = sender as FileWriteAsyncClass;
 
 			//Если всё ок, показываем стандартный месседж
-			if ((e == ushort.MaxValue) || (e == ushort.MaxValue - 1)) {
+			if ((e == FileWriteAsyncClass.Success) || (e == FileWriteAsyncClass.Failure)) {
 				// In both outcomes the writer is dropped from the delayed-delete list, its source
 				// file is deleted and its progress text is hidden before any message box is shown.
 				Main.main.DelayedDeleteTaskList.Remove(file);
@@ -157,7 +157,7 @@ namespace PolygonX.view
 					ProgressID.PLG_FILE_WRITE,
 					file.UUID);
 
-				if (e == ushort.MaxValue) 
+				if (e == FileWriteAsyncClass.Success) 
 				{
 					// A rewrite of an existing file skips adding a queue node and the success
 					// message, so the same file does not appear twice in the queue.

@@ -840,19 +840,19 @@ namespace PolygonX.view
             }
         }
         /// <summary>
-        /// 65535 means the write finished and 65534 means it failed. Any other value is progress
-        /// shown in the navigation panel. A node is added only for a finished write that is not a
-        /// rewrite.
+        /// FileWriteAsyncClass.Success means the write finished and Failure that it failed. Any
+        /// other value is progress shown in the navigation panel. A node is added only for a
+        /// finished write that is not a rewrite.
         /// </summary>
         private void Fw_FileSaveAsyncProgress(object sender, int e)
         {
             FileWriteAsyncClass fw = sender as FileWriteAsyncClass;
-            if (e == 65535 || e == 65534)
+            if (e == FileWriteAsyncClass.Success || e == FileWriteAsyncClass.Failure)
             {
                 Main.main.DelayedDeleteTaskList.Remove(fw);
                 fw.DeleteSourceFile();
                 Main.main.navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.PLG_FILE_WRITE, fw.UUID);
-                if (e == 65535)
+                if (e == FileWriteAsyncClass.Success)
                 {
                     if (!fw.Rewriting)
                     {

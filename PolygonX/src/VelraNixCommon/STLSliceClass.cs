@@ -260,18 +260,18 @@ namespace PolygonX.view.VelraNixCommon
         private delegate void InfoSend(string str, ProgressBarStyle style, int value);
         
         /// <summary>
-        /// The values 65535 and 65534 are terminal codes, success and failure; anything else is a
+        /// FileWriteAsyncClass.Success and Failure are the terminal codes; anything else is a
         /// progress percent for the display.
         /// </summary>
         private void Fw_FileSaveAsyncProgress(object sender, int e)
         {
             FileWriteAsyncClass fw = (sender as FileWriteAsyncClass);
-            if (e == 65535 || e == 65534)
+            if (e == FileWriteAsyncClass.Success || e == FileWriteAsyncClass.Failure)
             {
                 Main.main.DelayedDeleteTaskList.Remove(fw);
                 fw.DeleteSourceFile();
                 Main.main.navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.PLG_FILE_WRITE, fw.UUID);
-                if (e == 65535)
+                if (e == FileWriteAsyncClass.Success)
                 {
                     DriveInfo[] allDrives = DriveInfo.GetDrives();
 
