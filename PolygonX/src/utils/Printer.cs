@@ -1013,7 +1013,7 @@ namespace PolygonX.view.utils
                             // Free space is a little-endian UInt64 right after the header, which
                             // gives a frame of 8 + 8 = 16 bytes. On every failed attempt the
                             // result is (false, 0).
-                            if (commandCode == 0x0001 && commandRev == 0x0013 && command_length == 8 + 8)
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_GET_FREE_SPACE_ON_USB_DRIVE && command_length == 8 + 8)
                             {
                                 res = true;
                                 freeSpace = BitConverter.ToUInt64(answear, 8);
@@ -1092,7 +1092,7 @@ namespace PolygonX.view.utils
 
                             // The reply holds a 4-byte result code and a binary GUID after the
                             // header. The frame length must match exactly, 8 + 4 + GUID_BIN_SIZE.
-                            if (commandCode == 0x0001 && commandRev == 0x0012 && command_length == 8 + 4 + Utils.GUID_BIN_SIZE)
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_PRINT_LIST_GET_ACTIVE_LIST && command_length == 8 + 4 + Utils.GUID_BIN_SIZE)
                             {
                                 res = true;
                                 getList = new GetActivePrintListAnswer();
@@ -1182,7 +1182,7 @@ namespace PolygonX.view.utils
                             // The minimum length of 0x0E (14) covers the header, the 4-byte result
                             // and the 2-byte item count. The items are then read by count, and
                             // that count is not checked against the frame length.
-                            if (commandCode == 0x0001 && commandRev == 0x002 && command_length >= 0x000E)
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_PRINT_LIST_GET_PLAYLISTS && command_length >= 0x000E)
                             {
                                 res = true;
                                 getList = new GetPrintListAnswer();
@@ -1294,7 +1294,7 @@ namespace PolygonX.view.utils
                             UInt16 command_length = BitConverter.ToUInt16(answear, offs);
                             offs += 2;
 
-                            if (commandCode == 0x0001 && commandRev == 0x0003 && command_length >= 0x000E)
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_PRINT_LIST_GET_PLAYLISTS_STATE && command_length >= 0x000E)
                             {
                                 res = true;
                                 getList = new GetPrintListAnswer();
@@ -1398,7 +1398,7 @@ namespace PolygonX.view.utils
                             UInt16 command_length = BitConverter.ToUInt16(answear, offs);
                             offs += 2;
 
-                            if (commandCode == 0x0001 && commandRev == 0x0011 && command_length >= 0x000e)
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_PRINT_LIST_GET_ACTIVE_LIST_TASKS && command_length >= 0x000e)
                             {
                                 res = true;
                                 getList = new GetPrintListAnswer();
@@ -1532,7 +1532,7 @@ namespace PolygonX.view.utils
                             UInt16 command_length = BitConverter.ToUInt16(answear, offs);
                             offs += 2;
 
-                            if (commandCode == 0x0001 && commandRev == 0x0004 && command_length == (8 + 4))
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_PRINT_LIST_SET_ACTIVE_LIST && command_length == (8 + 4))
                             {
                                 res = true;
                                 ipcResult = (IPCResult)BitConverter.ToInt32(answear, offs);
@@ -1616,7 +1616,7 @@ namespace PolygonX.view.utils
                             UInt16 command_length = BitConverter.ToUInt16(answear, offs);
                             offs += 2;
 
-                            if (commandCode == 0x0001 && commandRev == 0x0006 && command_length == (8 + 4))
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_PRINT_LIST_INSERT_TASK && command_length == (8 + 4))
                             {
                                 res = true;
                                 ipcResult = (IPCResult)BitConverter.ToInt32(answear, offs);
@@ -1697,7 +1697,7 @@ namespace PolygonX.view.utils
                             UInt16 command_length = BitConverter.ToUInt16(answear, offs);
                             offs += 2;
 
-                            if (commandCode == 0x0001 && commandRev == 0x0018 && command_length == (8 + 4))
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_PRINT_LIST_INSERT_TASK_EX && command_length == (8 + 4))
                             {
                                 res = true;
                                 ipcResult = (IPCResult)BitConverter.ToInt32(answear, offs);
@@ -1778,7 +1778,7 @@ namespace PolygonX.view.utils
                             UInt16 command_length = BitConverter.ToUInt16(answear, offs);
                             offs += 2;
 
-                            if (commandCode == 0x0001 && commandRev == 0x0005 && command_length == (8 + 4))
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_PRINT_LIST_DELETE_TASK && command_length == (8 + 4))
                             {
                                 res = true;
                                 ipcResult = (IPCResult)BitConverter.ToInt32(answear, offs);
@@ -1859,7 +1859,7 @@ namespace PolygonX.view.utils
                             UInt16 command_length = BitConverter.ToUInt16(answear, offs);
                             offs += 2;
 
-                            if (commandCode == 0x0001 && commandRev == 0x0014 && command_length == (8 + 4))
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_PRINT_LIST_DELETE_PLAYLIST && command_length == (8 + 4))
                             {
                                 res = true;
                                 ipcResult = (IPCResult)BitConverter.ToInt32(answear, offs);
@@ -1940,7 +1940,7 @@ namespace PolygonX.view.utils
                             UInt16 command_length = BitConverter.ToUInt16(answear, offs);
                             offs += 2;
 
-                            if (commandCode == 0x0001 && commandRev == 0x0007 && command_length == (8 + 4))
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_PRINT_LIST_START_TASK && command_length == (8 + 4))
                             {
                                 res = true;
                                 ipcResult = (IPCResult)BitConverter.ToInt32(answear, offs);
@@ -2433,7 +2433,7 @@ namespace PolygonX.view.utils
 
                             // The reply must carry the revision code 0x24 with a 12-byte frame:
                             // the header and a 4-byte result.
-                            if (commandCode == 0x0001 && commandRev == 0x0024 && command_length == 8 + 4)
+                            if (commandCode == 0x0001 && commandRev == Utils.PCODE_CLEAN_FS && command_length == 8 + 4)
                             {
                                 res = true;
                                 ipcResult = (IPCResult)BitConverter.ToInt32(answear, offs);
