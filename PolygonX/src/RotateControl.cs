@@ -117,17 +117,17 @@ namespace PolygonX.view
             {
                 // Applies only the change from the stored angle, in radians. For example, going
                 // from 45 to 90 rotates by a further 45°, not 90°.
-                this._initialTrans *= OpenTK.Matrix4.CreateRotationX((float)((double)((float)num - this._stl.Rotation.x) * 3.1415926535897931 / 180.0));
+                this._initialTrans *= OpenTK.Matrix4.CreateRotationX((float)((double)((float)num - this._stl.Rotation.x) * Math.PI / 180.0));
                 this._stl.Rotation.x = (float)num;
             }
             if (this.YAxis.Checked)
             {
-                this._initialTrans *= OpenTK.Matrix4.CreateRotationY((float)((double)((float)num - this._stl.Rotation.y) * 3.1415926535897931 / 180.0));
+                this._initialTrans *= OpenTK.Matrix4.CreateRotationY((float)((double)((float)num - this._stl.Rotation.y) * Math.PI / 180.0));
                 this._stl.Rotation.y = (float)num;
             }
             if (this.ZAxis.Checked)
             {
-                this._initialTrans *= OpenTK.Matrix4.CreateRotationZ((float)((double)((float)num - this._stl.Rotation.z) * 3.1415926535897931 / 180.0));
+                this._initialTrans *= OpenTK.Matrix4.CreateRotationZ((float)((double)((float)num - this._stl.Rotation.z) * Math.PI / 180.0));
                 this._stl.Rotation.z = (float)num;
             }
             // Leaves the pivot corner where it was before the rotation, so the turn happens in

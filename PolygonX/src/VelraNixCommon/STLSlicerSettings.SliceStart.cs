@@ -389,7 +389,7 @@ namespace PolygonX.view.VelraNixCommon
                     // For settings type 1, the single interface height is copied to the four roof
                     // and bottom height keys and then removed. Add throws if any of those keys
                     // already exists for the mesh.
-                    if ((settingsType.SelectedItem as PresetsComboBoxItem).Value == 1)
+                    if ((settingsType.SelectedItem as PresetsComboBoxItem).Value == (int)PresetType.Extended)
                     {
                         overridesPair.Add("support_roof_height", overridesPair["support_interface_height"]);
                         overridesPair.Add("support_under_roof_height", overridesPair["support_interface_height"]);

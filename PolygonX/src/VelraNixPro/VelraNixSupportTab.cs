@@ -708,7 +708,7 @@ namespace PolygonX.view.VelraNixPro
             supportInfillFreq.ValueChanged -= new EventHandler(supportInfillFreq_ValueChanged);
             // The control shows a layer count for the selected nozzle. The values sent below are
             // thicknesses, layer height × count, for each nozzle.
-            supportInfillFreq.Value = (int)supportExtruderNozzle.State == 0 ? System.Convert.ToDecimal(infillLayersFreq0) : System.Convert.ToDecimal(infillLayersFreq1);
+            supportInfillFreq.Value = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? System.Convert.ToDecimal(infillLayersFreq0) : System.Convert.ToDecimal(infillLayersFreq1);
             NozzleValueChanged?.Invoke(supportInfillFreq.Tag, new NozzleValueChangedEventArgs { NozzleIndex = 0, Value = newLayerHeight * infillLayersFreq0 });
             if (isMultiNozzleType)
             {
@@ -718,7 +718,7 @@ namespace PolygonX.view.VelraNixPro
 
             //Ширина линии
             supportLineWidth.ValueChanged -= new EventHandler(extruder_ValueChanged);
-            supportLineWidth.Value = (int)supportExtruderNozzle.State == 0 ? System.Convert.ToDecimal(wallWidth0) : System.Convert.ToDecimal(wallWidth1);
+            supportLineWidth.Value = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? System.Convert.ToDecimal(wallWidth0) : System.Convert.ToDecimal(wallWidth1);
             NozzleValueChanged?.Invoke(supportLineWidth.Tag, new NozzleValueChangedEventArgs { NozzleIndex = 0, Value = wallWidth0 });
             if (isMultiNozzleType)
             {
@@ -753,8 +753,8 @@ namespace PolygonX.view.VelraNixPro
             supportAngle.ValueChanged += new EventHandler(local_ValueChanged);
 
             // The remaining single-valued settings use the selected nozzle's width and p.
-            float wallWidth = (int)supportExtruderNozzle.State == 0 ? wallWidth0 : wallWidth1;
-            float minBridgeAreaPower = (int)supportExtruderNozzle.State == 0 ? minBridgeAreaPower0 : minBridgeAreaPower1;
+            float wallWidth = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? wallWidth0 : wallWidth1;
+            float minBridgeAreaPower = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? minBridgeAreaPower0 : minBridgeAreaPower1;
             float support_Z_distance = 0;
             float support_offset0 = 0;
             float support_offset1 = 0;
@@ -827,7 +827,7 @@ namespace PolygonX.view.VelraNixPro
 
             //XY-расширение
             supportOffset.ValueChanged -= new EventHandler(extruder_ValueChanged);
-            supportOffset.Value = (int)supportExtruderNozzle.State == 0 ? System.Convert.ToDecimal(support_offset0) : System.Convert.ToDecimal(support_offset1);
+            supportOffset.Value = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? System.Convert.ToDecimal(support_offset0) : System.Convert.ToDecimal(support_offset1);
             NozzleValueChanged?.Invoke(supportOffset.Tag, new NozzleValueChangedEventArgs { NozzleIndex = 0, Value = support_offset0 });
             if(isMultiNozzleType)
             {

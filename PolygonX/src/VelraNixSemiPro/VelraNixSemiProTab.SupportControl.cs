@@ -160,7 +160,7 @@ namespace PolygonX.view.VelraNixSemiPro
                 supportLineWidth.ValueChanged -= extruder_SupportValueChanged;
                 // The control shows the width of the selected nozzle, while both nozzle widths are
                 // sent below.
-                supportLineWidth.Value = (int)supportExtruderNozzle.State == 0 ? (decimal)n0 : (decimal)n1;
+                supportLineWidth.Value = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? (decimal)n0 : (decimal)n1;
                 NozzleValueChanged?.Invoke(supportLineWidth.Tag, new NozzleValueChangedEventArgs() { NozzleIndex = 0, Value = n0 });
                 if (isMultiNozzleType)
                 {
@@ -179,8 +179,8 @@ namespace PolygonX.view.VelraNixSemiPro
 
                 // n and the matching interface width follow the nozzle picked for the main
                 // support.
-                float n = (int)supportExtruderNozzle.State == 0 ? n0 : n1;
-                float supportInterfaceLineWidtheValue2 = (int)supportExtruderNozzle.State == 0 ? supportInterfaceLineWidtheValue : supportInterfaceLineWidtheValue1;
+                float n = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? n0 : n1;
+                float supportInterfaceLineWidtheValue2 = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? supportInterfaceLineWidtheValue : supportInterfaceLineWidtheValue1;
 
                 float supportSpacing = 0f;
                 float supportOffsetValue = 0f;
@@ -230,7 +230,7 @@ namespace PolygonX.view.VelraNixSemiPro
                 supportOffset.ValueChanged -= extruder_SupportValueChanged;
                 // With the second nozzle selected, the control shows the nozzle 1 value, while
                 // each nozzle still receives its own value.
-                supportOffset.Value = (int)supportExtruderNozzle.State == 0 ? (decimal)supportOffsetValue : (decimal)supportInterfaceSpacing;
+                supportOffset.Value = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? (decimal)supportOffsetValue : (decimal)supportInterfaceSpacing;
                 NozzleValueChanged?.Invoke(supportOffset.Tag, new NozzleValueChangedEventArgs() { NozzleIndex = 0, Value = supportOffsetValue });
                 if (isMultiNozzleType)
                 {
@@ -282,7 +282,7 @@ namespace PolygonX.view.VelraNixSemiPro
                 supportInterfaceHeight.ValueChanged += supportInterfaceHeight_ValueChanged;
 
                 supportInterfaceOffset.ValueChanged -= extruder_SupportValueChanged;
-                supportInterfaceOffset.Value = (int)supportExtruderNozzle.State == 0 ? (decimal)supportOffsetValue : (decimal)supportInterfaceSpacing;
+                supportInterfaceOffset.Value = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? (decimal)supportOffsetValue : (decimal)supportInterfaceSpacing;
                 NozzleValueChanged?.Invoke(supportInterfaceOffset.Tag, new NozzleValueChangedEventArgs() { NozzleIndex = 0, Value = supportOffsetValue });
                 if (isMultiNozzleType)
                 {
@@ -301,7 +301,7 @@ namespace PolygonX.view.VelraNixSemiPro
                         // 96.
                         supportRoofDensityValue = 100f - (10f * n0);
                         supportRoofDensityValue1 = 100f - (10f * n1);
-                        supportRoofDensity.Value = (int)supportExtruderNozzle.State == 0 ? (decimal)supportRoofDensityValue : (decimal)supportRoofDensityValue1;
+                        supportRoofDensity.Value = supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? (decimal)supportRoofDensityValue : (decimal)supportRoofDensityValue1;
                         break;
 
                     case "soluble":
