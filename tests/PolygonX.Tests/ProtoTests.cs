@@ -26,7 +26,7 @@ namespace PolygonX.Tests
         }
 
         [Fact]
-        public void FirstCommitMessagesSitAtTheirDescriptorIndexes()
+        public void HandWrittenMessagesSitAtTheirDescriptorIndexes()
         {
             var types = VelraNixReflection.Descriptor.MessageTypes;
             Assert.Same(Polygon.Descriptor, types[6]);
