@@ -35,7 +35,7 @@ namespace PolygonX.Tests
             return text.ToString().Split('\n');
         }
 
-        private static List<double> Estimate(int f)
+        private static List<double> Estimate(int f, bool lowerCase = false)
         {
             var context = EngineSettingsTests.Context("renvera_s2_x.def.json", "renvera_xpro_aa0.3.inst.cfg", "renvera_xpro_aa0.3.inst.cfg");
             var (_, result, _) = context.EvaluateRequestSettings(new Dictionary<string, string>(), new Dictionary<int, Dictionary<string, string>>());
@@ -48,7 +48,7 @@ namespace PolygonX.Tests
                 new List<List<Dictionary<RenveraSpeedProfile, float>>> { new List<Dictionary<RenveraSpeedProfile, float>> { speeds } });
             foreach (var line in GCode(f))
             {
-                calc.ProcessLine(line);
+                calc.ProcessLine(lowerCase ? line.ToLowerInvariant() : line);
             }
             calc.FinishBuffer();
             var estimate = calc.GetResult().Single();
@@ -69,6 +69,8 @@ namespace PolygonX.Tests
             }
             // 3 layers × 80 mm of wall can not take less than 80 mm / 50 mm/s each
             Assert.True(fast[(int)PathConfigFeature.Inset0] > 3 * 80 / 50.0);
+            // g-code written in lower case takes the same time
+            Assert.Equal(fast, Estimate(3000, lowerCase: true));
         }
 
         [Fact]

@@ -76,10 +76,10 @@ namespace Slicer.Engine.TimeEstimate.GCode
 
             if (commandParts.Length > 0)
             {
-                // The match ignores case, but Command keeps the casing as written.
+                // The match ignores case, and Command is stored upper case, so "g1" is read as "G1".
                 if (_KnownCommands.Contains(commandParts[0].ToUpperInvariant()))
                 {
-                    this.Command = commandParts[0].Trim();
+                    this.Command = commandParts[0].Trim().ToUpperInvariant();
                 }
                 else
                 {
