@@ -132,13 +132,16 @@ namespace PolygonX.Tests
 
         /// <summary>
         /// A Designer Classic g-code of three layers ("M532 L&lt;n&gt;"), the quality print time stored
-        /// as 90 min and the others left to its statistics line of 7500 s.
+        /// as 90 min and the others left to its statistics line of 7500 s; layer 3 is written in lower case.
         /// </summary>
         private static string ClassicGCode()
         {
             var text = new StringBuilder(";LINES_COUNT_SERVICE=1\n;TASK_TIME_POLYGON_0=90\n;LINES_COUNT_PARAMS=3\n;POLYGON_DESIGNER_CL\n;POLYGON_SOPLO1_TYPE=3\n;POLYGON_END_PARAMS\n");
             for (int layer = 1; layer <= 3; layer++)
-                text.Append($"M532 L{layer}\nG0 X10 Y{10 * layer} Z{layer}\nG1 X30 Y{10 * layer} E{layer}\n");
+            {
+                string commands = $"M532 L{layer}\nG0 X10 Y{10 * layer} Z{layer}\nG1 X30 Y{10 * layer} E{layer}\n";
+                text.Append(layer == 3 ? commands.ToLowerInvariant() : commands);
+            }
             text.Append("; Filament used per extruder:\n; Time > Jump Path:7500:0:0:0:0\n");
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gcode");
             File.WriteAllText(file, text.ToString());
@@ -161,6 +164,7 @@ namespace PolygonX.Tests
             var tree = texts(((TreeView)main.editor.Controls.Find("ParamsTree", true).Single()).Nodes).ToList();
             Assert.Contains("Quality «1 h 30 min»", tree);
             Assert.Contains("Standard «2 h 5 min»", tree);
+            Assert.Equal(new[] { 1, 2, 3 }, main.jobVisual.segments.Select(s => s.layer));
 
             main.editor.ShowMaxLayer = 2;
             ((CheckBox)main.editor.Controls.Find("showMode", true).Single()).Checked = true;

@@ -146,7 +146,7 @@ namespace PolygonX
                     case "G1":
                         Vector3 to = new Vector3(value('X') ?? at.X, value('Y') ?? at.Y, value('Z') ?? at.Z);
                         float? ne = value('E');
-                        if (ne.HasValue && ne.Value > e && words[0] == "G1" && boxes[type].Checked && nozzles[Math.Min(tool, 1)].Checked)
+                        if (ne.HasValue && ne.Value > e && words[0].ToUpperInvariant() == "G1" && boxes[type].Checked && nozzles[Math.Min(tool, 1)].Checked)
                             jobVisual.AddSegment(at, to, type, line.layer);
                         e = ne ?? e;
                         at = to;

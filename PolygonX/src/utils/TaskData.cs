@@ -61,9 +61,9 @@ namespace PolygonX.view.utils
         {
             this.text = text;
             string[] words = GCodeCompressed.enc.GetString(text).Split(';')[0].Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-            if (words.Length > 1 && words[0] == "M532")
+            if (words.Length > 1 && words[0].ToUpperInvariant() == "M532")
             {
-                string l = words.FirstOrDefault(w => w[0] == 'L');
+                string l = words.FirstOrDefault(w => char.ToUpperInvariant(w[0]) == 'L');
                 int n;
                 if (l != null && int.TryParse(l.Substring(1), out n))
                 {
