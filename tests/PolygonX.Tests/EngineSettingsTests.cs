@@ -44,6 +44,8 @@ namespace PolygonX.Tests
             Assert.Equal("1", result.Extruders[1]["wall_line_count"]);
             Assert.Equal(1, result.LimitToExtruder["support_line_width"]);
             Assert.Equal(new[] { 0, 1 }, parsers.Keys.OrderBy(i => i));
+            // any is true when a later extruder's value is set and the first one's is 0
+            Assert.Equal(1.0, new ExpressionParser(context).Evaluate("any(extruderValues('extruder_nr'))"));
         }
 
         [Fact]

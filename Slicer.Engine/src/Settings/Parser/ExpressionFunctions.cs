@@ -116,11 +116,11 @@ namespace Slicer.Engine.Settings.Parser
         }
 
         /// <summary>
-        /// Returns the first element, not a truth test: [0, 5] gives 0. An empty list throws.
+        /// A truth test given as a number: 1 when any element is not 0, so [0, 5] gives 1.
         /// </summary>
         public static double any(List<double> items)
         {
-            return items.First();
+            return items.Any(i => i != 0) ? 1 : 0;
         }
 
         public static string any(List<string> items)
