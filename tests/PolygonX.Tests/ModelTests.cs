@@ -111,6 +111,10 @@ namespace PolygonX.Tests
             Assert.Equal(2, stl.nShells);
             Assert.Equal(24, stl.list.Count);
             Assert.Equal(12, stl.list.Count(t => t.shell == 2));
+
+            // applying the transformation before the model was ever painted
+            stl.saveSTLtransformation();
+            Assert.Equal(24, stl.list.Count);
         }
 
         [Fact]

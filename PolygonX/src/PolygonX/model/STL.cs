@@ -773,10 +773,7 @@ namespace PolygonX.model
             // applied twice.
             Rotation.x = Rotation.y = Rotation.z = 0f;
             Scale.x = Scale.y = Scale.z = 1f;
-            transMeshArrays.Clear();
-            solidMeshArrays.Clear();
-            transBufs = null;
-            solidBufs = null;
+            BuffsClear();
             list.Clear();
             list = null;
             list = new List<STLTriangle>(newList);
