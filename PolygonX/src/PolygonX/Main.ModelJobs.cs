@@ -140,13 +140,14 @@ namespace PolygonX
                     float v;
                     return w != null && float.TryParse(w.Substring(1), NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : (float?)null;
                 };
-                switch (words[0].ToUpperInvariant())
+                string command = words[0].ToUpperInvariant();
+                switch (command)
                 {
                     case "G0":
                     case "G1":
                         Vector3 to = new Vector3(value('X') ?? at.X, value('Y') ?? at.Y, value('Z') ?? at.Z);
                         float? ne = value('E');
-                        if (ne.HasValue && ne.Value > e && words[0].ToUpperInvariant() == "G1" && boxes[type].Checked && nozzles[Math.Min(tool, 1)].Checked)
+                        if (ne.HasValue && ne.Value > e && command == "G1" && boxes[type].Checked && nozzles[Math.Min(tool, 1)].Checked)
                             jobVisual.AddSegment(at, to, type, line.layer);
                         e = ne ?? e;
                         at = to;
